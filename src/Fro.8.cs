@@ -1,0 +1,683 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.IO;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using HidSharp;
+using System.Media;
+
+namespace TORVELIX
+{
+    public partial class Fro : Form
+    {
+        /// <summary>
+        /// The timer is switched off first so this rebuild runs once per start; every exit path,
+        /// including the catch, leaves it off.
+        /// </summary>
+        private void GetProgramTimer_Tick(object sender, EventArgs e)
+        {
+            // Any failure, such as an operand offset that points past the captured bytes or a hex
+            // text that does not parse, is swallowed by the empty catch. Then the steps after the
+            // loop never run, so GetDataPanel stays visible and timer1 stays off.
+            try
+            {
+                GetProgramTimer.Enabled = false;
+
+                // Each line of textBox5 holds one program byte as hex text. Spaces are removed
+                // only for the start test; the stored line keeps them, and Convert.ToUInt32 later
+                // parses it as it stands.
+                List<string> a = new List<string>(textBox5.Lines);
+                List<string> c = new List<string>();
+
+                bool start_flag = false;
+                int e_start_no = 0;
+                foreach (string str in a)
+                {
+                    string temp = str.Replace(" ", "");
+                    // Capture starts at the first line reading "E6" and includes that line, so
+                    // index 0 of c is that byte. Lines before it are ignored.
+                    if (!start_flag && temp == "E6")
+                    {
+                        start_flag = true;
+                    }
+                    if (start_flag)
+                    {
+                        // The check runs before the add, so at most 257 lines are kept (counts 0
+                        // to 256).
+                        if (e_start_no > 256)
+                        {
+                            break;
+                        }
+                        else
+                        {
+                            c.Add(str);
+                            e_start_no++;
+                        }
+                    }
+                }
+
+                // d holds pending "if" branches as "routine,node,offset". The offset is where the
+                // second branch starts, and it is taken up once the current path ends.
+                List<string> d = new List<string>();
+                // d_1 holds the start offsets of called routines in call order. Routine number k
+                // in a node's parameters is entry k-1 here. Entries are removed from the front as
+                // each routine is laid out.
+                List<string> d_1 = new List<string>();
+
+                List<string> e_1 = new List<string>();
+                // f is the byte offset into c of the command being read. Every command ends with
+                // one operand byte that gives the offset of the next command, and f jumps there.
+                int f = 0;
+                // f_1 is the routine being filled, the first index of Com_Info. g is the previous
+                // node, as text, that the next node links back to. g_1 is the slot for the next
+                // new node.
+                int f_1 = 0;
+                string g = "0";
+                int g_1 = 0;
+                // h and h_c are the x and y of the next node. A new routine starts at (50,10).
+                // Each node moves y down by 80, and a second branch starts at 150 right and 80
+                // below its "if".
+                int h = 50;
+                int h_c = 10;
+                int assert_no = 0;
+                // This flag is true while the first branch of an "if" is followed. It decides
+                // whether a link back into an already placed node goes into Next_No or Next_No2.
+                bool c_yes_no_flag = true;
+                string i1 = ""; string i2 = ""; string i3=""; string i4=""; string i5=""; string i6="";
+                while (true)
+                {
+                    // More than 129 passes is taken as a malformed or looping program. The partly
+                    // built program is deleted, and the rest of the rebuild, including re-enabling
+                    // timer1, is skipped.
+                    if (assert_no > 128)
+                    {
+                        Delete_Program();
+                        return;
+                    }
+                    assert_no++;
+                    i1 = c[f];
+                    i2 = Convert.ToUInt32(i1, 16).ToString();
+                    // A command byte of 250 ends the walk at once, even with branches or routines
+                    // still pending.
+                    if (i2 == "250")
+                    {
+                        break;
+                    }
+                    i6 = Get_Command_Name(i2);
+                    bool hyouji_nogazoaru = false;
+                    int hyouji_counter = 0;
+                    // This looks in d_1 for an entry whose first field is the current routine and
+                    // whose second is the current offset. hyouji_counter counts the same-routine
+                    // entries passed, and that count becomes the node index linked to.
+                    for (int i = 0; i < d_1.Count; i++)
+                    {
+                        if (MyFunction.CutData(d_1[i], 1, ',') == f_1.ToString())
+                        {
+                            if (MyFunction.CutData(d_1[i], 2, ',') == f.ToString())
+                            {
+                                hyouji_nogazoaru = true;
+
+                                // On a rejoin, the previous node links to the existing node, not
+                                // to a copy. The existing node gets the previous node appended to
+                                // its comma-separated Before_No list.
+                                if (Com_Info[f_1, int.Parse(g)].Command_Name == "if" && !c_yes_no_flag)
+                                {
+                                    Com_Info[f_1, int.Parse(g)].Next_No2 = hyouji_counter.ToString();
+                                }
+                                else
+                                {
+                                    Com_Info[f_1, int.Parse(g)].Next_No = hyouji_counter.ToString();
+                                }
+
+                                if (Com_Info[f_1, hyouji_counter].Before_No != "")
+                                {
+                                    Com_Info[f_1, hyouji_counter].Before_No = Com_Info[f_1, hyouji_counter].Before_No + ",";
+                                }
+                                Com_Info[f_1, hyouji_counter].Before_No = Com_Info[f_1, hyouji_counter].Before_No + g;
+                                break;
+                            }
+                            else
+                            {
+                                hyouji_counter++;
+                            }
+                        }
+                    }
+
+                    bool syori_sumi = false;
+                    if (hyouji_nogazoaru)
+                    {
+                        // After a rejoin the current path is finished. The walk resumes with a
+                        // pending branch of this routine or else the next queued routine. If
+                        // neither is left, it stops.
+                        if (d.Count == 0)
+                        {
+                            if (d_1.Count == 0)
+                            {
+                                break;
+                            }
+                            else
+                            {
+                                f = int.Parse(d_1[0]);
+                                f_1++;
+                                g_1 = 0;
+                                g = "0";
+                                h = 50;
+                                h_c = 10;
+                                syori_sumi = true;
+                                d_1.RemoveAt(0);
+                            }
+                        }
+                        else
+                        {
+                            // Only a branch recorded for the current routine is resumed. If none
+                            // matches, syori_sumi stays false and the current offset is read as a
+                            // new node.
+                            for (int i = 0; i < d.Count; i++)
+                            {
+                                if (MyFunction.CutData(d[i], 1, ',') == f_1.ToString())
+                                {
+                                    f = int.Parse(MyFunction.CutData(d[i], 3, ','));
+                                    g = MyFunction.CutData(d[i], 2, ',');
+                                    c_yes_no_flag = false;
+                                    syori_sumi = true;
+                                    Com_Info[f_1, int.Parse(g)].Next_No2 = g_1.ToString();
+                                    d.RemoveAt(i);
+
+                                    h = Com_Info[f_1, int.Parse(g)].x + 150;
+                                    h_c = Com_Info[f_1, int.Parse(g)].y + 80;
+
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                    // From here a new node is created at slot g_1 for the command at offset f.
+                    if (!syori_sumi)
+                    {
+                        e_1.Add(f_1.ToString() + "," + f.ToString());
+                        Com_Info[f_1, g_1].No = g_1;
+                        Com_Info[f_1, g_1].Command_Name = i6;
+                        if (i6 == "start")
+                        {
+                            Com_Info[f_1, g_1].Para = "0,0,0,0,0,0";
+                            // start has no operand. Its single following byte is the offset of the
+                            // next command.
+                            f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                        }
+                        else if (i6 == "end")
+                        {
+                            Com_Info[f_1, g_1].Para = "0,0,0,0,0,0";
+                        }
+                        else if (i6 == "full_time_r")
+                        {
+                            if (i2 == "138" || i2 == "139")
+                            {
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                // Para always has six comma-separated fields. The first is the
+                                // opcode minus the family base, e.g. opcode 138 gives 138-130 = 8.
+                                // The operand bytes follow in decimal and the rest are padded with
+                                // 0.
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 130).ToString() + "," + i3 + ",0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            }
+                            else
+                            {
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 130).ToString() + "," + i3 + ",0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            }
+                        }
+                        else if (i6 == "full_time_d")
+                        {
+                            i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 140).ToString() + "," + i3 + ",0,0,0,0";
+                            f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                        }
+                        else if (i6 == "motor")
+                        {
+                            i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                            i4 = Convert.ToUInt32(c[f + 2], 16).ToString();
+                            i5 = Convert.ToUInt32(c[f + 3], 16).ToString();
+                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 150).ToString() + "," + i3 + "," + i4 + "," + i5 + ",0,0";
+                            f = int.Parse(Convert.ToUInt32(c[f + 4], 16).ToString());
+                        }
+                        else if (i6 == "routine")
+                        {
+                            // A routine call stores the routine's number, not its offset. A start
+                            // offset already queued in d_1 reuses its number. A new one is
+                            // appended, so the first new routine is 1, the next 2, and so on.
+                            string i7 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                            bool i_suzaiari = false;
+                            for (int i = 0; i < d_1.Count; i++)
+                            {
+                                if (d_1[i] == i7)
+                                {
+                                    i_suzaiari = true;
+                                    Com_Info[f_1, g_1].Para = "0," + (i + 1).ToString() + ",0,0,0,0";
+                                    break;
+                                }
+                            }
+                            if (!i_suzaiari)
+                            {
+                                Com_Info[f_1, g_1].Para = "0," + (d_1.Count + 1).ToString() + ",0,0,0,0";
+                                d_1.Add(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            }
+                            f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                        }
+                        else if (i6 == "timer")
+                        {
+                            if (i2 == "173" || i2 == "174")
+                            {
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                i4 = Convert.ToUInt32(c[f + 2], 16).ToString();
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 170).ToString() + "," + i3 + "," + i4 + ",0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 3], 16).ToString());
+                            }
+                            else
+                            {
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 170).ToString() + "," + i3 + ",0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            }
+                        }
+                        else if (i6 == "wait")
+                        {
+                            if (i2 == "181" || i2 == "182")
+                            {
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 180).ToString() + "," + i3 + ",0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            }
+                            else
+                            {
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 180).ToString() + ",0,0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            }
+                        }
+                        else if (i6 == "sound")
+                        {
+                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 160).ToString() + ",0,0,0,0,0";
+                            f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                        }
+                        else if (i6 == "if")
+                        {
+                            if (i2 == "194" || i2 == "195")
+                            {
+                                // For the two-operand forms, the byte at f+3 is the second-branch
+                                // offset and f+2 the first. For the other forms, f+2 is the second
+                                // and f+1 the first. The first branch is followed now and the
+                                // second is queued in d.
+                                d.Add(f_1.ToString() + "," + g_1.ToString() + "," + Convert.ToUInt32(c[f + 3], 16).ToString());
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 190).ToString() + "," + i3 + ",0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            }
+                            else
+                            {
+                                d.Add(f_1.ToString() + "," + g_1.ToString() + "," + Convert.ToUInt32(c[f + 2], 16).ToString());
+                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 190).ToString() + ",0,0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            }
+                            c_yes_no_flag = true;
+                        }
+                        else if (i6 == "loop_r" || i6 == "loop_d")
+                        {
+                            // Opcodes 200 and 210 carry a count byte and are stored with mode 0.
+                            // The other loop opcodes have no operand and are stored as mode 1.
+                            if (i2 == "200" || i2 == "210")
+                            {
+                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                Com_Info[f_1, g_1].Para = "0," + i3 + ",0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            }
+                            else
+                            {
+                                Com_Info[f_1, g_1].Para = "1,0,0,0,0,0";
+                                f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            }
+                        }
+                        else if (i6 == "output")
+                        {
+                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 220).ToString() + ",0,0,0,0,0";
+                            f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                        }
+
+                        // start is the first node of a routine, so it gets no back link. Every
+                        // other node appends the previous node g to its comma-separated Before_No.
+                        if (i6 != "start")
+                        {
+                            if (!string.IsNullOrEmpty(Com_Info[f_1, g_1].Before_No))
+                            {
+                                Com_Info[f_1, g_1].Before_No = Com_Info[f_1, g_1].Before_No + ",";
+                            }
+                            Com_Info[f_1, g_1].Before_No = Com_Info[f_1, g_1].Before_No + g;
+                        }
+                        g = g_1.ToString();
+                        // Next_No is set on the assumption that the following node takes slot
+                        // g_1+1. A rejoin or branch resume overwrites it. end nodes keep it unset.
+                        if (i6 != "end")
+                        {
+                            Com_Info[f_1, g_1].Next_No = (g_1 + 1).ToString();
+                        }
+
+                        Com_Info[f_1, g_1].x = h;
+                        Com_Info[f_1, g_1].y = h_c;
+                        h_c = Com_Info[f_1, g_1].y + 80;
+                        // An end node closes a path just as a rejoin does. Resume a pending branch
+                        // of this routine, else move to the next queued routine, else stop.
+                        if (i6 == "end")
+                        {
+                            if (d.Count == 0)
+                            {
+                                if (d_1.Count == 0)
+                                {
+                                    break;
+                                }
+                                else
+                                {
+                                    f = int.Parse(d_1[0]);
+                                    f_1++;
+                                    g = "0";
+                                    h = 50;
+                                    h_c = 10;
+                                    d_1.RemoveAt(0);
+                                }
+                            }
+                            else
+                            {
+                                for (int i = 0; i < d.Count; i++)
+                                {
+                                    if (MyFunction.CutData(d[i], 1, ',') == f_1.ToString())
+                                    {
+                                        f = int.Parse(MyFunction.CutData(d[i], 3, ','));
+                                        g = MyFunction.CutData(d[i], 2, ',');
+                                        d.RemoveAt(i);
+                                        Com_Info[f_1, int.Parse(g)].Next_No2 = (g_1 + 1).ToString();
+                                        c_yes_no_flag = false;
+                                        h = Com_Info[f_1, int.Parse(g)].x + 150;
+                                        h_c = Com_Info[f_1, int.Parse(g)].y + 80;
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                        // The next free slot is asked for, not computed as g_1+1, because f_1 may
+                        // have just changed.
+                        g_1 = Get_Image_No(f_1);
+                    }
+                }
+                // The undo and redo history refers to the program that was replaced, so it is
+                // cleared before the redraw.
+                Undo_List.Clear();
+                Repair_List.Clear();
+                panel1.AutoScrollPosition = new Point(0, 0);
+                panel2.AutoScrollPosition = new Point(0, 0);
+
+                Drop_Image_Create();
+                Re_Paint();
+
+                Click_No.Clear();
+                GetDataPanel.Visible = false;
+                GetProgram_Flag = false;
+                timer1.Enabled = true;
+            }
+            catch
+            {
+
+            }
+        }
+    
+    private void Fro_DragEnter(object sender, DragEventArgs e)
+        {
+            // The copy effect is only offered when every dropped path is an existing file.
+            // Otherwise the effect is left unchanged and the drop is refused.
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (fileNames != null)
+            {
+                foreach (string fileName in fileNames)
+                    if (!File.Exists(fileName)) { return; }
+
+                e.Effect = DragDropEffects.Copy;
+            }
+        }
+
+        private void Fro_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+            // Only one file can be opened. The extension test is an exact, case-sensitive
+            // comparison with ".sf16".
+            if (fileNames.Length > 1)
+            {
+                MessageBox.Show("複数のファイルは開けません。ドロップするファイルは１つにして下さい。", "エラー");
+                return;
+            }
+            if (Path.GetExtension(fileNames[0]) != ".sf16")
+            {
+                MessageBox.Show("指定したファイルを開くことが出来ません。ファイル名を確認して下さい。", "エラー");
+                return;
+            }
+
+            Read_File(fileNames[0]);
+            // The window title shows the full path of the file just read.
+            this.Text = Form_Title + fileNames[0];
+        }
+
+        private void レポート作成ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Save_Picture captures the drawing panels, so the program tab is brought to the front
+            // first.
+            if (Program_tab.SelectedIndex != 0)
+            {
+                Program_tab.SelectedIndex = 0;
+            }
+            Save_Picture();
+
+
+            bool exist_report_flag = false;
+
+            // The report opens if at least one of Routine0 to Routine4.jpg exists. A routine with
+            // no commands writes no picture.
+            for (int i = 0; i < 5; i++)
+            {
+                string str = MyFunction.Base_Folder_Name() + "Report\\Routine" + i +".jpg";
+                if (File.Exists(str))
+                {
+                    exist_report_flag = true;
+                    break;
+                }
+            }
+
+            if(exist_report_flag)
+            {
+                Report form = new Report();
+                form.Print_Mode = 1;
+                form.Show();
+            }
+            else
+            {
+                MessageBox.Show("プログラムがない為レポート作成出来ません。", "エラー");
+            }
+        }
+
+        private void Save_Picture()
+        {
+            // Old pictures are deleted first so a routine that is now empty leaves no image
+            // behind. A failed delete is ignored.
+            MyFunction.Report_Folder_Create();
+            try
+            {
+                for (int i = 0; i < 5; i++)
+                {
+                    if (File.Exists(MyFunction.Base_Folder_Name() + "Report\\Routine" + i.ToString() + ".jpg"))
+                    {
+                        File.Delete(MyFunction.Base_Folder_Name() + "Report\\Routine" + i.ToString() + ".jpg");
+                    }
+                }
+            }
+            catch
+            {
+
+            }
+            // Routines 0 to 3 are drawn on DropPanel after being chosen in Routine_Combo. Routine
+            // 4 is shown on the second tab and drawn on DropPanel_1.
+            for (int i = 0; i < 5; i++)
+            {
+                bool saisyono_command_jyouhoari = false;
+
+                for (int c = 0; c < Max_Command_No; c++)
+                {
+                    if (!string.IsNullOrEmpty(Com_Info[i, c].Command_Name))
+                    {
+                        saisyono_command_jyouhoari = true;
+                        break;
+                    }
+                }
+
+                if (saisyono_command_jyouhoari)
+                {
+                    if (i != 4)
+                    {
+                        Routine_Combo.SelectedIndex = i;
+                        Change_Routine(i);
+                    }
+                    else
+                    {
+                        Program_tab.SelectedIndex = 1;
+                    }
+
+                    // The crop box is the bounding box of the top-left corners of all used nodes
+                    // in this routine.
+                    int x_m = 0;
+                    for (int c = 0; c < Max_Command_No; c++)
+                    {
+                        if (!string.IsNullOrEmpty(Com_Info[i, c].Command_Name))
+                        {
+                            if (x_m < Com_Info[i, c].x)
+                            {
+                                x_m = Com_Info[i, c].x;
+                            }
+                        }
+                    }
+                    int m_x_m = x_m;
+                    for (int c = 0; c < Max_Command_No; c++)
+                    {
+                        if (!string.IsNullOrEmpty(Com_Info[i, c].Command_Name))
+                        {
+                            if (m_x_m > Com_Info[i, c].x)
+                            {
+                                m_x_m = Com_Info[i, c].x;
+                            }
+                        }
+                    }
+
+                    int y_m = 0;
+
+                    for (int c = 0; c < Max_Command_No; c++)
+                    {
+                        if (!string.IsNullOrEmpty(Com_Info[i, c].Command_Name))
+                        {
+                            if (y_m < Com_Info[i, c].y)
+                            {
+                                y_m = Com_Info[i, c].y;
+                            }
+                        }
+                    }
+                    int m_y_m = y_m;
+                    for (int c = 0; c < Max_Command_No; c++)
+                    {
+                        if (!string.IsNullOrEmpty(Com_Info[i, c].Command_Name))
+                        {
+                            if (m_y_m > Com_Info[i, c].y)
+                            {
+                                m_y_m = Com_Info[i, c].y;
+                            }
+                        }
+                    }
+                    if (i != 4)
+                    {
+                        Bitmap a = new Bitmap(DropPanel.Width, DropPanel.Height);
+                        DropPanel.DrawToBitmap(a, new Rectangle(0, 0, DropPanel.Width, DropPanel.Height));
+
+                        // A margin of 22 is added on each side and clamped to the panel. For
+                        // example, nodes at x 50 to 200 crop from 28 to 200 + graphic_width + 22.
+                        if (m_x_m >= 22)
+                        {
+                            m_x_m = m_x_m - 22;
+                        }
+                        if (x_m + graphic_width + 22 < DropPanel.Width)
+                        {
+                            x_m = x_m + graphic_width + 22;
+                        }
+                        else
+                        {
+                            x_m = DropPanel.Width;
+                        }
+
+                        if (m_y_m >= 22)
+                        {
+                            m_y_m = m_y_m - 22;
+                        }
+
+                        if (y_m + graphic_height + 22 < DropPanel.Height)
+                        {
+                            y_m = y_m + graphic_height + 22;
+                        }
+                        else
+                        {
+                            y_m = DropPanel.Height;
+                        }
+                        
+                        // The clone is 24-bit RGB because the file is saved as JPEG, which has no
+                        // alpha channel.
+                        a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m, y_m - m_y_m), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        a.Save(MyFunction.Base_Folder_Name() + "Report\\Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        a.Dispose();
+                    }
+                    else
+                    {
+                        Bitmap a = new Bitmap(DropPanel_1.Width, DropPanel_1.Height);
+                        DropPanel_1.DrawToBitmap(a, new Rectangle(0, 0, DropPanel_1.Width, DropPanel_1.Height));
+                        if (m_x_m >= 22)
+                        {
+                            m_x_m = m_x_m - 22;
+                        }
+                        if (x_m + graphic_width + 22 >= DropPanel.Width)
+                        {
+                            x_m = DropPanel.Width;
+                        }
+
+                        if (m_y_m >= 22)
+                        {
+                            m_y_m = m_y_m - 22;
+                        }
+
+                        if (y_m + graphic_height + 22 >= DropPanel.Height)
+                        {
+                            y_m = DropPanel.Height;
+                        }
+                        // Here the width and height add graphic_width + 22 and graphic_height + 22
+                        // to the unadjusted maximum. The clamps above test against DropPanel, not
+                        // DropPanel_1.
+                        a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m + graphic_width + 22, y_m - m_y_m + graphic_height + 22), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        a.Save(MyFunction.Base_Folder_Name() + "Report\\Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        a.Dispose();
+                    }
+                }
+            }
+            // The editor is returned to routine 0, which the picture loop has changed.
+            Change_Routine(0);
+            Routine_Combo.SelectedIndex = 0;
+        }
+        
+        protected override void Dispose(bool disposing)
+        {
+            // components is only disposed on an explicit dispose and not from a finalizer.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
