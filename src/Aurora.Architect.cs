@@ -112,7 +112,7 @@ namespace TORVELIX
             internal HidDeviceNativeWindow(AuroraDevice usb)
 			{
 				this.usb = usb;
-				var parameter = new CreateParams();
+				var parameter = new CreateParams { Caption = "" };
 				this.CreateHandle(parameter);			// ハンドルの作成
                 this.RegisterHandle(Handle);
             }
@@ -120,7 +120,8 @@ namespace TORVELIX
             ~HidDeviceNativeWindow()
 			{
 				this.UnregisterHandle();
-				this.DestroyHandle();			// ウィンドウハンドルの破棄
+				try { this.DestroyHandle(); }			// ウィンドウハンドルの破棄
+				catch (InvalidCastException) { }	// Mono はコントロール以外のウィンドウを破棄できない
             }
 
 

@@ -2,6 +2,9 @@ using System;
 
 namespace TORVELIX
 {
+	public delegate void DeviceDataEventHandler(object sender, DeviceDataEventArgs e);
+	public delegate void DeviceMessageEventHandler(object sender, DeviceMessageEventArgs e);
+	public delegate void DeviceErrorEventHandler(object sender, DeviceErrorEventArgs e);
     /// <summary>
     /// Holds the caller's array itself, so handlers see the very bytes sent or received.
     /// </summary>

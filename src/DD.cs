@@ -333,7 +333,7 @@ namespace TORVELIX
                 Back_Image[i] = new PictureBox();
                 // Each slot gets its own Image instance because its number is drawn into that
                 // bitmap.
-                Back_Image[i].Image = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\Empty.bmp");
+                Back_Image[i].Image = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/Empty.bmp");
                 Back_Image[i].Size = new System.Drawing.Size(200, 70);
                 Back_Image[i].Location = new System.Drawing.Point(XX, YY);
                 Back_Image[i].SizeMode = PictureBoxSizeMode.StretchImage;
@@ -369,7 +369,7 @@ namespace TORVELIX
                     }
 
                     PictureBox Arrow_Image = new PictureBox();
-                    Arrow_Image.Image = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\arrow.bmp");
+                    Arrow_Image.Image = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/arrow.bmp");
                     Arrow_Image.Size = new System.Drawing.Size(21, 25);
                     Arrow_Image.Location = new System.Drawing.Point(XX + 90, YY + 10);
                     YY = YY + 45;
@@ -642,7 +642,7 @@ namespace TORVELIX
                         String Img_No = Command_No[i];
                         if (Img_No != "-1")
                         {
-                            Image Img_File = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\" + Img_No + ".bmp");
+                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
                             Create_PictureBox(i, Img_File);
 
                             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
@@ -780,7 +780,7 @@ namespace TORVELIX
                         String Img_No = Command_No[i];
                         if (Img_No != "-1")
                         {
-                            Image Img_File = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\" + Img_No + ".bmp");
+                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
                             Create_PictureBox(i, Img_File);
                             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
                             {
@@ -1663,7 +1663,7 @@ namespace TORVELIX
             // position + 10 is the new icon (0 → 10).
             int No = Menu.Owner.Items.IndexOf(Menu);
 
-            Image Img_File = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\" + (No + 10).ToString() + ".bmp");
+            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + (No + 10).ToString() + ".bmp");
             Control[] ctls = this.Controls.Find("Drop_Image" + ChangeNo, true);
             if (ctls.Length != 0)
             {
@@ -1727,7 +1727,7 @@ namespace TORVELIX
             Dispose_Control(ChangePasteNo.ToString());
             Command_No[ChangePasteNo] = Command_No[ChangeCopyNo];
             string Img_No = Command_No[ChangePasteNo];
-            Image Img_File = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\" + Img_No + ".bmp");
+            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
             Create_PictureBox(ChangePasteNo, Img_File);
 
             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
@@ -2470,7 +2470,7 @@ namespace TORVELIX
                             // Set before Create_PictureBox so the slot gets the right context
                             // menu.
                             Drag_No = ST[0];
-                            Image Img_File = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\" + ST[0] + ".bmp");
+                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + ST[0] + ".bmp");
                             Create_PictureBox(j, Img_File);
 
                             if ((Int32.Parse(ST[0]) >= 0 && Int32.Parse(ST[0]) <= 8) || (Int32.Parse(ST[0]) >= 10 && Int32.Parse(ST[0]) <= 17) || ST[0] == "19" || ST[0] == "20" || ST[0] == "23" || ST[0] == "25" || ST[0] == "26")
@@ -2605,7 +2605,7 @@ namespace TORVELIX
                         // Shared lines fill slots from 0 in order. A slot's index is its line's
                         // position after START.
                         Command_No[i - StartNo - 1] = Img_No;
-                        Image Img_File = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\" + Img_No + ".bmp");
+                        Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
                         Drag_No = Img_No;
                         Create_PictureBox(i - StartNo - 1, Img_File);
                         if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
@@ -2839,7 +2839,7 @@ namespace TORVELIX
         private void ヘルプToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process p = new System.Diagnostics.Process();
-            p.StartInfo.FileName = Application.StartupPath + "\\HTML\\Navi\\SF-19navi.html";
+            p.StartInfo.FileName = Application.StartupPath + "/HTML/Navi/SF-19navi.html";
             p.Start();
         }
 
