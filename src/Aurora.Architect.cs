@@ -402,7 +402,7 @@ namespace TORVELIX
 				}
 				
 			}
-			catch (Exception ex){
+			catch (Exception ex) when (!(ex is ThreadAbortException)){	// Mono が終了時に中断するスレッドは止める
 				this.context.Send(s =>
 				{
 					this.OnDeviceError(new DeviceErrorEventArgs(ex));

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace TORVELIX.Tests
 {
@@ -43,6 +44,40 @@ namespace TORVELIX.Tests
         public static T Open<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+        }
+
+        /// <summary>Runs the message loop until the condition holds (the board's reports come through it).</summary>
+        public static void Pump(Func<bool> until, int timeout_ms = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeout_ms);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(until(), "timed out");
+        }
+
+        /// <summary>Closes a mode's window without its question, and the menu it then opens.</summary>
+        public static void Close(Form mode)
+        {
+            Call(mode, "Delete_Program");
+            mode.Close();
+            Stop(mode);
+            foreach (Menu menu in Application.OpenForms.OfType<Menu>().ToArray()) menu.Dispose();
+        }
+
+        /// <summary>
+        /// The board's reader runs on after its window, as in the program; here the test thread
+        /// that takes its reports ends, and Mono waits for the reader at exit, so it is stopped.
+        /// </summary>
+        public static void Stop(Form mode)
+        {
+            AuroraDevice device = Get<AuroraDevice>(mode, "device");
+            device.ReadStop();
+            device.Disconnect();
+            DateTime end = DateTime.Now.AddMilliseconds(700);
+            while (DateTime.Now < end) Application.DoEvents();
         }
     }
 }

@@ -29,6 +29,7 @@ namespace TORVELIX.Tests
             Menu fresh = Priv.Open<Menu>();
             Assert.NotNull(fresh);
             Assert.NotSame(menu, fresh);
+            Priv.Stop(dd);
             fresh.Dispose();
         }
     }
