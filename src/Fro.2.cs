@@ -286,9 +286,9 @@ namespace TORVELIX
                 Undo_List.Add("1" + "=" + Access_Routine.ToString() + "-" + Com_Info[Access_Routine, Access_Image_No].No.ToString() + "-" +
                     Com_Info[Access_Routine, Access_Image_No].Command_Name + "-" +
                     Com_Info[Access_Routine, Access_Image_No].x.ToString() + "-" + Com_Info[Access_Routine, Access_Image_No].y.ToString() + "-" +
-                    Com_Info[Access_Routine, Access_Image_No].Before_No.ToString() + "-" +
-                    Com_Info[Access_Routine, Access_Image_No].Next_No.ToString() + "-" +
-                    Com_Info[Access_Routine, Access_Image_No].Next_No2.ToString() + "-" +
+                    Com_Info[Access_Routine, Access_Image_No].Before_No + "-" +
+                    Com_Info[Access_Routine, Access_Image_No].Next_No + "-" +
+                    Com_Info[Access_Routine, Access_Image_No].Next_No2 + "-" +
                     Com_Info[Access_Routine, Access_Image_No].Para);
                 // Called after every addition so the undo list is kept within its own limits.
                 UndoList_Adjust();

@@ -367,7 +367,7 @@ namespace TORVELIX
                 HR_disp = new System.Windows.Forms.PictureBox();
                 // Image.FromFile throws FileNotFoundException if the image is missing under the
                 // startup folder, and it keeps the file open while the image is alive.
-                HR_disp.Image = Image.FromFile(Application.StartupPath + @"\Img\Icon\DD\HR-1.jpg");
+                HR_disp.Image = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/HR-1.jpg");
                 HR_disp.Size = new Size(98, 80);
                 HR_disp.Location = new Point(31, y + 67);
                 HR_disp.SizeMode = PictureBoxSizeMode.StretchImage;

@@ -782,7 +782,7 @@ namespace TORVELIX
         private void ヘルプToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process process = new Process();
-            process.StartInfo.FileName = Application.StartupPath + @"\HTML\Navi\SF-19navi.html";
+            process.StartInfo.FileName = Application.StartupPath + "/HTML/Navi/SF-19navi.html";
             process.Start();
         }
 

@@ -873,7 +873,7 @@ namespace TORVELIX
                                 }
                             }
                             //最後のNo
-                            w_str02 = werrTxt + Com_Info[rNo, Del_Data].Command_Name + "," + rNo.ToString() + "," + Com_Info[rNo, No].Next_No;
+                            string w_str02 = werrTxt + Com_Info[rNo, Del_Data].Command_Name + "," + rNo.ToString() + "," + Com_Info[rNo, No].Next_No;
 
                             if (w_str02.StartsWith("-"))
                             {

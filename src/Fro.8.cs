@@ -631,7 +631,7 @@ namespace TORVELIX
                         // The clone is 24-bit RGB because the file is saved as JPEG, which has no
                         // alpha channel.
                         a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m, y_m - m_y_m), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                        a.Save(MyFunction.Base_Folder_Name() + "Report\\Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                         a.Dispose();
                     }
                     else
@@ -660,7 +660,7 @@ namespace TORVELIX
                         // to the unadjusted maximum. The clamps above test against DropPanel, not
                         // DropPanel_1.
                         a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m + graphic_width + 22, y_m - m_y_m + graphic_height + 22), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                        a.Save(MyFunction.Base_Folder_Name() + "Report\\Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                         a.Dispose();
                     }
                 }

@@ -313,7 +313,7 @@ namespace TORVELIX
 			string ComName;
 			string st;
 			ComName = Com_Info[R_NO,AC_NO].Command_Name;
-			st = Application.StartupPath+ @"\Img\Icon\Fro\"+"ZU\\"+"Color\\";
+			st = Application.StartupPath+ "/Img/Icon/Fro/"+"ZU/"+"Color/";
 
 			if(ComName == "start")
 			{

@@ -158,11 +158,11 @@ namespace TORVELIX
             OK_Button.Text = "OK";
             OK_Button.Name = "OK_Button";
             OK_Button.BackColor = System.Drawing.SystemColors.Control;
-            // With AcceptButton set, Enter runs OK_Button_Click. DialogResult.OK then closes the
-            // modal dialog after the click handler has built Para_Result.
+            // With AcceptButton set, Enter runs OK_Button_Click. It sets DialogResult.OK, which
+            // closes the modal dialog, after it has built Para_Result (a button's own DialogResult
+            // closes it before the click handler under Mono).
             this.AcceptButton = OK_Button;
             OK_Button.Click += new System.EventHandler(this.OK_Button_Click);
-            OK_Button.DialogResult = System.Windows.Forms.DialogResult.OK;
             pictureBox1.Controls.Add(OK_Button);
         }
 
@@ -266,6 +266,7 @@ namespace TORVELIX
                     // 63.75 s.
                     Para_TrackBar[0].Maximum = 255;    //Max値=255
                     Para_TrackBar[0].Minimum = 1;        //Min値=1
+                    Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                     Para_TrackBar[0].TickFrequency = 5;  //目盛り間隔=5
                     // This uses ValueChanged, not Scroll, so a value pushed in from the text box
                     // on Leave rewrites the box in normalised form. For example, "0.50" becomes
@@ -319,6 +320,7 @@ namespace TORVELIX
                 Para_TrackBar[0].Location = new Point(5, Max_row + 17);
                 Para_TrackBar[0].Maximum = 255;    //Max値=255
                 Para_TrackBar[0].Minimum = 1;        //Min値=1
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 5;  //目盛り間隔=5
                 Para_TrackBar[0].ValueChanged += new System.EventHandler(this.trackBar_Scroll_TIME);
                 pictureBox1.Controls.Add(Para_TrackBar[0]);
@@ -441,7 +443,7 @@ namespace TORVELIX
                 HR_disp = new PictureBox();
                 // The image is loaded from a folder under the program's start-up directory.
                 // Image.FromFile throws if the file is absent.
-                HR_disp.Image = Image.FromFile(Application.StartupPath + "\\Img\\Icon\\DD\\HR-1.jpg");
+                HR_disp.Image = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/HR-1.jpg");
                 HR_disp.Size = new Size(98, 80);
                 HR_disp.Location = new Point(33, Max_row + 68);
                 HR_disp.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -493,6 +495,7 @@ namespace TORVELIX
                 Para_TrackBar[0].Location = new Point(5, Max_row + 17);
                 Para_TrackBar[0].Maximum = 255;
                 Para_TrackBar[0].Minimum = 1;
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 2;
                 Para_TrackBar[0].ValueChanged += new System.EventHandler(this.trackBar_Scroll_ETC);
                 pictureBox1.Controls.Add(Para_TrackBar[0]);
@@ -681,6 +684,7 @@ namespace TORVELIX
                 Para_TrackBar[0].LargeChange = 1;       // スライダー上のキーボード入力を1個ずつ？
                 Para_TrackBar[0].Maximum = 255;
                 Para_TrackBar[0].Minimum = 1;
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 3;
                 Para_TrackBar[0].Scroll += new System.EventHandler(this.trackBar_Scroll_ETC);
                 pictureBox1.Controls.Add(Para_TrackBar[0]);
@@ -730,6 +734,7 @@ namespace TORVELIX
                 // OK_Button_Click use the value minus 1 to index MyConst.SubTitle.
                 Para_TrackBar[0].Maximum = 3;
                 Para_TrackBar[0].Minimum = 1;
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 3;
                 Para_TrackBar[0].Scroll += new System.EventHandler(this.trackBar_Scroll_ETC);
                 pictureBox1.Controls.Add(Para_TrackBar[0]);
@@ -1058,6 +1063,7 @@ namespace TORVELIX
             for (i = 0; i < (5 - Para_Num); i++) {
                 Para_Result = Para_Result + ",0";
             }
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         /// <summary>

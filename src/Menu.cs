@@ -25,6 +25,13 @@ namespace TORVELIX
             DD_Button.Size = new Size(150, 70);
             DD_Button.Click += new EventHandler(DD_Button_Click);
             this.Controls.Add(DD_Button);
+            Button Fro_Button = new Button();
+            Fro_Button.Name = "Fro_Button";
+            Fro_Button.Text = "フローチャート";
+            Fro_Button.Location = new Point(190, 20);
+            Fro_Button.Size = new Size(150, 70);
+            Fro_Button.Click += new EventHandler(Fro_Button_Click);
+            this.Controls.Add(Fro_Button);
             this.FormClosed += new FormClosedEventHandler(Menu_FormClosed);
         }
 
@@ -38,6 +45,11 @@ namespace TORVELIX
         private void DD_Button_Click(object sender, EventArgs e)
         {
             Open_Mode(new DD());
+        }
+
+        private void Fro_Button_Click(object sender, EventArgs e)
+        {
+            Open_Mode(new Fro());
         }
 
         private void Menu_FormClosed(object sender, FormClosedEventArgs e)

@@ -9,7 +9,7 @@ namespace TORVELIX.Tests
     public class S1_StartTests
     {
         [Fact]
-        public void Menu_opens_the_icon_step_window_and_closing_it_shows_a_fresh_menu()
+        public void Menu_opens_each_mode_and_closing_a_mode_shows_a_fresh_menu()
         {
             Menu menu = new Menu();
             menu.Show();
@@ -30,7 +30,16 @@ namespace TORVELIX.Tests
             Assert.NotNull(fresh);
             Assert.NotSame(menu, fresh);
             Priv.Stop(dd);
-            fresh.Dispose();
+
+            ((Button)fresh.Controls.Find("Fro_Button", false)[0]).PerformClick();
+            Fro fro = Priv.Open<Fro>();
+            Assert.NotNull(fro);
+            Assert.Equal(4, Priv.Get<ComboBox>(fro, "Routine_Combo").Items.Count);
+            fro.Close();
+            Priv.Stop(fro);
+            Menu third = Priv.Open<Menu>();
+            Assert.NotSame(fresh, third);
+            third.Dispose();
         }
     }
 }

@@ -1,0 +1,126 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace TORVELIX.Tests
+{
+    /// <summary>Flowchart mode: placing (F1), connecting (F2), selecting and moving (F3), inline editing (F4), routines (F5).</summary>
+    public class FlowchartTests
+    {
+        [Fact]
+        public void F1_F2_placed_start_and_timer_blocks_are_connected_by_an_arrow()
+        {
+            Fro fro = Flow.Show();
+            try
+            {
+                Flow.Drop(fro, 0, 50, 10);
+                Flow.Drop(fro, 6, 50, 120);
+                Assert.Equal("start", Flow.Info(fro, 0, 0, "Command_Name"));
+                Assert.Equal("timer", Flow.Info(fro, 0, 1, "Command_Name"));
+                Assert.Equal("0,1,0,0,0,0", Flow.Info(fro, 0, 1, "Para"));
+
+                Flow.Connect(fro, 0, 1);
+                Assert.Equal("1", Flow.Info(fro, 0, 0, "Next_No"));
+                Assert.Equal("0", Flow.Info(fro, 0, 1, "Before_No"));
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
+        }
+
+        [Fact]
+        public void F2_an_if_blocks_second_branch_starts_from_its_right_side()
+        {
+            Fro fro = Flow.Show();
+            try
+            {
+                Flow.Drop(fro, 8, 50, 10);
+                Flow.Drop(fro, 5, 50, 120);
+                Flow.Drop(fro, 5, 200, 120);
+                Flow.Connect(fro, 1, 2);
+                Flow.Connect(fro, 1, 3, second: true);
+                Assert.Equal("2", Flow.Info(fro, 0, 1, "Next_No"));
+                Assert.Equal("3", Flow.Info(fro, 0, 1, "Next_No2"));
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
+        }
+
+        [Fact]
+        public void F3_a_rubber_band_selects_blocks_that_then_move_together()
+        {
+            Fro fro = Flow.Show();
+            try
+            {
+                Flow.Drop(fro, 0, 50, 10);
+                Flow.Drop(fro, 1, 50, 120);
+                Flow.Drop(fro, 1, 300, 300);
+                PictureBox canvas = Priv.Get<PictureBox>(fro, "DropPanel");
+                Flow.Mouse(fro, "DropPanel_MouseDown", canvas, 0, 0);
+                Flow.Mouse(fro, "DropPanel_MouseMove", canvas, 200, 200);
+                Flow.Mouse(fro, "DropPanel_MouseUp", canvas, 200, 200);
+                Assert.Equal(new[] { "0", "1" }, Priv.Get<System.Collections.Generic.List<string>>(fro, "Click_No"));
+
+                PictureBox start = Priv.Get<PictureBox[]>(fro, "Drop_Image")[0];
+                Flow.Mouse(fro, "Drop_ImageMouseDown", start, 10, 10);
+                Flow.Mouse(fro, "Drop_ImageMouseMove", start, 40, 50);
+                Flow.Mouse(fro, "Drop_ImageMouseUp", start, 40, 50);
+                Assert.Equal(new object[] { 80, 50, 80, 160, 300, 300 }, new[] {
+                    Flow.Info(fro, 0, 0, "x"), Flow.Info(fro, 0, 0, "y"), Flow.Info(fro, 0, 1, "x"),
+                    Flow.Info(fro, 0, 1, "y"), Flow.Info(fro, 0, 2, "x"), Flow.Info(fro, 0, 2, "y") });
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
+        }
+
+        [Fact]
+        public void F4_clicking_a_block_edits_its_kind_and_values_inline()
+        {
+            Fro fro = Flow.Show();
+            try
+            {
+                Flow.Drop(fro, 6, 50, 10);
+                PictureBox timer = Priv.Get<PictureBox[]>(fro, "Drop_Image")[1];
+                Flow.Mouse(fro, "Drop_ImageMouseDown", timer, 10, 10);
+                Flow.Mouse(fro, "Drop_ImageMouseUp", timer, 10, 10);
+                Priv.Raise(fro, "Drop_Image_Click", timer);
+                ((ComboBox)fro.Controls.Find("Command_Kind_Combo", true)[0]).SelectedIndex = 3;
+                ((TrackBar)fro.Controls.Find("Para_TrackBar0", true)[0]).Value = 9;
+                ((Button)fro.Controls.Find("OK_Button", true)[0]).PerformClick();
+                Assert.Equal("3,9,50,0,0,0", Flow.Info(fro, 0, 1, "Para"));
+                Assert.Empty(fro.Controls.Find("OK_Button", true));
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
+        }
+
+        [Fact]
+        public void F5_subroutines_and_program_2_keep_their_own_blocks()
+        {
+            Fro fro = Flow.Show();
+            try
+            {
+                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 2;
+                Flow.Drop(fro, 0, 50, 10);
+                Assert.Equal("start", Flow.Info(fro, 2, 0, "Command_Name"));
+                Assert.Null(Flow.Info(fro, 0, 0, "Command_Name"));
+
+                Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 1;
+                Priv.Raise(fro, "Program_tab_Click", null);
+                Flow.Drop(fro, 30, 50, 10, canvas: "DropPanel_1");
+                Assert.Equal("start", Flow.Info(fro, 4, 0, "Command_Name"));
+                Assert.True(Priv.Get<Panel>(fro, "Comm_panel_1").Visible);
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
+        }
+    }
+}
