@@ -1064,7 +1064,7 @@ namespace TORVELIX
             this.AdjustTextBox.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.AdjustTextBox.Location = new System.Drawing.Point(143, 291);
             this.AdjustTextBox.Name = "AdjustTextBox";
-            this.AdjustTextBox.Size = new System.Drawing.Size(46, 21);
+            this.AdjustTextBox.Size = new System.Drawing.Size(46, 22);
             this.AdjustTextBox.TabIndex = 14;
             this.AdjustTextBox.Text = "0";
             // 
@@ -1107,6 +1107,7 @@ namespace TORVELIX
             this.貼り付けToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(116, 230);
+            this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
             // 
             // 赤色ToolStripMenuItem
             // 
@@ -1190,18 +1191,21 @@ namespace TORVELIX
             this.toolStripMenuItem3});
             this.contextMenuStrip2.Name = "contextMenuStrip2";
             this.contextMenuStrip2.Size = new System.Drawing.Size(116, 48);
+            this.contextMenuStrip2.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip2_Opening);
             // 
             // toolStripMenuItem2
             // 
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(115, 22);
             this.toolStripMenuItem2.Text = "コピー";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.コピーToolStripMenuItem_Click);
             // 
             // toolStripMenuItem3
             // 
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(115, 22);
             this.toolStripMenuItem3.Text = "貼り付け";
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.貼り付けToolStripMenuItem_Click);
             // 
             // DD
             // 

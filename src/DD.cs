@@ -643,6 +643,7 @@ namespace TORVELIX
                         if (Img_No != "-1")
                         {
                             Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
+                            Drag_No = Img_No;
                             Create_PictureBox(i, Img_File);
 
                             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
@@ -781,6 +782,7 @@ namespace TORVELIX
                         if (Img_No != "-1")
                         {
                             Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
+                            Drag_No = Img_No;
                             Create_PictureBox(i, Img_File);
                             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
                             {
@@ -995,7 +997,7 @@ namespace TORVELIX
             Delete_LabelTrack(No);
             if (Int32.Parse(Command_No[Int32.Parse(No)]) >= 10 && Int32.Parse(Command_No[Int32.Parse(No)]) <= 17 && (sender as System.Windows.Forms.ComboBox).SelectedIndex == 0)
             {
-                Create_ParaControl(Int32.Parse(No), "0");
+                Create_ParaControl(Int32.Parse(No), Command_No[Int32.Parse(No)]);
             }
 
         }
@@ -1024,7 +1026,7 @@ namespace TORVELIX
         private void Create_ParaControl(int No, String SourceNo)
         {
             Para_Label[No] = new Label();
-            Para_Label[No].Size = new System.Drawing.Size(105, 12);
+            Para_Label[No].Size = new System.Drawing.Size(105, 14);
             Para_Label[No].Location = new System.Drawing.Point(85, 30);
             Para_Label[No].BackColor = Color.White;
             if (SourceNo == "25")
@@ -1332,11 +1334,11 @@ namespace TORVELIX
             {
                 if (Int32.Parse(No1) <= 7)
                 {
-                    return No1;
+                    return (Int32.Parse(No1) + 10).ToString();
                 }
                 else
                 {
-                    return No2;
+                    return (Int32.Parse(No2) + 10).ToString();
                 }
             }
             else if (No == "4") //モータ
@@ -1538,7 +1540,7 @@ namespace TORVELIX
                         {
                             //繰り返し対応
                             #region 
-                            if (Int32.Parse(Drag_No) >= 10 && Int32.Parse(Drag_No) <= 16)
+                            if (Int32.Parse(Drag_No) >= 10 && Int32.Parse(Drag_No) <= 17)
                             {
                                 Create_ComboBox(Int32.Parse(Drop_No), Int32.Parse(Drag_No));
                             }
@@ -1644,11 +1646,11 @@ namespace TORVELIX
                 ChangeNo = Int32.Parse(targetControl.Name.Remove(0, 10));
                 if (Command_No[ChangeNo] == "-1")
                 {
-                    コピーToolStripMenuItem1.Enabled = false;
+                    toolStripMenuItem2.Enabled = false;
                 }
                 else
                 {
-                    コピーToolStripMenuItem1.Enabled = true;
+                    toolStripMenuItem2.Enabled = true;
                 }
             }
         }
@@ -1717,7 +1719,7 @@ namespace TORVELIX
         /// </summary>
         private void 貼り付けToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ChangeCopyNo == -1)
+            if (ChangeCopyNo == -1 || Command_No[ChangeCopyNo] == "-1")
             {
                 return;
             }
@@ -1728,6 +1730,7 @@ namespace TORVELIX
             Command_No[ChangePasteNo] = Command_No[ChangeCopyNo];
             string Img_No = Command_No[ChangePasteNo];
             Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
+            Drag_No = Img_No;
             Create_PictureBox(ChangePasteNo, Img_File);
 
             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
@@ -2618,15 +2621,15 @@ namespace TORVELIX
                                 Control[] ctls = this.Controls.Find("Para_Combo" + (i - StartNo - 1).ToString(), true);
                                 if (ctls.Length != 0)
                                 {
-                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                    ((ComboBox)ctls[0]).SelectedIndex = Math.Max(0, Int32.Parse(ST[1]) - 7);
                                 }
-                                Create_ParaControl(i - StartNo - 1, Img_No);
+                                if (Int32.Parse(ST[1]) <= 7) Create_ParaControl(i - StartNo - 1, Img_No);
                                 Control[] ctls1 = this.Controls.Find("Para_TrackBar" + (i - StartNo - 1).ToString(), true);
                                 Control[] ctls2 = this.Controls.Find("Para_LAbel" + (i - StartNo - 1).ToString(), true);
                                 if (ctls1.Length != 0 && ctls2.Length != 0)
                                 {
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[5]);
-                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[5]) * 0.25) + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.25) + "秒";
                                 }
                             }
                             else if (Img_No == "26")
@@ -2635,7 +2638,7 @@ namespace TORVELIX
                                 Control[] ctls = this.Controls.Find("Para_Combo" + (i - StartNo - 1).ToString(), true);
                                 if (ctls.Length != 0)
                                 {
-                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[2]);
+                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
                                 }
                             }
                             else
@@ -2840,7 +2843,20 @@ namespace TORVELIX
         {
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo.FileName = Application.StartupPath + "/HTML/Navi/SF-19navi.html";
-            p.Start();
+            // Mono's shell execute refuses a page ("Access denied") rather than hand it to xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
+                p.StartInfo.FileName = "xdg-open";
+            }
+            try
+            {
+                p.Start();
+            }
+            catch (System.Exception)
+            {
+                MessageBox.Show("ファイルの読み込みに失敗しました。", "エラー");
+            }
         }
 
         /// <summary>
