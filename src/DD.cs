@@ -396,8 +396,7 @@ namespace TORVELIX
                 label1.ForeColor = Color.Red;
                 label1.Font = new Font("MS UI Gothic", 10, FontStyle.Bold);
 
-                device.Connect();
-                device.ReadStart();
+                // IsPresent has raised DeviceArrived, whose handler has connected and started reading.
                 timer1.Enabled = true;
             }
             #endregion

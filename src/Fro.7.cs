@@ -640,7 +640,7 @@ namespace TORVELIX
             {
                 return "start";
             }
-            else if (No == "231" || No == "196")
+            else if (No == "231" || No == "196" || No == "216")
             {
                 return "end";
             }

@@ -107,14 +107,14 @@ namespace TORVELIX
                     i6 = Get_Command_Name(i2);
                     bool hyouji_nogazoaru = false;
                     int hyouji_counter = 0;
-                    // This looks in d_1 for an entry whose first field is the current routine and
+                    // This looks in e_1 for an entry whose first field is the current routine and
                     // whose second is the current offset. hyouji_counter counts the same-routine
                     // entries passed, and that count becomes the node index linked to.
-                    for (int i = 0; i < d_1.Count; i++)
+                    for (int i = 0; i < e_1.Count; i++)
                     {
-                        if (MyFunction.CutData(d_1[i], 1, ',') == f_1.ToString())
+                        if (MyFunction.CutData(e_1[i], 1, ',') == f_1.ToString())
                         {
-                            if (MyFunction.CutData(d_1[i], 2, ',') == f.ToString())
+                            if (MyFunction.CutData(e_1[i], 2, ',') == f.ToString())
                             {
                                 hyouji_nogazoaru = true;
 
@@ -382,6 +382,9 @@ namespace TORVELIX
                                     h = 50;
                                     h_c = 10;
                                     d_1.RemoveAt(0);
+                                    // The routine's start goes in slot 0, which Get_Image_No never hands out.
+                                    g_1 = 0;
+                                    continue;
                                 }
                             }
                             else
@@ -402,8 +405,7 @@ namespace TORVELIX
                                 }
                             }
                         }
-                        // The next free slot is asked for, not computed as g_1+1, because f_1 may
-                        // have just changed.
+                        // The next free slot is asked for, not computed as g_1+1.
                         g_1 = Get_Image_No(f_1);
                     }
                 }

@@ -572,15 +572,14 @@ namespace TORVELIX
                 show_ledprogram();
             }
 
-            // A device already plugged in before the form opened raises no arrival event, so the
-            // connection is started here.
+            // For a device already plugged in before the form opened, IsPresent raises the arrival
+            // event, whose handler connects and starts reading; a second reader would take turns
+            // with it and hand the reports on out of order.
             if (device.IsPresent())
             {
                 label1.Text = "接続中";
                 label1.ForeColor = Color.Red;
                 label1.Font = new Font("MS UI Gothic", 10, FontStyle.Bold);
-                device.Connect();
-                device.ReadStart();
                 timer1.Enabled = true;
             }
 
