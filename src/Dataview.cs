@@ -370,7 +370,7 @@ namespace TORVELIX
                     return "156";
                 }
             }
-            else if (No == "else")
+            else if (No == "20")
             {
                 // Code 200 whatever kouNo is.
                 if (kouNo == "0")
@@ -676,7 +676,7 @@ namespace TORVELIX
             {
                 return "サブルーチン";
             }
-            else if (No == "else")
+            else if (No == "20")
             {
                 // Named "else" whatever kouNo is.
                 if (kouNo == "0")

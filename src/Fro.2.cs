@@ -331,6 +331,7 @@ namespace TORVELIX
         private void Drop_Image_Create()
         {
             int Org_Routine = Routine_Combo.SelectedIndex;
+            int Org_Access = Access_Routine;
 
             // プログラム１とプログラム２の変数の初期化を実施
             for (int j = 0; j < 2; j++)
@@ -448,7 +449,7 @@ namespace TORVELIX
             }
 
             // 途中で変更したル―ティン番号を元に戻す
-            Access_Routine = Org_Routine;
+            Access_Routine = Org_Access;
         }
 
         /// <summary>

@@ -116,6 +116,7 @@ namespace TORVELIX
                     Para_TrackBar[0].Location = new Point(5, y + 17);
                     Para_TrackBar[0].Maximum = 255;
                     Para_TrackBar[0].Minimum = 1;
+                    Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                     Para_TrackBar[0].TickFrequency = 5;
                     Para_TrackBar[0].ValueChanged += new EventHandler(trackBar_Scroll_TIME);
 
@@ -214,6 +215,7 @@ namespace TORVELIX
                 Para_TrackBar[0].Location = new Point(5, y + 17);
                 Para_TrackBar[0].Maximum = 255;
                 Para_TrackBar[0].Minimum = 1;
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 5;
                 Para_TrackBar[0].ValueChanged += new EventHandler(trackBar_Scroll_TIME);
 

@@ -1624,7 +1624,7 @@ namespace TORVELIX
 
             //継ぎ足しメインルーチン
             ReturnList.Add("START");
-            string[] str_array = Con_Text.Split(new char[] { '-' });
+            string[] str_array = Con_Text.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string str in str_array)
             {
                 string[] parts = str.Split(new char[] { ',' });
@@ -1675,7 +1675,7 @@ namespace TORVELIX
                     ReturnList.Clear();
                     return ReturnList;
                 }
-                string[] str_array02 = Con_Text.Split(new char[] { '-' });
+                string[] str_array02 = Con_Text.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
 
                 foreach (string str in str_array02)
                 {
@@ -1723,10 +1723,10 @@ namespace TORVELIX
         // 共通処理名：Create_Save_List
         // 機能概要　：　軽量化ファイルへの保存処理
         // 引　　　数：
-        // 戻　り　値：　なし
+        // 戻　り　値：　List
         ////////////////////
 
-        private void Create_Save_List()
+        private List<string> Create_Save_List()
         {
             // 連結データ作成
             List<string> ShareList = new List<string>();
@@ -1826,6 +1826,7 @@ namespace TORVELIX
                     }
                 }
             }
+            return Save_List;
         }
 
     }

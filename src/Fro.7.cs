@@ -394,7 +394,7 @@ namespace TORVELIX
                     // The current state of the slot is captured before it is overwritten, so redo
                     // can swap it back.
                     value1 = Access_Routine.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].No.ToString() + "-"
+                    + text2[1] + "-"
                     + Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name + "-"
                     + Com_Info[Access_Routine, int.Parse(text2[1])].x.ToString() + "-"
                     + Com_Info[Access_Routine, int.Parse(text2[1])].y.ToString() + "-"
@@ -436,7 +436,7 @@ namespace TORVELIX
                     }
                 }
                 //復元用保管データを作成
-                if (No == "1" || No == "2" || No == "7")
+                if (No == "1" || No == "7")
                 {
                     Repair_List.Add(undo_data);
                 }
@@ -512,9 +512,9 @@ namespace TORVELIX
                     {
                         value2 = value2 + "/" + value1;
                     }
-                    // Redo of code 2 empties the slots. Redo of codes 1 and 7 writes the saved
-                    // commands back, reversing what undo did.
-                    if (No == "2")
+                    // Redo empties the slots that were empty before undo. Every other slot gets
+                    // its saved fields back, reversing what undo did.
+                    if (text2[2] == "")
                     {
                         Com_Info[Access_Routine, int.Parse(text2[1])].No = 0;
                         Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name = null;
@@ -538,7 +538,7 @@ namespace TORVELIX
                     }
                 }
                 //復元時に、保管データを作成
-                if (No == "1" || No == "2" || No == "7")
+                if (No == "1" || No == "7")
                 {
                     Undo_List.Add(undo_data);
                 }

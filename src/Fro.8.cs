@@ -446,13 +446,13 @@ namespace TORVELIX
         {
             string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
             // Only one file can be opened. The extension test is an exact, case-sensitive
-            // comparison with ".sf16".
+            // comparison with ".torvelix".
             if (fileNames.Length > 1)
             {
                 MessageBox.Show("複数のファイルは開けません。ドロップするファイルは１つにして下さい。", "エラー");
                 return;
             }
-            if (Path.GetExtension(fileNames[0]) != ".sf16")
+            if (Path.GetExtension(fileNames[0]) != ".torvelix")
             {
                 MessageBox.Show("指定したファイルを開くことが出来ません。ファイル名を確認して下さい。", "エラー");
                 return;
@@ -642,9 +642,9 @@ namespace TORVELIX
                         {
                             m_x_m = m_x_m - 22;
                         }
-                        if (x_m + graphic_width + 22 >= DropPanel.Width)
+                        if (x_m + graphic_width + 22 >= DropPanel_1.Width)
                         {
-                            x_m = DropPanel.Width;
+                            x_m = DropPanel_1.Width - graphic_width - 22;
                         }
 
                         if (m_y_m >= 22)
@@ -652,13 +652,12 @@ namespace TORVELIX
                             m_y_m = m_y_m - 22;
                         }
 
-                        if (y_m + graphic_height + 22 >= DropPanel.Height)
+                        if (y_m + graphic_height + 22 >= DropPanel_1.Height)
                         {
-                            y_m = DropPanel.Height;
+                            y_m = DropPanel_1.Height - graphic_height - 22;
                         }
                         // Here the width and height add graphic_width + 22 and graphic_height + 22
-                        // to the unadjusted maximum. The clamps above test against DropPanel, not
-                        // DropPanel_1.
+                        // to the maximum, which the clamps above keep inside DropPanel_1.
                         a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m + graphic_width + 22, y_m - m_y_m + graphic_height + 22), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                         a.Dispose();
@@ -668,6 +667,8 @@ namespace TORVELIX
             // The editor is returned to routine 0, which the picture loop has changed.
             Change_Routine(0);
             Routine_Combo.SelectedIndex = 0;
+            Program_tab.SelectedIndex = 0;
+            show_main();
         }
         
         protected override void Dispose(bool disposing)

@@ -1019,7 +1019,7 @@ namespace TORVELIX
             this.AdjustTextBox.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.AdjustTextBox.Location = new System.Drawing.Point(143, 291);
             this.AdjustTextBox.Name = "AdjustTextBox";
-            this.AdjustTextBox.Size = new System.Drawing.Size(46, 21);
+            this.AdjustTextBox.Size = new System.Drawing.Size(46, 22);
             this.AdjustTextBox.TabIndex = 14;
             this.AdjustTextBox.Text = "0";
             // 

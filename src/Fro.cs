@@ -603,7 +603,7 @@ namespace TORVELIX
         private void Fro_FormClosing(object sender, FormClosingEventArgs e)
         {
             // 命令文字列があって　かつ　保存ファイルが空でないとき　かつ　画面遷移でないなら
-            if (Get_Com_Count() > 0 && Check_SaveFile(Save_List) == false && MyConst.Change_Step == false)
+            if (Get_Com_Count() > 0 && Check_SaveFile(Create_Save_List()) == false && MyConst.Change_Step == false)
             {
                 DialogResult ret = MessageBox.Show("画面を閉じるとプログラムは消去されます。よろしいですか？",
                                         "確認",

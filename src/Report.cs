@@ -113,7 +113,8 @@ namespace TORVELIX
                     // 次のレポートで画像を作り直せるよう、ファイルを開いたままにしない
                     PictureBox pic = new PictureBox();
                     pic.Name = "Routine" + i;
-                    pic.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(file)));
+                    // Mono は 24 ビットの画像(JPEG)を画面に描かないので、32 ビットの複製を表示する
+                    pic.Image = new Bitmap(Image.FromStream(new MemoryStream(File.ReadAllBytes(file))));
                     pic.SizeMode = PictureBoxSizeMode.AutoSize;
                     pic.Location = new Point(0, y + 20);
                     Program_Panel.Controls.Add(pic);
