@@ -6,8 +6,9 @@
 //   length);
 // - F1 runs the stored program from address 0 by each block's next address, reporting
 //   00 11 <address> for every block it starts and 00 FF FF at the end; a call goes to its routine
-//   and returns at D8; a loop end jumps back while its count lasts; conditions and waits go on at
-//   once (no sensors); at most MaxSteps blocks, so a back arrow cannot keep it going forever;
+//   and returns at D8; a loop end jumps back while its count lasts; an if takes its first branch
+//   and waits go on at once (no sensors); at most MaxSteps blocks, so a back arrow cannot keep it
+//   going forever; the program 2 part after FB is kept but not run;
 // - F5 sends its memory from address 0, one byte a report as 00 00 b;
 // - while idle it streams status frames 0001, temperature x100, 0002, brightness, input, 0000
 //   (reports 00 lo hi), read from TORVELIX_BOARD_TEMPERATURE, _BRIGHTNESS and _INPUT (decimal);
