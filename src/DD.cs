@@ -2842,20 +2842,7 @@ namespace TORVELIX
         {
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo.FileName = Application.StartupPath + "/HTML/Navi/SF-19navi.html";
-            // Mono's shell execute refuses a page ("Access denied") rather than hand it to xdg-open.
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
-                p.StartInfo.FileName = "xdg-open";
-            }
-            try
-            {
-                p.Start();
-            }
-            catch (System.Exception)
-            {
-                MessageBox.Show("ファイルの読み込みに失敗しました。", "エラー");
-            }
+            MyFunction.Start_Page(p);
         }
 
         /// <summary>

@@ -783,20 +783,7 @@ namespace TORVELIX
         {
             Process process = new Process();
             process.StartInfo.FileName = Application.StartupPath + "/HTML/Navi/SF-19navi.html";
-            // Mono's shell execute refuses a page ("Access denied") rather than hand it to xdg-open.
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                process.StartInfo.Arguments = "\"" + process.StartInfo.FileName + "\"";
-                process.StartInfo.FileName = "xdg-open";
-            }
-            try
-            {
-                process.Start();
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("ファイルの読み込みに失敗しました。", "エラー");
-            }
+            MyFunction.Start_Page(process);
         }
 
         /// <summary>

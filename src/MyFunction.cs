@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 
 namespace TORVELIX
 {
@@ -56,6 +58,27 @@ namespace TORVELIX
         public static void Report_Folder_Create()
         {
             Directory.CreateDirectory(Base_Folder_Name() + "Report");
+        }
+
+        /// <summary>
+        /// ページを開く。開けなければ知らせる。Mono はページを xdg-open に渡さず拒否する
+        /// ("Access denied")ので、Windows 以外では xdg-open に渡す
+        /// </summary>
+        public static void Start_Page(Process p)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\"";
+                p.StartInfo.FileName = "xdg-open";
+            }
+            try
+            {
+                p.Start();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("ファイルの読み込みに失敗しました。", "エラー");
+            }
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -299,20 +298,10 @@ namespace TORVELIX.Tests
         [Fact]
         public void F17_help_opens_its_page_and_closing_compares_with_the_program_as_it_is_now()
         {
-            string bin = Path.Combine(Path.GetTempPath(), "f17bin");
-            string opened = Path.Combine(bin, "opened");
-            Directory.CreateDirectory(bin);
-            File.Delete(opened);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             Fro fro = Flow.Show();
             try
             {
-                Menu(fro, "ヘルプToolStripMenuItem_Click");
-                Priv.Pump(() => File.Exists(opened) && File.ReadAllText(opened).Trim() != "");
-                string page = File.ReadAllText(opened).Trim();
+                string page = Priv.Opened_Page(() => Menu(fro, "ヘルプToolStripMenuItem_Click"));
                 Assert.StartsWith(Application.StartupPath + "/HTML/Navi/", page);
                 Assert.True(File.Exists(page));
 
@@ -331,7 +320,6 @@ namespace TORVELIX.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PATH", path);
                 Priv.Close(fro);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -280,26 +279,15 @@ namespace TORVELIX.Tests
         [Fact]
         public void D13_help_hands_its_page_to_xdg_open()
         {
-            string bin = Path.Combine(Path.GetTempPath(), "d13bin");
-            string opened = Path.Combine(bin, "opened");
-            Directory.CreateDirectory(bin);
-            File.Delete(opened);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             DD dd = Icons.Show();
             try
             {
-                Priv.Raise(dd, "ヘルプToolStripMenuItem_Click", null);
-                Priv.Pump(() => File.Exists(opened) && File.ReadAllText(opened).Trim() != "");
-                string page = File.ReadAllText(opened).Trim();
+                string page = Priv.Opened_Page(() => Priv.Raise(dd, "ヘルプToolStripMenuItem_Click", null));
                 Assert.Equal(Application.StartupPath + "/HTML/Navi/SF-19navi.html", page);
                 Assert.True(File.Exists(page));
             }
             finally
             {
-                Environment.SetEnvironmentVariable("PATH", path);
                 Priv.Close(dd);
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +58,29 @@ namespace TORVELIX.Tests
                 System.Threading.Thread.Sleep(10);
             }
             Assert.True(until(), "timed out");
+        }
+
+        /// <summary>The page that help hands to xdg-open, caught by a stand-in xdg-open on PATH.</summary>
+        public static string Opened_Page(Action help)
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "helpbin");
+            string opened = Path.Combine(bin, "opened");
+            Directory.CreateDirectory(bin);
+            File.Delete(opened);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                help();
+                Pump(() => File.Exists(opened) && File.ReadAllText(opened).Trim() != "");
+                return File.ReadAllText(opened).Trim();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         /// <summary>Closes a mode's window without its question, and the menu it then opens.</summary>
