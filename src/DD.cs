@@ -1997,11 +1997,11 @@ namespace TORVELIX
         {
             try
             {
-                for (int i = 0; i < textBox2.Lines.Length; i++)
+                for (int i = 0; i < Max_Command_No; i++)
                 {
-                    // Scans the last built stream. Programs with motor commands are not started
-                    // over USB; the user is told to run them from the robot.
-                    if (textBox2.Lines[i] == "150")  //モータ
+                    // Programs with motor blocks (icons 0 to 8) are not started over USB; the user
+                    // is told to run them from the robot.
+                    if (Int32.Parse(Command_No[i]) >= 0 && Int32.Parse(Command_No[i]) <= 8)  //モータ
                     {
                         if (device.IsPresent())
                         {

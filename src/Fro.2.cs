@@ -527,6 +527,7 @@ namespace TORVELIX
             if (pa.Length != 0)
             {
                 ((Button)pa[0]).Dispose();
+                AcceptButton = null;
             }
 
             // コンボボックス

@@ -686,6 +686,7 @@ namespace TORVELIX
                 Para_TrackBar[0].LargeChange = 1;
                 Para_TrackBar[0].Maximum = 255;
                 Para_TrackBar[0].Minimum = 1;
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 3;
                 Para_TrackBar[0].Scroll += new EventHandler(trackBar_Scroll_ETC);
                 Command_Panel.Controls.Add(Para_TrackBar[0]);
@@ -751,6 +752,7 @@ namespace TORVELIX
                 // makes the Value assignment below throw.
                 Para_TrackBar[0].Maximum = 3;
                 Para_TrackBar[0].Minimum = 1;
+                Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 3;
                 Para_TrackBar[0].Scroll += new EventHandler(trackBar_Scroll_ETC);
                 Command_Panel.Controls.Add(Para_TrackBar[0]);

@@ -1461,10 +1461,10 @@ namespace TORVELIX
             try
             {
                 //上部のモーターチエック
-                for (int i = 0; i < textBox2.Lines.Length; i++)
+                for (int i = 0; i < 5 * Max_Command_No; i++)
                 {
-                    // 150 モーターコードがあり、かつ、アクティくんからUSBを抜いたモードの場合
-                    if (textBox2.Lines[i] == "150")
+                    // モーター命令があり、かつ、アクティくんからUSBを抜いたモードの場合
+                    if (Com_Info[i / Max_Command_No, i % Max_Command_No].Command_Name == "motor")
                     {
                         if (device.IsPresent())
                         {
@@ -1651,7 +1651,7 @@ namespace TORVELIX
                     {
                         // Other entries look up their parameters by routine and block number
                         // stored in the entry.
-                        w_no = w_no + "," + Com_Info[int.Parse(parts[1]), int.Parse(parts[2])].Para;
+                        w_no = Get_Share_Para(w_no, Com_Info[int.Parse(parts[1]), int.Parse(parts[2])].Para);
 
                     }
                     ReturnList.Add(w_no);
@@ -1697,7 +1697,7 @@ namespace TORVELIX
                         }
                         else
                         {
-                            w_no = w_no + "," + Com_Info[int.Parse(parts[1]), int.Parse(parts[2])].Para;
+                            w_no = Get_Share_Para(w_no, Com_Info[int.Parse(parts[1]), int.Parse(parts[2])].Para);
                         }
 
                         ReturnList.Add(w_no);
@@ -1717,6 +1717,19 @@ namespace TORVELIX
             }
 
             return ReturnList;
+        }
+
+        // 共有化ファイルの1行（命令番号,パラメータ）。モーターの左右速度は、読み込み側
+        // （Read_OKFile、アイコンステップ）と同じ 1/10 の単位で書く
+        private string Get_Share_Para(string w_no, string para)
+        {
+            string[] p = para.Split(new char[] { ',' });
+            if (w_no == "4") //OKの速度の単位変換
+            {
+                p[2] = (int.Parse(p[2]) / 10).ToString();
+                p[3] = (int.Parse(p[3]) / 10).ToString();
+            }
+            return w_no + "," + string.Join(",", p);
         }
 
         ////////////////////

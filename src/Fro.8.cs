@@ -17,9 +17,9 @@ namespace TORVELIX
         /// </summary>
         private void GetProgramTimer_Tick(object sender, EventArgs e)
         {
-            // Any failure, such as an operand offset that points past the captured bytes or a hex
-            // text that does not parse, is swallowed by the empty catch. Then the steps after the
-            // loop never run, so GetDataPanel stays visible and timer1 stays off.
+            // Any failure, such as nothing received, an operand offset that points past the
+            // captured bytes or a hex text that does not parse, deletes the partly built program;
+            // the finally hides GetDataPanel and restarts timer1 on every path.
             try
             {
                 GetProgramTimer.Enabled = false;
@@ -88,8 +88,7 @@ namespace TORVELIX
                 while (true)
                 {
                     // More than 129 passes is taken as a malformed or looping program. The partly
-                    // built program is deleted, and the rest of the rebuild, including re-enabling
-                    // timer1, is skipped.
+                    // built program is deleted and the rest of the rebuild is skipped.
                     if (assert_no > 128)
                     {
                         Delete_Program();
@@ -420,13 +419,16 @@ namespace TORVELIX
                 Re_Paint();
 
                 Click_No.Clear();
-                GetDataPanel.Visible = false;
-                GetProgram_Flag = false;
-                timer1.Enabled = true;
             }
             catch
             {
-
+                Delete_Program();
+            }
+            finally
+            {
+                GetDataPanel.Visible = false;
+                GetProgram_Flag = false;
+                timer1.Enabled = true;
             }
         }
     

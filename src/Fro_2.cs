@@ -793,6 +793,7 @@ namespace TORVELIX
 				Com_Info[Access_Routine,Access_Image_No].Para = "0,0,0,0,0,0";
 				Zukei_Output(Access_Image_No);
 			}
+			(sender as PictureBox).BackColor = Color.White;
 			//カラーセレクト画像の判定
 			if(Drag_No == "2")
 			{

@@ -49,10 +49,11 @@ namespace TORVELIX.Tests
             DD dd = Icons.Show();
             try
             {
-                Icons.Drop(dd, 0, 26);   // 確認音
-                Icons.Drop(dd, 1, 18);   // 音入力待ち
+                Icons.Drop(dd, 0, 10);   // 赤
+                Icons.Drop(dd, 1, 25);   // タイマー 15.0秒: a 150 in the transfer that is no motor
+                ((TrackBar)dd.Controls.Find("Para_TrackBar1", true)[0]).Value = 150;
                 Priv.Raise(dd, "プログラム転送ToolStripMenuItem_Click", null);
-                Priv.Raise(dd, "Playbtn_Click", null);
+                Assert.Empty(Priv.Messages(() => Priv.Raise(dd, "Playbtn_Click", null)));
                 Assert.True(Priv.Get<Panel>(dd, "Playpanel").Visible);
                 Assert.False(Priv.Get<PictureBox>(dd, "SendBtn").Enabled);
 
@@ -60,6 +61,10 @@ namespace TORVELIX.Tests
                 Assert.False(Priv.Get<Panel>(dd, "Playpanel").Visible);
                 Assert.True(Priv.Get<PictureBox>(dd, "Playbtn").Enabled);
                 Assert.True(Priv.Get<ToolStripMenuItem>(dd, "プログラム転送ToolStripMenuItem").Enabled);
+
+                // A program with a motor block is run from the robot, not over USB.
+                Icons.Drop(dd, 2, 0);    // 前進
+                Assert.StartsWith("モーター命令が含まれます。", Assert.Single(Priv.Messages(() => Priv.Raise(dd, "Playbtn_Click", null))));
             }
             finally
             {

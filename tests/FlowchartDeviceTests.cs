@@ -16,14 +16,16 @@ namespace TORVELIX.Tests
             if (value > 0) ((TrackBar)p.Controls.Find("Para_TrackBar0", true)[0]).Value = value;
         }
 
-        /// <summary>start → sound → end, placed and connected.</summary>
+        /// <summary>start → sound → timer 15.0 s (a 150 in the transfer that is no motor) → end, placed and connected.</summary>
         static void Build_Sequence(Fro fro)
         {
             Flow.Drop(fro, 0, 50, 10);
             Flow.Drop(fro, 5, 50, 100);
-            Flow.Drop(fro, 1, 50, 190);
+            Flow.Drop(fro, 6, 50, 190, p => Answer(p, 0, 150));
+            Flow.Drop(fro, 1, 50, 280);
             Flow.Connect(fro, 0, 1);
             Flow.Connect(fro, 1, 2);
+            Flow.Connect(fro, 2, 3);
         }
 
         static string[] Chart(Fro fro, int routine)
@@ -40,9 +42,9 @@ namespace TORVELIX.Tests
             {
                 Build_Sequence(fro);
                 Priv.Raise(fro, "SendBtn_Click", null);
-                Assert.Equal(new byte[] { 230, 2, 160, 4, 231, 250, 10, 251 }, Board.Memory);
+                Assert.Equal(new byte[] { 230, 2, 160, 4, 170, 150, 7, 231, 250, 10, 251 }, Board.Memory);
 
-                Priv.Raise(fro, "Playbtn_Click", null);
+                Assert.Empty(Priv.Messages(() => Priv.Raise(fro, "Playbtn_Click", null)));
                 Assert.True(Priv.Get<Panel>(fro, "Playpanel").Visible);
                 Priv.Pump(() => !Priv.Get<bool>(fro, "Jikko_Flag"));
                 Assert.False(Priv.Get<Panel>(fro, "Playpanel").Visible);
@@ -56,6 +58,10 @@ namespace TORVELIX.Tests
                 Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(x, y).ToArgb());
                 Priv.Call(fro, "device_DataRecieved", null, new DeviceDataEventArgs(new byte[] { 0x00, 0xFF, 0xFF }));
                 Assert.NotEqual(Color.Red.ToArgb(), canvas.GetPixel(x, y).ToArgb());
+
+                // A program with a motor block is run from the robot, not over USB.
+                Flow.Drop(fro, 4, 250, 10);
+                Assert.StartsWith("モーター命令が含まれます。", Assert.Single(Priv.Messages(() => Priv.Raise(fro, "Playbtn_Click", null))));
             }
             finally
             {
@@ -64,8 +70,9 @@ namespace TORVELIX.Tests
         }
 
         [Fact]
-        public void F14_read_back_rebuilds_a_chart_with_a_loop_an_if_and_a_subroutine_call()
+        public void F14_read_back_after_a_restart_rebuilds_a_chart_with_a_loop_an_if_and_a_subroutine_call()
         {
+            string[][] sent;
             Fro fro = Flow.Show();
             try
             {
@@ -93,19 +100,40 @@ namespace TORVELIX.Tests
                 Flow.Drop(fro, 1, 50, 190);
                 Flow.Connect(fro, 0, 1, routine: 1);
                 Flow.Connect(fro, 1, 2, routine: 1);
-                string[][] sent = { Chart(fro, 0), Chart(fro, 1) };
+                sent = new[] { Chart(fro, 0), Chart(fro, 1) };
                 Priv.Raise(fro, "プログラム転送ToolStripMenuItem_Click", null);
-
-                Priv.Call(fro, "Delete_Program");
-                Priv.Raise(fro, "送信済みデータの読み込みToolStripMenuItem_Click", null);
-                Priv.Pump(() => !Priv.Get<Panel>(fro, "GetDataPanel").Visible, 15000);
-                Assert.Equal(sent[0], Chart(fro, 0));
-                Assert.Equal(sent[1], Chart(fro, 1));
             }
             finally
             {
                 Priv.Close(fro);
             }
+
+            // The program is started again; the board has kept what it was sent.
+            typeof(Board).TypeInitializer.Invoke(null, null);
+            fro = Flow.Show();
+            try
+            {
+                Read_Back(fro);
+                Assert.Equal(sent[0], Chart(fro, 0));
+                Assert.Equal(sent[1], Chart(fro, 1));
+
+                // With nothing on the board the window comes back, empty, its status display running.
+                Board.Memory = new byte[0];
+                Read_Back(fro);
+                Assert.Null(Flow.Info(fro, 0, 0, "Command_Name"));
+                Assert.True(Priv.Get<Timer>(fro, "timer1").Enabled);
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
+        }
+
+        static void Read_Back(Fro fro)
+        {
+            Priv.Call(fro, "Delete_Program");
+            Priv.Raise(fro, "送信済みデータの読み込みToolStripMenuItem_Click", null);
+            Priv.Pump(() => !Priv.Get<Panel>(fro, "GetDataPanel").Visible, 15000);
         }
 
         [Fact]

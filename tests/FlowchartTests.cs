@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,6 +22,14 @@ namespace TORVELIX.Tests
                 Flow.Connect(fro, 0, 1);
                 Assert.Equal("1", Flow.Info(fro, 0, 0, "Next_No"));
                 Assert.Equal("0", Flow.Info(fro, 0, 1, "Before_No"));
+
+                // A block dropped on a placed LED block replaces it, drawn white.
+                Flow.Drop(fro, 2, 200, 10);
+                PictureBox led = Priv.Get<PictureBox[]>(fro, "Drop_Image")[2];
+                Assert.NotEqual(Color.White.ToArgb(), led.BackColor.ToArgb());
+                Flow.Drop(fro, 5, 0, 0, on: led);
+                Assert.Equal("sound", Flow.Info(fro, 0, 2, "Command_Name"));
+                Assert.Equal(Color.White.ToArgb(), led.BackColor.ToArgb());
             }
             finally
             {
@@ -77,6 +86,14 @@ namespace TORVELIX.Tests
             }
         }
 
+        static void Click(Fro fro, int no)
+        {
+            PictureBox block = Priv.Get<PictureBox[]>(fro, "Drop_Image")[no];
+            Flow.Mouse(fro, "Drop_ImageMouseDown", block, 10, 10);
+            Flow.Mouse(fro, "Drop_ImageMouseUp", block, 10, 10);
+            Priv.Raise(fro, "Drop_Image_Click", block);
+        }
+
         [Fact]
         public void F4_clicking_a_block_edits_its_kind_and_values_inline()
         {
@@ -84,15 +101,22 @@ namespace TORVELIX.Tests
             try
             {
                 Flow.Drop(fro, 6, 50, 10);
-                PictureBox timer = Priv.Get<PictureBox[]>(fro, "Drop_Image")[1];
-                Flow.Mouse(fro, "Drop_ImageMouseDown", timer, 10, 10);
-                Flow.Mouse(fro, "Drop_ImageMouseUp", timer, 10, 10);
-                Priv.Raise(fro, "Drop_Image_Click", timer);
+                Flow.Drop(fro, 9, 50, 100, p => ((TrackBar)p.Controls.Find("Para_TrackBar0", true)[0]).Value = 4);
+                Flow.Drop(fro, 12, 50, 190);
+                // The loop's and the subroutine call's editors open with the block's values.
+                Click(fro, 2);
+                Assert.Equal("4", fro.Controls.Find("Para_Edit0", true)[0].Text);
+                Click(fro, 3);
+                Assert.Equal("1", fro.Controls.Find("Para_Edit0", true)[0].Text);
+
+                Click(fro, 1);
                 ((ComboBox)fro.Controls.Find("Command_Kind_Combo", true)[0]).SelectedIndex = 3;
                 ((TrackBar)fro.Controls.Find("Para_TrackBar0", true)[0]).Value = 9;
                 ((Button)fro.Controls.Find("OK_Button", true)[0]).PerformClick();
                 Assert.Equal("3,9,50,0,0,0", Flow.Info(fro, 0, 1, "Para"));
                 Assert.Empty(fro.Controls.Find("OK_Button", true));
+                // Enter with the editor closed presses no button.
+                Assert.False((bool)Priv.Call(fro, "ProcessDialogKey", Keys.Enter));
             }
             finally
             {

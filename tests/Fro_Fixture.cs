@@ -17,10 +17,10 @@ namespace TORVELIX.Tests
 
         /// <summary>
         /// A palette block dropped on a canvas at (x, y): DragImage0_MouseDown sets Drag_No, the
-        /// canvas's DragDrop places it. The Fro_Para dialog it opens is answered with OK, after
-        /// answer has set it.
+        /// canvas's DragDrop places it (or a placed block's, on, replaces that block). The
+        /// Fro_Para dialog it opens is answered with OK, after answer has set it.
         /// </summary>
-        public static void Drop(Fro fro, int block, int x, int y, Action<Fro_Para> answer = null, string canvas = "DropPanel")
+        public static void Drop(Fro fro, int block, int x, int y, Action<Fro_Para> answer = null, string canvas = "DropPanel", PictureBox on = null)
         {
             Priv.Set(fro, "Drag_No", block.ToString());
             PictureBox target = Priv.Get<PictureBox>(fro, canvas);
@@ -36,7 +36,7 @@ namespace TORVELIX.Tests
             };
             timer.Start();
             DataObject data = new DataObject(DataFormats.Bitmap, new Bitmap(65, 50));
-            Priv.Call(fro, "DropPanel_DragDrop", target, new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.All, DragDropEffects.Copy));
+            Priv.Call(fro, on == null ? "DropPanel_DragDrop" : "Drop_ImageDragDrop", on ?? target, new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.All, DragDropEffects.Copy));
             timer.Dispose();
         }
 

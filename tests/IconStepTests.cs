@@ -203,18 +203,23 @@ namespace TORVELIX.Tests
         public void D7_a_flowchart_file_comes_in_as_icons()
         {
             string file = Path.Combine(Path.GetTempPath(), "d7(フロー).torvelix");
-            // As flowchart mode saves them: motor, LED on, LED fade-out, sound 3
-            File.WriteAllLines(file, new[] { "OK", "START", "4,0,15,20,20,0,0", "2,2,8,0,0,0,0", "2,9,1,0,0,0,0", "5,2,0,0,0,0,0", "END", "START1", "END1" });
+            // Flowchart mode saves its demo 1: LED, motor at full speed ahead, sound, timer, full speed back.
+            Fro fro = Flow.Show();
+            try
+            {
+                Priv.Raise(fro, "デモ１ToolStripMenuItem1_Click", Priv.Get<ToolStripMenuItem>(fro, "デモ１ToolStripMenuItem"));
+                new File_Read_Write.File().File_Save(((List<string>)Priv.Call(fro, "Create_Save_List")).ToArray(), file);
+            }
+            finally
+            {
+                Priv.Close(fro);
+            }
             DD dd = Icons.Show();
             try
             {
-                Priv.Call(dd, "Read_File", file);
-                Assert.Equal(new[] { "0", "12", "11", "26", "-1" }, Slots(dd, 5));
-                Assert.Equal(15, Slider(dd, 0).Value);
-                Assert.Equal("秒数： 2秒", Shown(dd, 1));
-                Assert.Equal(2, Combo(dd, 2).SelectedIndex);
-                Assert.Null(Slider(dd, 2));
-                Assert.Equal(2, Combo(dd, 3).SelectedIndex);
+                Assert.Empty(Priv.Messages(() => Priv.Call(dd, "Read_File", file)));
+                Assert.Equal(new[] { "11", "0", "26", "25", "1", "-1" }, Slots(dd, 6));
+                Assert.Equal(10, Slider(dd, 1).Value);
             }
             finally
             {

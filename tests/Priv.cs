@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,12 @@ namespace TORVELIX.Tests
     static class Priv
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static Priv()
+        {
+            // An exception in an event handler fails the test instead of opening Mono's error dialog.
+            Application.ThreadException += (s, e) => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.Exception).Throw();
+        }
 
         public static T Get<T>(object o, string name)
         {
@@ -58,6 +65,31 @@ namespace TORVELIX.Tests
                 System.Threading.Thread.Sleep(10);
             }
             Assert.True(until(), "timed out");
+        }
+
+        /// <summary>Runs what may show message boxes, closing each as the user would; returns their texts.</summary>
+        public static List<string> Messages(Action act)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    shown.Add(Get<string>(box, "msgbox_text"));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
         }
 
         /// <summary>The page that help hands to xdg-open, caught by a stand-in xdg-open on PATH.</summary>

@@ -3,7 +3,9 @@
 // - found under vendor id 8655 and product id 2, unless TORVELIX_BOARD=absent;
 // - keeps the bytes of a transfer (F0 ... FC) as its memory, addresses counting from the byte
 //   after F0 (a value of 252 inside the program ends the transfer early, as the protocol has no
-//   length);
+//   length); as the board keeps its program unplugged, the memory is kept in the file that
+//   TORVELIX_BOARD_MEMORY names (torvelix-board-memory in the temp folder unless set) and read
+//   when the stand-in starts;
 // - F1 runs the stored program from address 0 by each block's next address, reporting
 //   00 11 <address> for every block it starts and 00 FF FF at the end; a call goes to its routine
 //   and returns at D8; a loop end jumps back while its count lasts; an if takes its first branch
@@ -15,6 +17,7 @@
 //   none during a run or a read back.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 
 namespace HidSharp
@@ -32,7 +35,12 @@ namespace HidSharp
         static Thread Status;
 
         /// <summary>The program as last transferred: the bytes after F0, up to FC.</summary>
-        public static byte[] Memory = new byte[0];
+        public static byte[] Memory = File.Exists(Memory_File) ? File.ReadAllBytes(Memory_File) : new byte[0];
+
+        static string Memory_File
+        {
+            get { return Environment.GetEnvironmentVariable("TORVELIX_BOARD_MEMORY") ?? Path.Combine(Path.GetTempPath(), "torvelix-board-memory"); }
+        }
 
         public static bool Present
         {
@@ -67,6 +75,7 @@ namespace HidSharp
                     {
                         Memory = Incoming.ToArray();
                         Incoming = null;
+                        File.WriteAllBytes(Memory_File, Memory);
                     }
                     else Incoming.Add(b);
                 }
