@@ -396,7 +396,7 @@ namespace TORVELIX
                 label1.ForeColor = Color.Red;
                 label1.Font = new Font("MS UI Gothic", 10, FontStyle.Bold);
 
-                // IsPresent has raised DeviceArrived, whose handler has connected and started reading.
+                // IsPresent raises DeviceArrived, whose handler connects and starts reading.
                 timer1.Enabled = true;
             }
             #endregion

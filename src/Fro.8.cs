@@ -381,7 +381,6 @@ namespace TORVELIX
                                     h = 50;
                                     h_c = 10;
                                     d_1.RemoveAt(0);
-                                    // The routine's start goes in slot 0, which Get_Image_No never hands out.
                                     g_1 = 0;
                                     continue;
                                 }

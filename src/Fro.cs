@@ -572,9 +572,7 @@ namespace TORVELIX
                 show_ledprogram();
             }
 
-            // For a device already plugged in before the form opened, IsPresent raises the arrival
-            // event, whose handler connects and starts reading; a second reader would take turns
-            // with it and hand the reports on out of order.
+            // IsPresent raises DeviceArrived, whose handler connects and starts reading.
             if (device.IsPresent())
             {
                 label1.Text = "接続中";

@@ -158,9 +158,8 @@ namespace TORVELIX
             OK_Button.Text = "OK";
             OK_Button.Name = "OK_Button";
             OK_Button.BackColor = System.Drawing.SystemColors.Control;
-            // With AcceptButton set, Enter runs OK_Button_Click. It sets DialogResult.OK, which
-            // closes the modal dialog, after it has built Para_Result (a button's own DialogResult
-            // closes it before the click handler under Mono).
+            // With AcceptButton set, Enter runs OK_Button_Click. DialogResult.OK then closes the
+            // modal dialog after the click handler has built Para_Result.
             this.AcceptButton = OK_Button;
             OK_Button.Click += new System.EventHandler(this.OK_Button_Click);
             pictureBox1.Controls.Add(OK_Button);

@@ -44,20 +44,18 @@ namespace TORVELIX.Tests
                 Priv.Raise(fro, "SendBtn_Click", null);
                 Assert.Equal(new byte[] { 230, 2, 160, 4, 170, 150, 7, 231, 250, 10, 251 }, Board.Memory);
 
+                Environment.SetEnvironmentVariable("TORVELIX_BOARD_STEP_MS", "400");
                 Assert.Empty(Priv.Messages(() => Priv.Raise(fro, "Playbtn_Click", null)));
                 Assert.True(Priv.Get<Panel>(fro, "Playpanel").Visible);
+
+                // The board reports each block it starts: the sound block is framed in red, then not after the end.
+                int x = (int)Flow.Info(fro, 0, 1, "x") - 2, y = (int)Flow.Info(fro, 0, 1, "y") - 2;
+                Func<bool> framed = () => ((Bitmap)Priv.Get<PictureBox>(fro, "DropPanel").Image).GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+                Priv.Pump(framed);
                 Priv.Pump(() => !Priv.Get<bool>(fro, "Jikko_Flag"));
                 Assert.False(Priv.Get<Panel>(fro, "Playpanel").Visible);
                 Assert.True(Priv.Get<PictureBox>(fro, "Playbtn").Enabled);
-
-                // The board reports the sound block's address: it is framed in red until the end.
-                Bitmap canvas = (Bitmap)Priv.Get<PictureBox>(fro, "DropPanel").Image;
-                int x = (int)Flow.Info(fro, 0, 1, "x") - 2, y = (int)Flow.Info(fro, 0, 1, "y") - 2;
-                Priv.Set(fro, "Jikko_Flag", true);
-                Priv.Call(fro, "device_DataRecieved", null, new DeviceDataEventArgs(new byte[] { 0x00, 0x11, 0x02 }));
-                Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(x, y).ToArgb());
-                Priv.Call(fro, "device_DataRecieved", null, new DeviceDataEventArgs(new byte[] { 0x00, 0xFF, 0xFF }));
-                Assert.NotEqual(Color.Red.ToArgb(), canvas.GetPixel(x, y).ToArgb());
+                Assert.False(framed());
 
                 // A program with a motor block is run from the robot, not over USB.
                 Flow.Drop(fro, 4, 250, 10);
@@ -65,6 +63,7 @@ namespace TORVELIX.Tests
             }
             finally
             {
+                Environment.SetEnvironmentVariable("TORVELIX_BOARD_STEP_MS", null);
                 Priv.Close(fro);
             }
         }
