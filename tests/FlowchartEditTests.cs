@@ -16,15 +16,6 @@ namespace TORVELIX.Tests
     /// </summary>
     public class FlowchartEditTests
     {
-        /// <summary>A click on a placed block, as the mouse gives it (a right click too, before its menu opens).</summary>
-        static void Pick(Fro fro, int no, string images = "Drop_Image")
-        {
-            PictureBox block = Priv.Get<PictureBox[]>(fro, images)[no];
-            Flow.Mouse(fro, "Drop_ImageMouseDown", block, 10, 10);
-            Flow.Mouse(fro, "Drop_ImageMouseUp", block, 10, 10);
-            Priv.Raise(fro, "Drop_Image_Click", block);
-        }
-
         /// <summary>A rubber band drawn on the canvas from (0, 0).</summary>
         static void Band(Fro fro, int x, int y)
         {
@@ -66,13 +57,13 @@ namespace TORVELIX.Tests
             try
             {
                 Start_Led_End(fro);
-                Pick(fro, 1);   // its inline editor opens with its slider
+                Flow.Pick(fro, 1);   // its inline editor opens with its slider
                 Assert.Equal("1", fro.Controls.Find("Para_Edit0", true)[0].Text);
                 Menu(fro, "矢印を消すToolStripMenuItem_Click");
                 Assert.Null(Flow.Info(fro, 0, 1, "Next_No"));
                 Assert.Equal("", Flow.Info(fro, 0, 2, "Before_No"));
 
-                Pick(fro, 1);
+                Flow.Pick(fro, 1);
                 Menu(fro, "命令の削除ToolStripMenuItem_Click");
                 Assert.Equal(new object[] { "start", null, "end" }, Infos(fro, 0, "Command_Name", 0, 1, 2));
                 Assert.Null(Flow.Info(fro, 0, 0, "Next_No"));
@@ -115,7 +106,7 @@ namespace TORVELIX.Tests
                 Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 1;
                 Priv.Raise(fro, "Program_tab_Click", null);
                 Flow.Drop(fro, 3, 50, 100, canvas: "DropPanel_1");
-                Pick(fro, 1, "Drop_Image_1");
+                Flow.Pick(fro, 1, "Drop_Image_1");
                 Menu(fro, "コピーToolStripMenuItem_Click");
                 Menu(fro, "貼り付けToolStripMenuItem_Click");
                 Menu(fro, "貼り付けToolStripMenuItem_Click");
@@ -157,7 +148,7 @@ namespace TORVELIX.Tests
             try
             {
                 Start_Led_End(fro);
-                Pick(fro, 1);
+                Flow.Pick(fro, 1);
                 Menu(fro, "命令の削除ToolStripMenuItem_Click");
                 Menu(fro, "元に戻すToolStripMenuItem_Click");
                 Assert.Equal(new object[] { "start", "full_time_r", "end" }, Infos(fro, 0, "Command_Name", 0, 1, 2));

@@ -86,14 +86,6 @@ namespace TORVELIX.Tests
             }
         }
 
-        static void Click(Fro fro, int no)
-        {
-            PictureBox block = Priv.Get<PictureBox[]>(fro, "Drop_Image")[no];
-            Flow.Mouse(fro, "Drop_ImageMouseDown", block, 10, 10);
-            Flow.Mouse(fro, "Drop_ImageMouseUp", block, 10, 10);
-            Priv.Raise(fro, "Drop_Image_Click", block);
-        }
-
         [Fact]
         public void F4_clicking_a_block_edits_its_kind_and_values_inline()
         {
@@ -104,12 +96,12 @@ namespace TORVELIX.Tests
                 Flow.Drop(fro, 9, 50, 100, p => ((TrackBar)p.Controls.Find("Para_TrackBar0", true)[0]).Value = 4);
                 Flow.Drop(fro, 12, 50, 190);
                 // The loop's and the subroutine call's editors open with the block's values.
-                Click(fro, 2);
+                Flow.Pick(fro, 2);
                 Assert.Equal("4", fro.Controls.Find("Para_Edit0", true)[0].Text);
-                Click(fro, 3);
+                Flow.Pick(fro, 3);
                 Assert.Equal("1", fro.Controls.Find("Para_Edit0", true)[0].Text);
 
-                Click(fro, 1);
+                Flow.Pick(fro, 1);
                 ((ComboBox)fro.Controls.Find("Command_Kind_Combo", true)[0]).SelectedIndex = 3;
                 ((TrackBar)fro.Controls.Find("Para_TrackBar0", true)[0]).Value = 9;
                 ((Button)fro.Controls.Find("OK_Button", true)[0]).PerformClick();

@@ -51,6 +51,15 @@ namespace TORVELIX.Tests
             Mouse(fro, "Drop_ImageMouseUp", images[from], dx, dy);
         }
 
+        /// <summary>A click on a placed block, as the mouse gives it (a right click too, before its menu opens).</summary>
+        public static void Pick(Fro fro, int no, string images = "Drop_Image")
+        {
+            PictureBox block = Priv.Get<PictureBox[]>(fro, images)[no];
+            Mouse(fro, "Drop_ImageMouseDown", block, 10, 10);
+            Mouse(fro, "Drop_ImageMouseUp", block, 10, 10);
+            Priv.Raise(fro, "Drop_Image_Click", block);
+        }
+
         public static void Mouse(Fro fro, string handler, Control sender, int x, int y)
         {
             Priv.Call(fro, handler, sender, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
