@@ -172,6 +172,8 @@ namespace TORVELIX.Tests
                 Combo(dd, 3).SelectedIndex = 1;
                 Icons.Drop(dd, 4, 24);
                 new File_Read_Write.File().File_Save(Save_List(dd).ToArray(), file);
+                // A file that cannot be written fails, for the save handler to say so.
+                Assert.ThrowsAny<IOException>(() => new File_Read_Write.File().File_Save(Save_List(dd).ToArray(), Path.Combine(file, "x")));
                 Priv.Call(dd, "Delete_Program");
 
                 DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });

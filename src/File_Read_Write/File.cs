@@ -8,11 +8,12 @@ namespace File_Read_Write
         public void File_Save(string[] Save_List, string Path)
         {
             //ファイルに保存する
+            System.IO.StreamWriter fs = null;
             try
             {
                 // Overwrites any existing file and writes one line per element, in the system's
                 // default ANSI code page.
-                System.IO.StreamWriter fs = new System.IO.StreamWriter(Path, false, System.Text.Encoding.Default);
+                fs = new System.IO.StreamWriter(Path, false, System.Text.Encoding.Default);
 
                 for (int i = 0; i < Save_List.Length; i++)
                 {
@@ -24,7 +25,9 @@ namespace File_Read_Write
             }
             catch (Exception)
             {
-
+                // 閉じてから呼び出し元へ(呼び出し元が書き込みの失敗を表示する)
+                if (fs != null) fs.Close();
+                throw;
             }
         }
     }
