@@ -236,6 +236,7 @@ namespace TORVELIX
 				}
 
 				builder.AppendLine(string.Format("Device: {0}\r\n  Buffers:  Input: {1}  Output: {2}  Feature: {3}", this.device.DevicePath, this.device.MaxInputReportLength, this.device.MaxOutputReportLength, this.device.MaxFeatureReportLength));
+				this.Disconnect();	// 前に開いたストリームを閉じる
 				// On success the stream is stored and IsOpen becomes true.
 				if (!this.device.TryOpen(out this.stream))
 				{
@@ -455,6 +456,11 @@ namespace TORVELIX
 		    if (disposing && components != null)
 		    {
 		        components.Dispose();
+		    }
+		    if (disposing)
+		    {
+		        this.Disconnect();
+		        this.window.UnregisterHandle();
 		    }
 		    base.Dispose(disposing);
 		}
