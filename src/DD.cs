@@ -355,6 +355,9 @@ namespace TORVELIX
                 Font fnt = new Font("ＭＳ Ｐゴシック", 30, FontStyle.Bold);
                 Rectangle strCount = new Rectangle(10, 10, 65, 50);
                 canvas.DrawString(i.ToString(), fnt, Brushes.Black, strCount, sFormat);
+                fnt.Dispose();
+                sFormat.Dispose();
+                canvas.Dispose();
                 #endregion
 
                 YY = YY + 70;
@@ -2043,7 +2046,14 @@ namespace TORVELIX
             }
             catch
             {
-
+                MessageBox.Show("本体との接続が確認出来ません。", "エラー");
+                プログラム転送ToolStripMenuItem.Enabled = true;
+                プログラム実行ToolStripMenuItem.Enabled = true;
+                SendBtn.Enabled = true;
+                Playbtn.Enabled = true;
+                Playpanel.Visible = false;
+                Jikko_Flag = false;
+                timer1.Enabled = true;
             }
         }
   
@@ -2102,7 +2112,13 @@ namespace TORVELIX
                             Data1[0] = data[i];
                             device.Transfer(Data1);
                         }
-
+                    }
+                    catch
+                    {
+                        MessageBox.Show("本体との接続が確認出来ません。", "エラー");
+                    }
+                    finally
+                    {
                         SendPanel.Visible = false;
                         progressBar1.Visible = false;
 
@@ -2112,7 +2128,6 @@ namespace TORVELIX
                         SendBtn.Enabled = true;
                         Playbtn.Enabled = true;
                     }
-                    catch { };
                 }
             }
         }
@@ -2774,7 +2789,10 @@ namespace TORVELIX
                         KomokuNo = "9";
                     }
                 }
-                KomokuNo = Hidariid.ToString();
+                else
+                {
+                    KomokuNo = "7";
+                }
             }
             else if (Int32.Parse(No) >= 0 && Int32.Parse(No) <= 8)//モータ
             {

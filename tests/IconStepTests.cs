@@ -171,6 +171,8 @@ namespace TORVELIX.Tests
                 Icons.Drop(dd, 3, 26);
                 Combo(dd, 3).SelectedIndex = 1;
                 Icons.Drop(dd, 4, 24);
+                // ProDataArray gives the shared block's lines of a save, joined by '-' (LED fade out: item 9).
+                Assert.Equal(string.Join("-", Save_List(dd).Skip(2).TakeWhile(l => l != "END")), dd.ProDataArray);
                 new File_Read_Write.File().File_Save(Save_List(dd).ToArray(), file);
                 Priv.Call(dd, "Delete_Program");
 
