@@ -106,7 +106,8 @@ namespace TORVELIX
         /// <summary>
         /// Code is the group's first code plus kouNo, numbered on from the previous group: No 2
         /// 100-109, 3 110-117, 4 118-126, 5 127-129, 6 130-135, 7 136-140, 8 141-146, 9 147-148, 10
-        /// 149-150, 11 151-156. All stay below 256, so each fits one 8-digit field.
+        /// 149-150, 11 151-156, 12 (subroutine) 157. All stay below 256, so each fits one 8-digit
+        /// field.
         /// </summary>
         private string Get_Giji_No(string No, string kouNo)
         {
@@ -369,6 +370,10 @@ namespace TORVELIX
                 {
                     return "156";
                 }
+            }
+            else if (No == "12")
+            {
+                return "157";
             }
             else if (No == "20")
             {

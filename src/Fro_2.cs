@@ -49,6 +49,7 @@ namespace TORVELIX
 				Rectangle objRectangle = new Rectangle(0, 0, graphic_width, graphic_height);//文字を描画する範囲
 				g.DrawString(strlbl, objFont, Brushes.Black, objRectangle, objFormat);
 			}
+			g.Dispose();
 
 
 		}
@@ -669,8 +670,12 @@ namespace TORVELIX
 					if(endX > Com_Info[Access_Routine,i].x  && endX < Com_Info[Access_Routine,i].x + graphic_width && endY > Com_Info[Access_Routine,i].y && endY < Com_Info[Access_Routine,i].y + graphic_height)
 					{
 						// Same rules as the main connection, but this sets the second (if) branch
-						// Next_No2.
+						// Next_No2. The if block is recorded for undo under tag "4=" too.
 						if(Com_Info[Access_Routine,i].Command_Name == "start")break;
+						Undo_List.Add("4="+Access_Routine.ToString()+"-"+Com_Info[Access_Routine,ANo].No.ToString()+"-"+Com_Info[Access_Routine,ANo].Command_Name
+							+"-"+Com_Info[Access_Routine,ANo].x.ToString()+"-"+Com_Info[Access_Routine,ANo].y.ToString()+"-"+Com_Info[Access_Routine,ANo].Before_No
+							+"-"+Com_Info[Access_Routine,ANo].Next_No+"-"+Com_Info[Access_Routine,ANo].Next_No2+"-"+Com_Info[Access_Routine,ANo].Para);
+						UndoList_Adjust();
 						if(!string.IsNullOrEmpty(Com_Info[Access_Routine,ANo].Next_No2))					//描きなおしの場合ビフォアーを削除する
 						{
 							string Next_No_Cap = Com_Info[Access_Routine,ANo].Next_No2;
@@ -787,6 +792,7 @@ namespace TORVELIX
 					Com_Info[Access_Routine,Access_Image_No].Para = Fp.Para_Result;
 					Zukei_Output(Access_Image_No);
 				}
+				Fp.Dispose();
 			}
 			else
 			{
@@ -873,17 +879,18 @@ namespace TORVELIX
 		{
 			try
 			{
-				double tmp;
+				decimal tmp;
 				// Text is in seconds and must be a whole number of quarter seconds: 1.75 → 175 →
-				// trackbar 7. The accepted range is 1..127, that is 0.25 to 31.75 seconds.
-				// Out-of-range or unparsable input restores the trackbar's value.
-				tmp = double.Parse((sender as TextBox).Text) * 100;
+				// trackbar 7. The accepted range is the trackbar's 1..255, that is 0.25 to 63.75
+				// seconds. Any other input restores the trackbar's value. decimal keeps the typed
+				// hundredths exact.
+				tmp = decimal.Parse((sender as TextBox).Text) * 100;
 				if(Math.Floor(tmp) == tmp)
 				{				
 					if(tmp % 25 == 0)
 					{	
 						int tmp1 = (int)tmp/25;
-						if(tmp1 > 127 || tmp1 < 1)
+						if(tmp1 > 255 || tmp1 < 1)
 						{
 							(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value * 0.25).ToString();
 						}
@@ -892,6 +899,10 @@ namespace TORVELIX
 							((TrackBar)(((TextBox)sender).Tag)).Value = tmp1;
 						}
 					}				
+					else
+					{
+						(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value * 0.25).ToString();
+					}
 				}
 				else
 				{
@@ -955,8 +966,9 @@ namespace TORVELIX
 		{
 			try
 			{
-				double tmp;
-				tmp = double.Parse((sender as TextBox).Text) * 100;
+				decimal tmp;
+				// decimal keeps the typed hundredths exact: 2.3 gives 230, not 229.99...
+				tmp = decimal.Parse((sender as TextBox).Text) * 100;
 				if(Math.Floor(tmp) == tmp)
 				{				
 					// Interval text is in tenths of a second: 2.5 → 250 → trackbar 25. The range
@@ -973,6 +985,10 @@ namespace TORVELIX
 							((TrackBar)(((TextBox)sender).Tag)).Value = tmp1;
 						}
 					}				
+					else
+					{
+						(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value *0.1).ToString();
+					}
 				}
 				else
 				{

@@ -735,7 +735,9 @@ namespace TORVELIX
                 Para_TrackBar[0].Minimum = 1;
                 Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 3;
-                Para_TrackBar[0].Scroll += new System.EventHandler(this.trackBar_Scroll_ETC);
+                // ValueChanged, not Scroll, so a number typed in the box also shows that
+                // subroutine's name, which OK then stores under that number.
+                Para_TrackBar[0].ValueChanged += new System.EventHandler(this.trackBar_Scroll_ETC);
                 pictureBox1.Controls.Add(Para_TrackBar[0]);
 
                 Para_Edit[0] = new TextBox();
@@ -868,25 +870,29 @@ namespace TORVELIX
 
         /// <summary>
         /// Text is seconds, and the slider counts 0.25 s steps. For example, "0.75" gives 75 and
-        /// then 3. On a parse failure the box is rewritten from the current slider value.
+        /// then 3. Any other text puts the current slider value back in the box.
         /// </summary>
         private void ParaEdit_Leave_TIME(object sender, EventArgs e)
         {
             try {
-                double TmpVal = Double.Parse(((TextBox)sender).Text) * 100;
+                // decimal keeps the typed hundredths exact.
+                decimal TmpVal = Decimal.Parse(((TextBox)sender).Text) * 100;
                 // Only whole hundredths go on to the quarter-second check.
                 if (Math.Floor(TmpVal) == TmpVal) {
                     if ((TmpVal % 25) == 0) {
                         int TmpVal2;
                         TmpVal2 = (int)(TmpVal / 25);
-                        // Values outside 1..127 steps put the slider's current time back in the
-                        // box. The slider itself is left unchanged.
-                        if ((TmpVal2 > 127) || (TmpVal2 < 1)) {
+                        // Values outside the slider's 1..255 steps put the slider's current time
+                        // back in the box. The slider itself is left unchanged.
+                        if ((TmpVal2 > 255) || (TmpVal2 < 1)) {
                             ((TextBox)sender).Text = ((((TrackBar)((TextBox)sender).Tag).Value) * 0.25).ToString();
                         }
                         else {
                             ((TrackBar)((TextBox)sender).Tag).Value = TmpVal2;
                         }
+                    }
+                    else {
+                        ((TextBox)sender).Text = ((((TrackBar)((TextBox)sender).Tag).Value) * 0.25).ToString();
                     }
                 }
                 else {
@@ -941,12 +947,14 @@ namespace TORVELIX
 
         /// <summary>
         /// Text is seconds, and the slider counts 0.1 s steps. For example, "2.5" gives 250 and
-        /// then 25. Values outside 1..255 steps put the slider's current time back in the box.
+        /// then 25. Values outside 1..255 steps, or not whole tenths, put the slider's current time
+        /// back in the box.
         /// </summary>
         private void ParaEdit_Leave_Kankaku(object sender, EventArgs e)
         {
             try {
-                double TmpVal = Double.Parse(((TextBox)sender).Text) * 100;
+                // decimal keeps the typed hundredths exact: "2.3" gives 230, not 229.99...
+                decimal TmpVal = Decimal.Parse(((TextBox)sender).Text) * 100;
                 if (Math.Floor(TmpVal) == TmpVal) {
                     if ((TmpVal % 10) == 0) {
                         int TmpVal2;
@@ -957,6 +965,9 @@ namespace TORVELIX
                         else {
                             ((TrackBar)((TextBox)sender).Tag).Value = TmpVal2;
                         }
+                    }
+                    else {
+                        ((TextBox)sender).Text = (((((TrackBar)((TextBox)sender).Tag).Value) * 0.1)).ToString();
                     }
                 }
                 else {

@@ -30,11 +30,33 @@ namespace TORVELIX.Tests
                 Flow.Drop(fro, 5, 0, 0, on: led);
                 Assert.Equal("sound", Flow.Info(fro, 0, 2, "Command_Name"));
                 Assert.Equal(Color.White.ToArgb(), led.BackColor.ToArgb());
+
+                // Values typed in the dialog: a motor time of 2.3 s is taken; a light time that is
+                // no quarter second gives way to the slider's; a subroutine number brings its name.
+                Flow.Drop(fro, 4, 350, 10, d => Type(d, "ParaEdit_Leave_Kankaku", "2.3"));
+                Assert.Equal("0,23,100,100,0,0", Flow.Info(fro, 0, 3, "Para"));
+                string shown = null;
+                Flow.Drop(fro, 2, 350, 120, d => shown = Type(d, "ParaEdit_Leave_TIME", "1.3"));
+                Assert.Equal("0.25", shown);
+                MyConst.SubTitle[0] = "A";
+                MyConst.SubTitle[1] = "B";
+                Flow.Drop(fro, 12, 350, 230, d => Type(d, "ParaEdit_Leave_ETC", "2"));
+                Assert.Equal(new[] { "A", "B" }, new[] { MyConst.SubTitle[0], MyConst.SubTitle[1] });
             }
             finally
             {
                 Priv.Close(fro);
+                MyConst.SubTitle[0] = MyConst.SubTitle[1] = "";
             }
+        }
+
+        /// <summary>Text typed in the dialog's first box, which the focus then leaves; returns what the box shows.</summary>
+        static string Type(Fro_Para dialog, string leave, string text)
+        {
+            TextBox box = (TextBox)dialog.Controls.Find("Para_Edit0", true)[0];
+            box.Text = text;
+            Priv.Raise(dialog, leave, box);
+            return box.Text;
         }
 
         [Fact]
