@@ -197,12 +197,24 @@ namespace TORVELIX
                     Form_Fro_Para.Left = this.Left + Get_Fro_Para_x(panel1.Width, this.PointToClient(cursorPosition).X, Form_Fro_Para.Width, scrollvalue);
                     Form_Fro_Para.Top = this.Top + Get_Fro_Para_y(panel1.Height, this.PointToClient(cursorPosition).Y, Form_Fro_Para.Height, scrollvalue);
 
-                    // If the dialog is cancelled, Para is left unset and the image is not redrawn,
-                    // yet the block stays placed; code that splits Para must allow for that.
+                    // If the dialog is cancelled, the block is not placed: its image and slot are
+                    // cleared, and an open parameter editor, which Access_Image_No no longer
+                    // points at, is closed as after a drop.
                     if (Form_Fro_Para.ShowDialog(this) == DialogResult.OK)
                     {
                         Com_Info[Access_Routine, Access_Image_No].Para = Form_Fro_Para.Para_Result;
                         Zukei_Output(Access_Image_No);
+                    }
+                    else
+                    {
+                        (Access_Routine != 4 ? Drop_Image[Access_Image_No] : Drop_Image_1[Access_Image_No]).Dispose();
+                        Com_Info[Access_Routine, Access_Image_No].No = 0;
+                        Com_Info[Access_Routine, Access_Image_No].Command_Name = null;
+                        Com_Info[Access_Routine, Access_Image_No].x = 0;
+                        Com_Info[Access_Routine, Access_Image_No].y = 0;
+                        Dispose_Combo();
+                        Dispose_Parameter();
+                        return;
                     }
                 }
                 else

@@ -498,7 +498,8 @@ namespace TORVELIX
                 }
                 else
                 {
-                    if ((MyFunction.CutData(Com_Info[Access_Routine, No].Para, 1, ',') == "3") || (MyFunction.CutData(Com_Info[Access_Routine, No].Para, 1, ',') == "4"))
+                    // Here a selected kind 3 or 4 is also the stored kind.
+                    if (Command_Kind_Combo.SelectedIndex == 3 || Command_Kind_Combo.SelectedIndex == 4)
                     {
                         Para_TrackBar[0].Value = int.Parse(Para[1]);
                         Para_Edit[0].Text = Para[1];

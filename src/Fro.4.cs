@@ -270,6 +270,7 @@ namespace TORVELIX
                     }
                 }
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -287,6 +288,7 @@ namespace TORVELIX
                         DashStyle = DashStyle.DashDot
                     };
                     e.Graphics.DrawRectangle(pen, this.sX, this.sY, this.eX - this.sX, this.eY - this.sY);
+                    pen.Dispose();
                 }
                 else
                 {
@@ -784,6 +786,7 @@ namespace TORVELIX
             Process process = new Process();
             process.StartInfo.FileName = Application.StartupPath + "/HTML/Navi/SF-19navi.html";
             MyFunction.Start_Page(process);
+            process.Dispose();
         }
 
         /// <summary>

@@ -99,10 +99,11 @@ namespace TORVELIX
             //左右の均等
             else if ((sender as ToolStripMenuItem).Name == "均等揃えToolStripMenuItem1")
             {
-                // This is the spacing between evenly spread commands, again using integer
-                // division. For 3 commands spanning x 0 to 100 it is 100/2 = 50, which places them
-                // at 0, 50 and 100. With one command it is 0.
-                int get2 = Click_No.Count > 1 ? (int)Math.Floor((x_end - x_start) / (Click_No.Count - 1) + 0.5) : 0;
+                // This is the spacing between evenly spread commands, kept as a fraction so that
+                // each position is rounded and the last lands on x_end. For 4 commands spanning
+                // x 0 to 100 it is 33.3, which places them at 0, 33, 67 and 100. With one command
+                // it is 0.
+                double get2 = Click_No.Count > 1 ? (double)(x_end - x_start) / (Click_No.Count - 1) : 0;
                 // With two or fewer commands the outer ones already sit at x_start and x_end, so
                 // nothing is moved.
                 if (Click_No.Count > 2)
@@ -127,7 +128,7 @@ namespace TORVELIX
                         {
                             if (hikaku1[i] == Com_Info[Access_Routine, int.Parse(Click_No[j])].x.ToString("D4"))
                             {
-                                Com_Info[Access_Routine, int.Parse(Click_No[j])].x = x_start + get2 * i;
+                                Com_Info[Access_Routine, int.Parse(Click_No[j])].x = x_start + (int)Math.Floor(get2 * i + 0.5);
                                 break;
                             }
                         }
@@ -158,7 +159,7 @@ namespace TORVELIX
             //上下の均等
             else
             {
-                int get2 = Click_No.Count > 1 ? (int)Math.Floor((y_end - y_start) / (Click_No.Count - 1) + 0.5) : 0;
+                double get2 = Click_No.Count > 1 ? (double)(y_end - y_start) / (Click_No.Count - 1) : 0;
                 if (Click_No.Count > 2)
                 {
                     List<string> hikaku1 = new List<string>();
@@ -177,7 +178,7 @@ namespace TORVELIX
                         {
                             if (hikaku1[i] == Com_Info[Access_Routine, int.Parse(Click_No[j])].y.ToString("D4"))
                             {
-                                Com_Info[Access_Routine, int.Parse(Click_No[j])].y = y_start + get2 * i;
+                                Com_Info[Access_Routine, int.Parse(Click_No[j])].y = y_start + (int)Math.Floor(get2 * i + 0.5);
                                 break;
                             }
                         }
@@ -251,20 +252,20 @@ namespace TORVELIX
                 for (int i = 0; i < Copy_List.Count; i++)
                 {
                     // A free slot is taken for each copied command. If the slot or byte limit is
-                    // hit partway through, the commands already placed stay and no undo entry is
-                    // recorded.
+                    // hit partway through, the commands already placed stay, are linked below and
+                    // get the undo entry.
                     Access_Image_No = Get_Image_No(Access_Routine);
                     if (Access_Image_No == -1)
                     {
                         MessageBox.Show("配置できる命令数は" + Max_Command_No + "個までです。これ以上命令を追加できません。", "警告", MessageBoxButtons.OK);
-                        return;
+                        break;
                     }
-                    // The program size is checked against a 240-byte limit before each command is
-                    // placed.
-                    if (Get_Total_Byte_Count() > 240)
+                    // The program size with this command is checked against the 240-byte limit
+                    // before it is placed.
+                    if (Get_Total_Byte_Count() + Get_Command_Byte(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Command_Name, Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Para) > 240)
                     {
                         MessageBox.Show("これ以上命令を追加できません。(バイト数オーバー)", "警告", MessageBoxButtons.OK);
-                        return;
+                        break;
                     }
                     Com_Info[Access_Routine, Access_Image_No].No = Access_Image_No;
                     Com_Info[Access_Routine, Access_Image_No].Command_Name = Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Command_Name;
@@ -279,19 +280,23 @@ namespace TORVELIX
                     // and the link remapping below depends on that.
                     value_No.Add(Access_Image_No.ToString());
                 }
+                if (value_No.Count == 0)
+                {
+                    return;
+                }
                 //前後ｺﾏﾝﾄﾞ、出力先コマンドの整理
                 string value2 = "";//保存文字列
                 string value3 = "";//保存文字列
-                for (int i = 0; i < Copy_List.Count; i++)
+                for (int i = 0; i < value_No.Count; i++)
                 {
                     //前後ｺﾏﾝﾄﾞIndex指定。
                     if (!String.IsNullOrEmpty(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No))
                     {
                         // Get_Next_No turns the source link into its position in Copy_List, and
                         // value_No maps that position to the new slot. Links to commands outside
-                        // the copied set return -1 and are not set here.
+                        // the copied set (-1) or not placed are not set here.
                         value = Get_Next_No(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No);
-                        if (value != -1)
+                        if (value != -1 && value < value_No.Count)
                         {
                             Com_Info[Access_Routine, int.Parse(value_No[i])].Next_No = value_No[value];
                             // Only the main link sets the target's Before_No. The output link
@@ -303,7 +308,7 @@ namespace TORVELIX
                     if (!String.IsNullOrEmpty(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No2))
                     {
                         value = Get_Next_No(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No2);
-                        if (value != -1)
+                        if (value != -1 && value < value_No.Count)
                         {
                             Com_Info[Access_Routine, int.Parse(value_No[i])].Next_No2 = value_No[value];
                         }
@@ -363,9 +368,13 @@ namespace TORVELIX
             {
                 return;
             }
-            // A trailing "20=0" entry is a marker rather than an edit, so it is dropped and the
-            // entry below it is undone.
-            if (Undo_List[Undo_List.Count - 1] == "20=0")
+            // Trailing "20=0" entries are save markers rather than edits, so they are dropped and
+            // the entry below them is undone. With only markers there is nothing to undo.
+            if (Undo_List.TrueForAll(entry => entry == "20=0"))
+            {
+                return;
+            }
+            while (Undo_List[Undo_List.Count - 1] == "20=0")
             {
                 Undo_List.RemoveAt(Undo_List.Count - 1);
             }

@@ -410,6 +410,7 @@ namespace TORVELIX
                             // frame can be seen before the next step.
                             System.Threading.Thread.Sleep(50); // 遅らせないと見れないので遅らすようにする
                         }
+                        Red_pen.Dispose();
 
                         // After a call block is highlighted, later addresses are checked against
                         // the called routine until its end.
@@ -612,9 +613,12 @@ namespace TORVELIX
                 }
             }
 
-            // The status timer stops even if the close is cancelled and is only restarted by the
-            // next connect or the end of a run.
-            timer1.Enabled = false;
+            // The status timer stops only when the window really closes; a cancelled close leaves
+            // it as it was.
+            if (e.Cancel == false)
+            {
+                timer1.Enabled = false;
+            }
         }
 
 

@@ -160,6 +160,13 @@ namespace TORVELIX.Tests
                 Assert.Equal("", Flow.Info(fro, 0, 2, "Before_No"));
                 Menu(fro, "元に戻すToolStripMenuItem_Click");
                 Assert.Equal("full_time_r", Flow.Info(fro, 0, 1, "Command_Name"));
+
+                // A demo opened and then saved (ファイルへ保存 marks it "20=0") has nothing to undo.
+                Priv.Call(fro, "Delete_Program");
+                Menu(fro, "デモ１ToolStripMenuItem1_Click", "デモ１ToolStripMenuItem");
+                Priv.Get<List<string>>(fro, "Undo_List").Add("20=0");
+                Menu(fro, "元に戻すToolStripMenuItem_Click");
+                Assert.Equal("start", Flow.Info(fro, 0, 0, "Command_Name"));
             }
             finally
             {

@@ -30,6 +30,13 @@ namespace TORVELIX.Tests
                 Flow.Drop(fro, 5, 0, 0, on: led);
                 Assert.Equal("sound", Flow.Info(fro, 0, 2, "Command_Name"));
                 Assert.Equal(Color.White.ToArgb(), led.BackColor.ToArgb());
+
+                // An LED block whose dialog is closed without OK is not placed, and the next drop takes its slot.
+                Assert.Empty(Priv.Messages(() => Flow.Drop(fro, 2, 200, 200, d => d.Close())));
+                Assert.Null(Flow.Info(fro, 0, 3, "Command_Name"));
+                Assert.Empty(fro.Controls.Find("Drop_Image3", true));
+                Flow.Drop(fro, 5, 200, 200);
+                Assert.Equal("sound", Flow.Info(fro, 0, 3, "Command_Name"));
             }
             finally
             {

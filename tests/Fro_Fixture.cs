@@ -18,7 +18,7 @@ namespace TORVELIX.Tests
         /// <summary>
         /// A palette block dropped on a canvas at (x, y): DragImage0_MouseDown sets Drag_No, the
         /// canvas's DragDrop places it (or a placed block's, on, replaces that block). The
-        /// Fro_Para dialog it opens is answered with OK, after answer has set it.
+        /// Fro_Para dialog it opens is answered with OK, after answer has set it, unless answer closed it.
         /// </summary>
         public static void Drop(Fro fro, int block, int x, int y, Action<Fro_Para> answer = null, string canvas = "DropPanel", PictureBox on = null)
         {
@@ -32,7 +32,7 @@ namespace TORVELIX.Tests
                 if (dialog == null) return;
                 timer.Stop();
                 if (answer != null) answer(dialog);
-                ((Button)dialog.Controls.Find("OK_Button", true)[0]).PerformClick();
+                if (dialog.DialogResult == DialogResult.None) ((Button)dialog.Controls.Find("OK_Button", true)[0]).PerformClick();
             };
             timer.Start();
             DataObject data = new DataObject(DataFormats.Bitmap, new Bitmap(65, 50));
