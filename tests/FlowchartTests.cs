@@ -31,10 +31,17 @@ namespace TORVELIX.Tests
                 Assert.Equal("sound", Flow.Info(fro, 0, 2, "Command_Name"));
                 Assert.Equal(Color.White.ToArgb(), led.BackColor.ToArgb());
 
+                // An LED block whose dialog is closed without OK is not placed, and the next drop takes its slot.
+                Assert.Empty(Priv.Messages(() => Flow.Drop(fro, 2, 200, 200, d => d.Close())));
+                Assert.Null(Flow.Info(fro, 0, 3, "Command_Name"));
+                Assert.Empty(fro.Controls.Find("Drop_Image3", true));
+                Flow.Drop(fro, 5, 200, 200);
+                Assert.Equal("sound", Flow.Info(fro, 0, 3, "Command_Name"));
+
                 // Values typed in the dialog: a motor time of 2.3 s is taken; a light time that is
                 // no quarter second gives way to the slider's; a subroutine number brings its name.
                 Flow.Drop(fro, 4, 350, 10, d => Type(d, "ParaEdit_Leave_Kankaku", "2.3"));
-                Assert.Equal("0,23,100,100,0,0", Flow.Info(fro, 0, 3, "Para"));
+                Assert.Equal("0,23,100,100,0,0", Flow.Info(fro, 0, 4, "Para"));
                 string shown = null;
                 Flow.Drop(fro, 2, 350, 120, d => shown = Type(d, "ParaEdit_Leave_TIME", "1.3"));
                 Assert.Equal("0.25", shown);
