@@ -755,7 +755,6 @@ namespace TORVELIX
                 Para_TrackBar[0].Minimum = 1;
                 Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
                 Para_TrackBar[0].TickFrequency = 3;
-                Para_TrackBar[0].Scroll += new EventHandler(trackBar_Scroll_ETC);
                 Command_Panel.Controls.Add(Para_TrackBar[0]);
 
                 Para_Edit[0] = new System.Windows.Forms.TextBox();
@@ -793,6 +792,10 @@ namespace TORVELIX
                 // MyConst.SubTitle: for example, 1 → SubTitle[0]. A 0 or non-numeric field throws.
                 Para_Edit[2].Text = MyConst.SubTitle[int.Parse(MyFunction.CutData(Com_Info[Access_Routine, No].Para, 2, ',')) - 1];
                 Command_Panel.Controls.Add(Para_Edit[2]);
+                // ValueChanged, not Scroll, so a number typed in the box also shows that
+                // subroutine's name, which OK then stores under that number. Added once the name
+                // box exists.
+                Para_TrackBar[0].ValueChanged += new EventHandler(trackBar_Scroll_ETC);
 
             }
         }

@@ -127,8 +127,16 @@ namespace TORVELIX.Tests
                 // The loop's and the subroutine call's editors open with the block's values.
                 Flow.Pick(fro, 2);
                 Assert.Equal("4", fro.Controls.Find("Para_Edit0", true)[0].Text);
+                MyConst.SubTitle[0] = "A";
+                MyConst.SubTitle[1] = "B";
                 Flow.Pick(fro, 3);
                 Assert.Equal("1", fro.Controls.Find("Para_Edit0", true)[0].Text);
+                // A subroutine number typed in the box brings that subroutine's name, which OK keeps.
+                TextBox number = (TextBox)fro.Controls.Find("Para_Edit0", true)[0];
+                number.Text = "2";
+                Priv.Raise(fro, "ParaEdit_Leave_ETC", number);
+                ((Button)fro.Controls.Find("OK_Button", true)[0]).PerformClick();
+                Assert.Equal(new[] { "A", "B" }, new[] { MyConst.SubTitle[0], MyConst.SubTitle[1] });
 
                 Flow.Pick(fro, 1);
                 ((ComboBox)fro.Controls.Find("Command_Kind_Combo", true)[0]).SelectedIndex = 3;
@@ -142,6 +150,7 @@ namespace TORVELIX.Tests
             finally
             {
                 Priv.Close(fro);
+                MyConst.SubTitle[0] = MyConst.SubTitle[1] = "";
             }
         }
 
