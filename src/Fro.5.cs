@@ -459,8 +459,8 @@ namespace TORVELIX
                     }
                     //まずはメインルーチンからルーチン呼び出し文字列を削除
                     string[] str_array = Before_Data.Split(new char[] { '-' });
-                    // Each pass rebuilds After_Data from Before_Data, but After_Data is not reset
-                    // first, so a second pass appends to the result of the first.
+                    // Each pass rebuilds After_Data from Before_Data alone.
+                    After_Data = "";
                     foreach (string str in str_array)
                     {
                         if (After_Data != "")
@@ -533,9 +533,7 @@ namespace TORVELIX
         ////////////////////
         private string Connect_Routine(int RouNo)
         {
-            // Same expansion as Connect_Routine() but starting from routine RouNo; here "-5" is
-            // not in the error list, so a back-flow result from a called routine is appended as
-            // text.
+            // Same expansion as Connect_Routine() but starting from routine RouNo.
             string Before_Data = Command_Connect(RouNo);
 
             if (Before_Data == "-1" || Before_Data == "-2" || Before_Data == "-3" || Before_Data == "-4" || Before_Data == "-5" || Before_Data == "-6")
@@ -554,6 +552,7 @@ namespace TORVELIX
                     }
                     //まずはメインルーチンからルーチン呼び出し文字列を削除
                     string[] str_array = Before_Data.Split(new char[] { '-' });
+                    After_Data = "";
                     foreach (string str in str_array)
                     {
                         if (After_Data != "")
@@ -573,14 +572,18 @@ namespace TORVELIX
                             string[] parts = w_data.Split(new char[] { ',' });
                             string Com_Data = Command_Connect(int.Parse(parts[1]));
 
-                            // "-5" is missing from this list, unlike in the parameterless
-                            // overload, so it is concatenated rather than returned.
-                            if (Com_Data != "-1" && Com_Data != "-2" && Com_Data != "-3" && Com_Data != "-4" && Com_Data != "-6")
+                            // As in the parameterless overload, "-5" (back flow) returns without
+                            // the message box.
+                            if (Com_Data != "-1" && Com_Data != "-2" && Com_Data != "-3" && Com_Data != "-4" && Com_Data != "-5" && Com_Data != "-6")
                             {
                                 After_Data = After_Data + Com_Data;
                             }
                             else
                             {
+                                if (Com_Data == "-5")
+                                {
+                                    return Com_Data;
+                                }
                                 System.Windows.Forms.MessageBox.Show("サブルーチン" + parts[1] + "のプログラムを確認して下さい。",
                                                                  "確認",
                                                                  System.Windows.Forms.MessageBoxButtons.OK);
@@ -1224,6 +1227,15 @@ namespace TORVELIX
             }
             catch
             {
+                // 送信に失敗したときは転送前の状態に戻す
+                SendPanel.Visible = false;
+                progressBar1.Visible = false;
+                timer1.Enabled = true;
+                プログラム転送ToolStripMenuItem.Enabled = true;
+                プログラム実行ToolStripMenuItem.Enabled = true;
+                SendBtn.Enabled = true;
+                Playbtn.Enabled = true;
+                MessageBox.Show("本体との接続が確認出来ません。", "エラー");
             }
         }
 
@@ -1506,6 +1518,14 @@ namespace TORVELIX
             catch
             {
                 Jikko_Flag = false;
+                // 実行命令を送れなかったときは実行前の状態に戻す
+                Playpanel.Visible = false;
+                timer1.Enabled = true;
+                プログラム転送ToolStripMenuItem.Enabled = true;
+                プログラム実行ToolStripMenuItem.Enabled = true;
+                SendBtn.Enabled = true;
+                Playbtn.Enabled = true;
+                MessageBox.Show("本体との接続が確認出来ません。", "エラー");
             }
         }
 
@@ -1829,13 +1849,14 @@ namespace TORVELIX
                 // Get_Error_St reports an error.
                 SendList = Create_Data_List();
 
-                foreach (string str in SendList)
+                // Drops the start code 240 (the first value) and the end code 250 that follows
+                // the bytes of routines 0-3; address or parameter bytes equal to them stay.
+                int End_Code_No = Get_Byte_Adrress(4, 0) + 1;
+                for (int i = 0; i < SendList.Count; i++)
                 {
-                    // Drops every 240 and 250 value, including address or parameter bytes that
-                    // happen to equal them.
-                    if (str != "240" && str != "250")
+                    if (i != 0 && i != End_Code_No)
                     {
-                        Save_List.Add(str);
+                        Save_List.Add(SendList[i]);
                     }
                 }
             }

@@ -487,9 +487,10 @@ namespace TORVELIX
 
                         if (NowList[i] == "else")
                         {
-                            // Takes the latest if still recorded in ifList, which the loop never
-                            // shrinks until the clear below.
+                            // Takes the latest if still open in ifList, which its else closes,
+                            // so an outer else goes below its own if.
                             y_miage = (Com_Info[Atode_no, int.Parse(ifList[ifList.Count - 1])].y) + 80;
+                            ifList.RemoveAt(ifList.Count - 1);
 
                         }
                         else if (NowList[i] == "endif")

@@ -621,6 +621,11 @@ namespace TORVELIX
             }
             catch
             {
+                // 取得要求を送れなかったときは待ちパネルを消して計測に戻す
+                GetDataPanel.Visible = false;
+                GetProgram_Flag = false;
+                timer1.Enabled = true;
+                MessageBox.Show("本体との接続が確認出来ません。", "エラー");
             }
         }
         #endregion

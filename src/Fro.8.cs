@@ -18,8 +18,8 @@ namespace TORVELIX
         private void GetProgramTimer_Tick(object sender, EventArgs e)
         {
             // Any failure, such as nothing received, an operand offset that points past the
-            // captured bytes or a hex text that does not parse, deletes the partly built program;
-            // the finally hides GetDataPanel and restarts timer1 on every path.
+            // captured bytes or a hex text that does not parse, deletes the partly built program
+            // and is reported; the finally hides GetDataPanel and restarts timer1 on every path.
             try
             {
                 GetProgramTimer.Enabled = false;
@@ -60,10 +60,12 @@ namespace TORVELIX
                 // d holds pending "if" branches as "routine,node,offset". The offset is where the
                 // second branch starts, and it is taken up once the current path ends.
                 List<string> d = new List<string>();
-                // d_1 holds the start offsets of called routines in call order. Routine number k
-                // in a node's parameters is entry k-1 here. Entries are removed from the front as
-                // each routine is laid out.
+                // d_1 holds the start offsets of called routines still to be laid out, in call
+                // order. Entries are removed from the front as each routine is laid out.
                 List<string> d_1 = new List<string>();
+                // d_2 keeps every called routine's start offset in call order. Routine number k
+                // in a node's parameters is entry k-1 here.
+                List<string> d_2 = new List<string>();
 
                 List<string> e_1 = new List<string>();
                 // f is the byte offset into c of the command being read. Every command ends with
@@ -244,13 +246,13 @@ namespace TORVELIX
                         else if (i6 == "routine")
                         {
                             // A routine call stores the routine's number, not its offset. A start
-                            // offset already queued in d_1 reuses its number. A new one is
-                            // appended, so the first new routine is 1, the next 2, and so on.
+                            // offset already in d_2 reuses its number. A new one is appended, so
+                            // the first new routine is 1, the next 2, and so on.
                             string i7 = Convert.ToUInt32(c[f + 1], 16).ToString();
                             bool i_suzaiari = false;
-                            for (int i = 0; i < d_1.Count; i++)
+                            for (int i = 0; i < d_2.Count; i++)
                             {
-                                if (d_1[i] == i7)
+                                if (d_2[i] == i7)
                                 {
                                     i_suzaiari = true;
                                     Com_Info[f_1, g_1].Para = "0," + (i + 1).ToString() + ",0,0,0,0";
@@ -259,8 +261,9 @@ namespace TORVELIX
                             }
                             if (!i_suzaiari)
                             {
-                                Com_Info[f_1, g_1].Para = "0," + (d_1.Count + 1).ToString() + ",0,0,0,0";
+                                Com_Info[f_1, g_1].Para = "0," + (d_2.Count + 1).ToString() + ",0,0,0,0";
                                 d_1.Add(Convert.ToUInt32(c[f + 1], 16).ToString());
+                                d_2.Add(i7);
                             }
                             f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
                         }
@@ -422,6 +425,7 @@ namespace TORVELIX
             catch
             {
                 Delete_Program();
+                MessageBox.Show("本体との接続が確認出来ません。", "エラー");
             }
             finally
             {
@@ -633,7 +637,9 @@ namespace TORVELIX
                         
                         // The clone is 24-bit RGB because the file is saved as JPEG, which has no
                         // alpha channel.
+                        Bitmap full = a;
                         a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m, y_m - m_y_m), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        full.Dispose();
                         a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                         a.Dispose();
                     }
@@ -661,7 +667,9 @@ namespace TORVELIX
                         }
                         // Here the width and height add graphic_width + 22 and graphic_height + 22
                         // to the maximum, which the clamps above keep inside DropPanel_1.
+                        Bitmap full = a;
                         a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m + graphic_width + 22, y_m - m_y_m + graphic_height + 22), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        full.Dispose();
                         a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                         a.Dispose();
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -60,6 +61,12 @@ namespace TORVELIX.Tests
                 // A program with a motor block is run from the robot, not over USB.
                 Flow.Drop(fro, 4, 250, 10);
                 Assert.StartsWith("モーター命令が含まれます。", Assert.Single(Priv.Messages(() => Priv.Raise(fro, "Playbtn_Click", null))));
+
+                // A transfer that fails on the way (the board's stream closed) is reported, and the window is given back.
+                Priv.Get<AuroraDevice>(fro, "device").Disconnect();
+                Assert.Equal(new[] { "本体との接続が確認出来ません。" }, Priv.Messages(() => Priv.Raise(fro, "SendBtn_Click", null)));
+                Assert.False(Priv.Get<Panel>(fro, "SendPanel").Visible);
+                Assert.True(Priv.Get<PictureBox>(fro, "SendBtn").Enabled && Priv.Get<Timer>(fro, "timer1").Enabled);
             }
             finally
             {
@@ -116,9 +123,15 @@ namespace TORVELIX.Tests
                 Assert.Equal(sent[0], Chart(fro, 0));
                 Assert.Equal(sent[1], Chart(fro, 1));
 
-                // With nothing on the board the window comes back, empty, its status display running.
-                Board.Memory = new byte[0];
+                // Main calls a subroutine that calls another: that one is routine 2, and the calls expand in turn.
+                Board.Memory = new byte[] { 230, 2, 215, 6, 5, 231, 230, 8, 215, 12, 11, 216, 230, 14, 160, 16, 216, 250, 10, 251 };
                 Read_Back(fro);
+                Assert.Equal("0,2,0,0,0,0", Flow.Info(fro, 1, 1, "Para"));
+                Assert.Equal(new[] { "START", "5,0,0,0,0,0,0", "END", "START1", "END1" }, (List<string>)Priv.Call(fro, "Create_Share_List"));
+
+                // With nothing on the board the window comes back, empty, its status display running, and says so.
+                Board.Memory = new byte[0];
+                Assert.Equal(new[] { "本体との接続が確認出来ません。" }, Priv.Messages(() => Read_Back(fro)));
                 Assert.Null(Flow.Info(fro, 0, 0, "Command_Name"));
                 Assert.True(Priv.Get<Timer>(fro, "timer1").Enabled);
             }

@@ -203,6 +203,17 @@ namespace TORVELIX.Tests
                 Assert.Equal("0,4,0,0,0,0", Flow.Info(fro, 0, 1, "Para"));
                 Assert.EndsWith(file, fro.Text);
 
+                // The saved SEND section leaves out the start and end codes, not a value of 240 (タイマー 24.0 秒).
+                Flow.Drop(fro, 6, 200, 10, d => ((TrackBar)d.Controls.Find("Para_TrackBar0", true)[0]).Value = 240);
+                List<string> saved = (List<string>)Priv.Call(fro, "Create_Save_List");
+                Assert.Equal(new[] { "230", "2", "130", "4", "5", "231", "170", "240", "0", "10", "251", "252" }, saved.Skip(saved.IndexOf("SEND") + 1));
+
+                // A command file with an if in the then-branch of another: the outer else-branch goes below its own if.
+                File.WriteAllLines(file, new[] { "OK", "START", "8,0,0,0,0,0,0", "8,0,0,0,0,0,0", "5,0,0,0,0,0,0", "20,0,0,0,0,0,0", "5,0,0,0,0,0,0",
+                    "21,0,0,0,0,0,0", "20,0,0,0,0,0,0", "5,0,0,0,0,0,0", "21,0,0,0,0,0,0", "END", "START1", "END1" });
+                Priv.Call(fro, "Read_File", file);
+                Assert.Equal(new object[] { 90, 170, 250, 250, 170 }, Infos(fro, 0, "y", 1, 2, 3, 4, 5));
+
                 // デモ１-４: each a complete chart (the transfer's own check), with a sequence, an if, a loop, a call
                 string[] kinds = { "motor", "if", "loop_r", "routine" };
                 for (int i = 0; i < 4; i++)
@@ -219,6 +230,27 @@ namespace TORVELIX.Tests
                 MyConst.SubTitle[0] = "";
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// Copies main routine block no into routine (1-3, or 4 for program 2), which first gets a
+        /// start (slot 0) and an end (slot 1), so the copy takes slot 2.
+        /// </summary>
+        static void Paste(Fro fro, int no, int routine)
+        {
+            Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 0;
+            Flow.Pick(fro, no);
+            Menu(fro, "コピーToolStripMenuItem_Click");
+            if (routine == 4)
+            {
+                Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 1;
+                Priv.Raise(fro, "Program_tab_Click", null);
+            }
+            else Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = routine;
+            string canvas = routine == 4 ? "DropPanel_1" : "DropPanel";
+            Flow.Drop(fro, routine == 4 ? 30 : 0, 50, 10, canvas: canvas);
+            Flow.Drop(fro, routine == 4 ? 31 : 1, 50, 190, canvas: canvas);
+            Menu(fro, "貼り付けToolStripMenuItem_Click");
         }
 
         [Fact]
@@ -247,6 +279,35 @@ namespace TORVELIX.Tests
                 DataGridView grid = (DataGridView)view.Controls.Find("dataGridView1", true)[0];
                 Assert.Equal(new object[] { "左SWがONなら", "確認音１", "else", "確認音１", "endif" }, grid.Rows.Cast<DataGridViewRow>().Take(5).Select(r => r.Cells[1].Value));
                 Assert.StartsWith("11001000", (string)grid.Rows[2].Cells[2].Value);   // 200
+
+                // Program 2 calls a subroutine that calls another (both calls pasted): both expand, and
+                // a back flow in the inner one then empties the list, as from the main routine.
+                Priv.Call(fro, "Delete_Program");
+                Flow.Drop(fro, 0, 50, 10);
+                Flow.Drop(fro, 1, 50, 100);
+                Flow.Connect(fro, 0, 1);
+                Flow.Drop(fro, 12, 200, 10);                                                                           // 2 サブルーチン１
+                Flow.Drop(fro, 12, 200, 100, d => ((TrackBar)d.Controls.Find("Para_TrackBar0", true)[0]).Value = 2);    // 3 サブルーチン２
+                Paste(fro, 3, 1);
+                Flow.Drop(fro, 5, 50, 100);
+                Flow.Connect(fro, 0, 3, routine: 1);
+                Flow.Connect(fro, 3, 2, routine: 1);
+                Flow.Connect(fro, 2, 1, routine: 1);
+                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 2;
+                Flow.Drop(fro, 0, 50, 10);
+                Flow.Drop(fro, 5, 50, 100);
+                Flow.Drop(fro, 5, 50, 190);
+                Flow.Drop(fro, 1, 50, 280);
+                for (int i = 1; i < 4; i++) Flow.Connect(fro, i - 1, i, routine: 2);
+                Paste(fro, 2, 4);
+                Flow.Connect(fro, 0, 2, routine: 4);
+                Flow.Connect(fro, 2, 1, routine: 4);
+                Assert.Equal(new[] { "START", "END", "START1", "5,0,0,0,0,0,0", "5,0,0,0,0,0,0", "5,0,0,0,0,0,0", "END1" }, (List<string>)Priv.Call(fro, "Create_Share_List"));
+                Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 0;
+                Priv.Raise(fro, "Program_tab_Click", null);
+                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 2;
+                Flow.Connect(fro, 2, 1, routine: 2);
+                Assert.Empty((List<string>)Priv.Call(fro, "Create_Share_List"));
             }
             finally
             {
