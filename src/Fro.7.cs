@@ -243,6 +243,13 @@ namespace TORVELIX
                         MessageBox.Show("開始命令が含まれている為コピー出来ません。", "警告", MessageBoxButtons.OK);
                         return;
                     }
+                    // As on a drop, a subroutine call goes in the main routine only, so no routine
+                    // calls itself.
+                    if (Access_Routine != 0 && Com_Info[Copy_SubRoutine_No, int.Parse(a)].Command_Name == "routine")
+                    {
+                        MessageBox.Show("サブルーチン命令はメインルーチン以外には配置出来ません。", "警告", MessageBoxButtons.OK);
+                        return;
+                    }
                 }
                 //コピー処理
                 List<string> value_No = new List<string>();//元インデックと新インデックの比較用

@@ -90,6 +90,14 @@ namespace TORVELIX.Tests
                 Assert.Equal(new object[] { "timer", "sound" }, Infos(fro, 0, "Command_Name", 3, 4));
                 Assert.Equal(new object[] { 150, 60, "4" }, Fields(fro, 3, "x", "y", "Next_No"));
                 Assert.Equal("3", Flow.Info(fro, 0, 4, "Before_No"));
+
+                // A subroutine call, which a drop places in the main routine only, is not pasted elsewhere either.
+                Flow.Drop(fro, 12, 250, 10);
+                Flow.Pick(fro, 5);
+                Menu(fro, "コピーToolStripMenuItem_Click");
+                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 1;
+                Assert.Equal(new[] { "サブルーチン命令はメインルーチン以外には配置出来ません。" }, Priv.Messages(() => Menu(fro, "貼り付けToolStripMenuItem_Click")));
+                Assert.Null(Flow.Info(fro, 1, 0, "Command_Name"));
             }
             finally
             {
@@ -239,27 +247,6 @@ namespace TORVELIX.Tests
             }
         }
 
-        /// <summary>
-        /// Copies main routine block no into routine (1-3, or 4 for program 2), which first gets a
-        /// start (slot 0) and an end (slot 1), so the copy takes slot 2.
-        /// </summary>
-        static void Paste(Fro fro, int no, int routine)
-        {
-            Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 0;
-            Flow.Pick(fro, no);
-            Menu(fro, "コピーToolStripMenuItem_Click");
-            if (routine == 4)
-            {
-                Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 1;
-                Priv.Raise(fro, "Program_tab_Click", null);
-            }
-            else Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = routine;
-            string canvas = routine == 4 ? "DropPanel_1" : "DropPanel";
-            Flow.Drop(fro, routine == 4 ? 30 : 0, 50, 10, canvas: canvas);
-            Flow.Drop(fro, routine == 4 ? 31 : 1, 50, 190, canvas: canvas);
-            Menu(fro, "貼り付けToolStripMenuItem_Click");
-        }
-
         [Fact]
         public void F12_memory_counts_the_program_and_the_send_data_view_shows_its_else()
         {
@@ -287,34 +274,32 @@ namespace TORVELIX.Tests
                 Assert.Equal(new object[] { "左SWがONなら", "確認音１", "else", "確認音１", "endif" }, grid.Rows.Cast<DataGridViewRow>().Take(5).Select(r => r.Cells[1].Value));
                 Assert.StartsWith("11001000", (string)grid.Rows[2].Cells[2].Value);   // 200
 
-                // Program 2 calls a subroutine that calls another (both calls pasted): both expand, and
-                // a back flow in the inner one then empties the list, as from the main routine.
-                Priv.Call(fro, "Delete_Program");
-                Flow.Drop(fro, 0, 50, 10);
-                Flow.Drop(fro, 1, 50, 100);
-                Flow.Connect(fro, 0, 1);
-                Flow.Drop(fro, 12, 200, 10);                                                                           // 2 サブルーチン１
-                Flow.Drop(fro, 12, 200, 100, d => ((TrackBar)d.Controls.Find("Para_TrackBar0", true)[0]).Value = 2);    // 3 サブルーチン２
-                Paste(fro, 3, 1);
-                Flow.Drop(fro, 5, 50, 100);
-                Flow.Connect(fro, 0, 3, routine: 1);
-                Flow.Connect(fro, 3, 2, routine: 1);
-                Flow.Connect(fro, 2, 1, routine: 1);
-                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 2;
-                Flow.Drop(fro, 0, 50, 10);
-                Flow.Drop(fro, 5, 50, 100);
-                Flow.Drop(fro, 5, 50, 190);
-                Flow.Drop(fro, 1, 50, 280);
-                for (int i = 1; i < 4; i++) Flow.Connect(fro, i - 1, i, routine: 2);
-                Paste(fro, 2, 4);
-                Flow.Connect(fro, 0, 2, routine: 4);
-                Flow.Connect(fro, 2, 1, routine: 4);
-                Assert.Equal(new[] { "START", "END", "START1", "5,0,0,0,0,0,0", "5,0,0,0,0,0,0", "5,0,0,0,0,0,0", "END1" }, (List<string>)Priv.Call(fro, "Create_Share_List"));
-                Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 0;
-                Priv.Raise(fro, "Program_tab_Click", null);
-                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 2;
-                Flow.Connect(fro, 2, 1, routine: 2);
+                // A file whose program 2 calls subroutine 1, which calls subroutine 2: both expand,
+                // and a back flow in subroutine 2 then empties the list, as from the main routine.
+                string file = Path.Combine(Path.GetTempPath(), "f12(フロー).torvelix");
+                string start = "0-start-50-10--1--0,0,0,0,0,0", end = "2-end-50-190-1---0,0,0,0,0,0";
+                string[][] routines =
+                {
+                    new[] { start, "1-sound-50-100-0-2--0,0,0,0,0,0", end },
+                    new[] { start, "1-sound-50-100-0-3--0,0,0,0,0,0", end, "3-routine-50-150-1-2--0,2,0,0,0,0" },
+                    new[] { start, "1-sound-50-100-0-3--0,0,0,0,0,0", end, "3-sound-50-150-1-2--0,0,0,0,0,0" },
+                    new string[0],
+                    new[] { start, "1-routine-50-100-0-2--0,1,0,0,0,0", end },
+                };
+                string[] data = Enumerable.Repeat("0--0-0----", 501).ToArray();
+                data[0] = "DATA";
+                for (int r = 0; r < 5; r++)
+                {
+                    for (int k = 0; k < routines[r].Length; k++) data[1 + r * 100 + k] = routines[r][k];
+                }
+                File.WriteAllLines(file, data);
+                Priv.Call(fro, "Read_File", file);
+                Assert.Equal(new[] { "START", "5,0,0,0,0,0,0", "END", "START1", "5,0,0,0,0,0,0", "5,0,0,0,0,0,0", "5,0,0,0,0,0,0", "END1" }, (List<string>)Priv.Call(fro, "Create_Share_List"));
+                data[4 + 200] = "3-sound-50-150-1-1--0,0,0,0,0,0";
+                File.WriteAllLines(file, data);
+                Priv.Call(fro, "Read_File", file);
                 Assert.Empty((List<string>)Priv.Call(fro, "Create_Share_List"));
+                File.Delete(file);
             }
             finally
             {
