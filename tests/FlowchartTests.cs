@@ -57,12 +57,12 @@ namespace TORVELIX.Tests
             }
         }
 
-        /// <summary>Text typed in the dialog's first box, which the focus then leaves; returns what the box shows.</summary>
-        static string Type(Fro_Para dialog, string leave, string text)
+        /// <summary>Text typed in the first box of the dialog or of the inline editor, which the focus then leaves; returns what the box shows.</summary>
+        static string Type(Form form, string leave, string text)
         {
-            TextBox box = (TextBox)dialog.Controls.Find("Para_Edit0", true)[0];
+            TextBox box = (TextBox)form.Controls.Find("Para_Edit0", true)[0];
             box.Text = text;
-            Priv.Raise(dialog, leave, box);
+            Priv.Raise(form, leave, box);
             return box.Text;
         }
 
@@ -132,9 +132,7 @@ namespace TORVELIX.Tests
                 Flow.Pick(fro, 3);
                 Assert.Equal("1", fro.Controls.Find("Para_Edit0", true)[0].Text);
                 // A subroutine number typed in the box brings that subroutine's name, which OK keeps.
-                TextBox number = (TextBox)fro.Controls.Find("Para_Edit0", true)[0];
-                number.Text = "2";
-                Priv.Raise(fro, "ParaEdit_Leave_ETC", number);
+                Type(fro, "ParaEdit_Leave_ETC", "2");
                 ((Button)fro.Controls.Find("OK_Button", true)[0]).PerformClick();
                 Assert.Equal(new[] { "A", "B" }, new[] { MyConst.SubTitle[0], MyConst.SubTitle[1] });
 
