@@ -2,15 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using HidSharp;
-using System.IO.Ports;
-using File_Read_Write;
 using System.Threading;
-using System.Runtime.ConstrainedExecution;
 
 namespace TORVELIX
 {
@@ -48,8 +44,8 @@ namespace TORVELIX
 		/// while true, ReadCompleted receives all incoming reports.
 		/// </summary>
 		private volatile bool reading = false;
-		private int product_id = 8655;//0x21cf;  SFID = 8655 BC-tag = 19997
-		private int vendor_id = 0x0002;
+		private int vendor_id = 8655;//0x21cf;  SFID = 8655 BC-tag = 19997
+		private int product_id = 0x0002;
 
 
 		private byte[] CMD_LOAD = new byte[] { 0xf5, };
@@ -189,7 +185,7 @@ namespace TORVELIX
 			try
 			{
 				var loader = new HidDeviceLoader();
-				var device = loader.GetDeviceOrDefault(product_id, vendor_id);
+				var device = loader.GetDeviceOrDefault(vendor_id, product_id);
 				// Arrival is raised only in arrival mode on a null-to-found change, removal only
 				// in removal mode on a found-to-null change; repeated notices raise nothing.
 				if (action && this.device == null && device != null){ 
@@ -200,8 +196,7 @@ namespace TORVELIX
 				}
 				// The cached device is replaced on every completed lookup, null included.
 				this.device = device;
-				if (device != null) return true;
-				else return false;
+				return device != null;
 			}
 			catch (Exception e)
 			{
@@ -227,7 +222,7 @@ namespace TORVELIX
 				builder.AppendLine(d.ToString());
 				builder.AppendLine();
 
-				this.device = loader.GetDeviceOrDefault(product_id, vendor_id);
+				this.device = loader.GetDeviceOrDefault(vendor_id, product_id);
 				if (this.device == null)
 				{
 					builder.AppendLine("デバイスが見つかりません.");
@@ -343,12 +338,12 @@ namespace TORVELIX
             // check, so COMPLETED is delivered too; only that report or an exception from Read
             // ends the loop.
             while(true){
-                var query = new byte[device.MaxInputReportLength];
-                var length = stream.Read(query, 0, query.Length);
+                var report = new byte[device.MaxInputReportLength];
+                var length = stream.Read(report, 0, report.Length);
                 if (length > 0)
                 {
-                    var transaction_complete = query.SequenceEqual(COMPLETED);
-                    this.OnDataRecieved(new DeviceDataEventArgs(query));
+                    var transaction_complete = report.SequenceEqual(COMPLETED);
+                    this.OnDataRecieved(new DeviceDataEventArgs(report));
 
                     if (transaction_complete)
                     {
