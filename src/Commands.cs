@@ -32,4 +32,40 @@ namespace TORVELIX
 			this.data = data;
 		}
 	}
+
+    /// <summary>
+    /// Fixed three-letter tags; each getter returns the same literal every time.
+    /// </summary>
+    public class Commands
+    {
+        #region プロパティ
+
+        public static string Message
+        {
+            get { return ("MSG"); }
+
+        }
+
+        public static string Popup
+        {
+            get { return ("POP"); }
+        }
+        public static string Sound
+        {
+            get { return ("SND"); }
+        }
+        public static string Color
+        {
+            get { return ("COL"); }
+        }
+        public static string Error
+        {
+            get { return ("ERR"); }
+        }
+        public static string Notify
+        {
+            get { return ("RET"); }
+        }
+        #endregion
+    }
 }
