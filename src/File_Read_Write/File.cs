@@ -1,6 +1,4 @@
 using System;
-using System.Text;
-using System.IO;
 namespace File_Read_Write
 {
     public class File
