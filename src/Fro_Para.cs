@@ -168,7 +168,7 @@ namespace TORVELIX
         /// <summary>
         /// Creates the input controls for family C_No and variant Kind_No. Everything is added to
         /// pictureBox1 and found later by Name, so each name must be unique at any time.
-        /// Dispose_Contorol must run first.
+        /// Dispose_Parameter must run first.
         /// </summary>
         private void Create_Parameter(int C_No, int Kind_No)
         {
@@ -779,7 +779,7 @@ namespace TORVELIX
             // The old controls must go before the new ones are made. Lookups use Controls.Find by
             // name and take the first match, so a leftover control with the same name would be
             // read instead.
-            Dispose_Contorol();
+            Dispose_Parameter();
             Create_Parameter(Drop_Mode, Command_Kind_Combo.SelectedIndex);
         }
 
@@ -830,15 +830,15 @@ namespace TORVELIX
         /// bounds 6, 7 and 3 match the sizes of the label, swatch, and text-box/slider arrays.
         /// Disposing a control also removes it from pictureBox1.
         /// </summary>
-        private void Dispose_Contorol()
+        private void Dispose_Parameter()
         {
-            for (int i = 0; i < 00 + 6; i++) {
+            for (int i = 0; i < 6; i++) {
                 Control[] ctrls = this.Controls.Find("Para_Label" + i.ToString(), true);
                 if (ctrls.Length > 0) {
                     ((Label)ctrls[0]).Dispose();
                 }
             }
-            for (int i = 0; i < 00 + 7; i++) {
+            for (int i = 0; i < 7; i++) {
                 Control[] ctrls = this.Controls.Find("Color_Disp" + i.ToString(), true);
                 if (ctrls.Length > 0) {
                     ((Panel)ctrls[0]).Dispose();
@@ -1137,7 +1137,7 @@ namespace TORVELIX
         private void Fro_Para_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Disposes the controls created at run time when the form closes.
-            Dispose_Contorol();
+            Dispose_Parameter();
         }
     }
 }
