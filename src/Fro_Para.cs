@@ -174,27 +174,27 @@ namespace TORVELIX
         {
             // This is the base y position of the parameter area. Every control below is placed
             // relative to it.
-            int Max_row = 50;
+            int Base_Y = 50;
 
             if (C_No == 2) {
                 // The fade-in and fade-out variants (8, 9) take a colour, not a time.
                 // OK_Button_Click sends the swatch choice for them instead of slider values.
                 if ((Kind_No == 8) || (Kind_No == 9)) {
-                    int Tmp_X = 0, Tmp_Y = 0;
+                    int Swatch_X = 0, Swatch_Y = 0;
                     for (int Num = 0; Num < 7; Num++) {
                         if (Num < 4) {
                             // The first row is swatches 0 to 3, the second row is 4 to 6. For
                             // example, Num 5 gives x = 14 + 36 * 1 = 50 and y = 50 + 47 = 97.
-                            Tmp_X = 14 + 36 * Num;
-                            Tmp_Y = Max_row + 20;
+                            Swatch_X = 14 + 36 * Num;
+                            Swatch_Y = Base_Y + 20;
                         }
                         else {
-                            Tmp_X = 14 + 36 * (Num - 4);
-                            Tmp_Y = Max_row + 47;
+                            Swatch_X = 14 + 36 * (Num - 4);
+                            Swatch_Y = Base_Y + 47;
                         }
                         Color_Disp[Num] = new Panel();
                         Color_Disp[Num].Size = new Size(30, 25);
-                        Color_Disp[Num].Location = new Point(Tmp_X, Tmp_Y);
+                        Color_Disp[Num].Location = new Point(Swatch_X, Swatch_Y);
                         // The swatch colour comes from its index. Get_ColorNo maps the chosen
                         // colour back to a number by comparing against fixed colours.
                         Color_Disp[Num].BackColor = MyFunction.Get_ColorName(Num.ToString());
@@ -205,7 +205,7 @@ namespace TORVELIX
                     }
                     Color_Panel = new Panel();
                     Color_Panel.Size = new Size(30, 30);
-                    Color_Panel.Location = new Point(119, Max_row + 97);
+                    Color_Panel.Location = new Point(119, Base_Y + 97);
                     Color_Panel.Name = "Color_Panel";
                     // Red is the starting choice, which Get_ColorNo returns as "0".
                     Color_Panel.BackColor = System.Drawing.Color.Red;
@@ -214,7 +214,7 @@ namespace TORVELIX
 
                     Para_Label[0] = new Label();
                     Para_Label[0].Size = new Size(80, 12);
-                    Para_Label[0].Location = new Point(80, Max_row + 80);
+                    Para_Label[0].Location = new Point(80, Base_Y + 80);
                     Para_Label[0].Name = "Para_Label0";
                     Para_Label[0].BackColor = System.Drawing.Color.White;
                     Para_Label[0].Text = "選択中の色";
@@ -227,21 +227,21 @@ namespace TORVELIX
                     Para_Label[0].Visible = true;
                     Para_Label[0].Size = new Size(60, 12);
                     Para_Label[0].Text = "点灯時間：";
-                    Para_Label[0].Location = new Point(3, Max_row);
+                    Para_Label[0].Location = new Point(3, Base_Y);
                     pictureBox1.Controls.Add(Para_Label[0]);
                     Para_Label[1] = new Label();         //単位（秒）
                     Para_Label[1].Name = "Para_Label1";
                     Para_Label[1].BackColor = System.Drawing.Color.White;
                     Para_Label[1].Visible = true;
                     Para_Label[1].Size = new Size(15, 12);
-                    Para_Label[1].Location = new Point(119, Max_row);
+                    Para_Label[1].Location = new Point(119, Base_Y);
                     Para_Label[1].Text = "秒";
                     pictureBox1.Controls.Add(Para_Label[1]);
                     Para_Edit[0] = new TextBox();
                     Para_Edit[0].Name = "Para_Edit0";
                     Para_Edit[0].Visible = true;
                     Para_Edit[0].Size = new Size(35, 20);
-                    Para_Edit[0].Location = new Point(83, Max_row - 3);
+                    Para_Edit[0].Location = new Point(83, Base_Y - 3);
                     // "0.25" matches slider value 1 at 0.25 s per step.
                     Para_Edit[0].Text = "0.25";
                     Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_TIME);
@@ -260,7 +260,7 @@ namespace TORVELIX
                     // The last assignment wins, so LargeChange ends up as 3.
                     Para_TrackBar[0].LargeChange = 3;
                     Para_TrackBar[0].Visible = true;
-                    Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                    Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                     // Time is stored as a count of 0.25 s steps, so 1 to 255 covers 0.25 s to
                     // 63.75 s.
                     Para_TrackBar[0].Maximum = 255;    //Max値=255
@@ -284,21 +284,21 @@ namespace TORVELIX
                 Para_Label[0].Visible = true;
                 Para_Label[0].Size = new Size(60, 12);
                 Para_Label[0].Text = "点灯時間：";
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 pictureBox1.Controls.Add(Para_Label[0]);
                 Para_Label[1] = new Label();         //単位（秒）
                 Para_Label[1].Name = "Para_Label1";
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(15, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "秒";
                 pictureBox1.Controls.Add(Para_Label[1]);
                 Para_Edit[0] = new TextBox();
                 Para_Edit[0].Name = "Para_Edit0";
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 // This is the same 0.25 s step scheme as the light-with-time block in family 2.
                 Para_Edit[0].Text = "0.25";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_TIME);
@@ -316,7 +316,7 @@ namespace TORVELIX
                 Para_TrackBar[0].SmallChange = 1;            // スライダー上のキーボード入力を1個ずつ？
                 Para_TrackBar[0].LargeChange = 3;
                 Para_TrackBar[0].Visible = true;
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].Maximum = 255;    //Max値=255
                 Para_TrackBar[0].Minimum = 1;        //Min値=1
                 Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
@@ -329,7 +329,7 @@ namespace TORVELIX
             else if (C_No == 4) {
                 Para_Label[0] = new Label();         //時間パラメータの説明
                 Para_Label[0].Size = new Size(59, 12);
-                Para_Label[0].Location = new Point(3, Max_row - 13);
+                Para_Label[0].Location = new Point(3, Base_Y - 13);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "動作時間：";
@@ -340,7 +340,7 @@ namespace TORVELIX
                 Para_Label[3].BackColor = System.Drawing.Color.White;
                 Para_Label[3].Visible = true;
                 Para_Label[3].Size = new Size(25, 12);
-                Para_Label[3].Location = new Point(97, Max_row - 13);
+                Para_Label[3].Location = new Point(97, Base_Y - 13);
                 Para_Label[3].Text = "秒";
                 pictureBox1.Controls.Add(Para_Label[3]);
 
@@ -348,7 +348,7 @@ namespace TORVELIX
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
                 // Motor duration is in 0.1 s steps. Value 1 is 0.1 s, and 255 is 25.5 s.
-                Para_TrackBar[0].Location = new Point(5, Max_row + 4);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 4);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -367,7 +367,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(62, Max_row - 16);
+                Para_Edit[0].Location = new Point(62, Base_Y - 16);
                 // "0.1" is slider value 1 at 0.1 s per step.
                 Para_Edit[0].Text = "0.1";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_Kankaku);
@@ -382,7 +382,7 @@ namespace TORVELIX
                     Para_TrackBar[i + 1].Size = new Size(20, 107);
                     // The two vertical speed sliders are indices 1 (left, x = 5) and 2 (right, x =
                     // 144). Motor_Combo_Changed finds them by these names.
-                    Para_TrackBar[i + 1].Location = new Point((5 + (i * 139)), Max_row + 43);
+                    Para_TrackBar[i + 1].Location = new Point((5 + (i * 139)), Base_Y + 43);
                     Para_TrackBar[i + 1].TickStyle = TickStyle.None;
                     Para_TrackBar[i + 1].BackColor = System.Drawing.Color.White;
                     Para_TrackBar[i + 1].Name = "Para_TrackBar" + (i + 1).ToString();
@@ -402,19 +402,19 @@ namespace TORVELIX
                     Para_Edit[i + 1].Visible = true;
                     Para_Edit[i + 1].Size = new Size(29, 20);
                     Para_Edit[i + 1].Tag = Para_TrackBar[i + 1];
-                    Para_Edit[i + 1].Location = new Point(50 + i * 85, Max_row + 24);
+                    Para_Edit[i + 1].Location = new Point(50 + i * 85, Base_Y + 24);
                     // "0" matches the starting slider value of 100 after the offset.
                     Para_Edit[i + 1].Text = "0";
                     Para_Edit[i + 1].Leave += new System.EventHandler(this.ParaEdit_Leave_Motor);
                     pictureBox1.Controls.Add(Para_Edit[i + 1]);
 
-                    string[] @out = new string[2] { "左速度：", "右速度：" };
+                    string[] Label_Text = new string[2] { "左速度：", "右速度：" };
                     Para_Label[i + 1] = new Label();
                     Para_Label[i + 1].Size = new Size(50, 12);
-                    Para_Label[i + 1].Location = new Point((5 + i * 85), Max_row + 27);
+                    Para_Label[i + 1].Location = new Point((5 + i * 85), Base_Y + 27);
                     Para_Label[i + 1].Name = "Para_Label" + (i + 1).ToString();
                     Para_Label[i + 1].BackColor = System.Drawing.Color.White;
-                    Para_Label[i + 1].Text = @out[i];
+                    Para_Label[i + 1].Text = Label_Text[i];
                     pictureBox1.Controls.Add(Para_Label[i + 1]);
 
                     Para_TrackBar[i + 1].Tag = Para_Edit[i + 1];
@@ -422,7 +422,7 @@ namespace TORVELIX
 
                 Motor_Combo = new ComboBox();
                 Motor_Combo.Size = new Size(69, 20);
-                Motor_Combo.Location = new Point(50, Max_row + 45);
+                Motor_Combo.Location = new Point(50, Base_Y + 45);
                 Motor_Combo.Name = "Motor_Combo";
                 Motor_Combo.Items.Add("前進");
                 Motor_Combo.Items.Add("後進");
@@ -444,7 +444,7 @@ namespace TORVELIX
                 // Image.FromFile throws if the file is absent.
                 HR_disp.Image = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/HR-1.jpg");
                 HR_disp.Size = new Size(98, 80);
-                HR_disp.Location = new Point(33, Max_row + 68);
+                HR_disp.Location = new Point(33, Base_Y + 68);
                 HR_disp.SizeMode = PictureBoxSizeMode.StretchImage;
                 HR_disp.AllowDrop = true;
                 HR_disp.Name = "HR_disp";
@@ -457,7 +457,7 @@ namespace TORVELIX
                 Para_Label[0].Visible = true;
                 Para_Label[0].Size = new Size(60, 12);
                 Para_Label[0].Text = "停止時間：";
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 pictureBox1.Controls.Add(Para_Label[0]);
 
                 Para_Label[1] = new Label();         //単位（秒）
@@ -465,14 +465,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(15, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "秒";
                 pictureBox1.Controls.Add(Para_Label[1]);
                 Para_Edit[0] = new TextBox();
                 Para_Edit[0].Name = "Para_Edit0";
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 // Stop time here is a plain count, 1 to 255, with no step scaling. That is why it
                 // uses the ETC handlers.
                 Para_Edit[0].Text = "1";
@@ -491,7 +491,7 @@ namespace TORVELIX
                 Para_TrackBar[0].SmallChange = 1;       // スライダー上のキーボード入力を1個ずつ？
                 Para_TrackBar[0].LargeChange = 3;
                 Para_TrackBar[0].Visible = true;
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].Maximum = 255;
                 Para_TrackBar[0].Minimum = 1;
                 Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
@@ -505,7 +505,7 @@ namespace TORVELIX
                 if ((Kind_No == 3) || (Kind_No == 4)) {
                     Para_Label[2] = new Label();         //明るさパラメータの説明
                     Para_Label[2].Size = new Size(60, 12);
-                    Para_Label[2].Location = new Point(3, Max_row + 45);
+                    Para_Label[2].Location = new Point(3, Base_Y + 45);
                     Para_Label[2].Name = "Para_Label2";
                     Para_Label[2].BackColor = System.Drawing.Color.White;
                     Para_Label[2].Text = "明るさ　：";
@@ -516,14 +516,14 @@ namespace TORVELIX
                     Para_Label[3].BackColor = System.Drawing.Color.White;
                     Para_Label[3].Visible = true;
                     Para_Label[3].Size = new Size(25, 12);
-                    Para_Label[3].Location = new Point(119, Max_row + 45);
+                    Para_Label[3].Location = new Point(119, Base_Y + 45);
                     Para_Label[3].Text = "";
                     pictureBox1.Controls.Add(Para_Label[3]);
 
                     Para_TrackBar[1] = new TrackBar();
                     Para_TrackBar[1].AutoSize = false;
                     Para_TrackBar[1].Size = new Size(148, 20);
-                    Para_TrackBar[1].Location = new Point(5, Max_row + 45 + 17);
+                    Para_TrackBar[1].Location = new Point(5, Base_Y + 45 + 17);
                     Para_TrackBar[1].TickStyle = TickStyle.None;
                     Para_TrackBar[1].BackColor = System.Drawing.Color.White;
                     Para_TrackBar[1].Name = "Para_TrackBar1";
@@ -543,7 +543,7 @@ namespace TORVELIX
                     Para_Edit[1].Visible = true;
                     Para_Edit[1].Size = new Size(35, 20);
                     Para_Edit[1].Tag = Para_TrackBar[1];
-                    Para_Edit[1].Location = new Point(83, (Max_row + 45) - 3);
+                    Para_Edit[1].Location = new Point(83, (Base_Y + 45) - 3);
                     Para_Edit[1].Text = "50";
                     Para_Edit[1].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                     pictureBox1.Controls.Add(Para_Edit[1]);
@@ -558,7 +558,7 @@ namespace TORVELIX
                 }
                 Para_Label[0] = new Label();         //明るさパラメータの説明
                 Para_Label[0].Size = new Size(60, 12);
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "明るさ　：";
@@ -569,14 +569,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(25, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "";
                 pictureBox1.Controls.Add(Para_Label[1]);
 
                 Para_TrackBar[0] = new TrackBar();           //スライダー　1
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -594,7 +594,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 Para_Edit[0].Text = "50";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                 pictureBox1.Controls.Add(Para_Edit[0]);
@@ -606,7 +606,7 @@ namespace TORVELIX
                 if ((Kind_No == 4) || (Kind_No == 5)) {
                     Para_Label[0] = new Label();         //明るさパラメータの説明
                     Para_Label[0].Size = new Size(60, 12);
-                    Para_Label[0].Location = new Point(3, Max_row);
+                    Para_Label[0].Location = new Point(3, Base_Y);
                     Para_Label[0].Name = "Para_Label0";
                     Para_Label[0].BackColor = System.Drawing.Color.White;
                     Para_Label[0].Text = "明るさ　：";
@@ -617,14 +617,14 @@ namespace TORVELIX
                     Para_Label[1].BackColor = System.Drawing.Color.White;
                     Para_Label[1].Visible = true;
                     Para_Label[1].Size = new Size(25, 12);
-                    Para_Label[1].Location = new Point(119, Max_row);
+                    Para_Label[1].Location = new Point(119, Base_Y);
                     Para_Label[1].Text = "";
                     pictureBox1.Controls.Add(Para_Label[1]);
 
                     Para_TrackBar[0] = new TrackBar();           //スライダー　1
                     Para_TrackBar[0].AutoSize = false;
                     Para_TrackBar[0].Size = new Size(148, 20);
-                    Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                    Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                     Para_TrackBar[0].TickStyle = TickStyle.None;
                     Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                     Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -642,7 +642,7 @@ namespace TORVELIX
                     Para_Edit[0].Visible = true;
                     Para_Edit[0].Size = new Size(35, 20);
                     Para_Edit[0].Tag = Para_TrackBar[0];
-                    Para_Edit[0].Location = new Point(83, Max_row - 3);
+                    Para_Edit[0].Location = new Point(83, Base_Y - 3);
                     Para_Edit[0].Text = "50";
                     Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                     pictureBox1.Controls.Add(Para_Edit[0]);
@@ -657,7 +657,7 @@ namespace TORVELIX
                 }
                 Para_Label[0] = new Label();         //繰り返し回数
                 Para_Label[0].Size = new Size(80, 12);
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "繰返回数：";
@@ -668,14 +668,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(25, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "回";
                 pictureBox1.Controls.Add(Para_Label[1]);
 
                 Para_TrackBar[0] = new TrackBar();           //スライダー　1
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -693,7 +693,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 Para_Edit[0].Text = "1";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                 pictureBox1.Controls.Add(Para_Edit[0]);
@@ -705,7 +705,7 @@ namespace TORVELIX
                 }
                 Para_Label[0] = new Label();
                 Para_Label[0].Size = new Size(80, 12);
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "サブルーチン：";
@@ -716,14 +716,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(25, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "";
                 pictureBox1.Controls.Add(Para_Label[1]);
 
                 Para_TrackBar[0] = new TrackBar();
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -745,7 +745,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 Para_Edit[0].Text = "1";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                 pictureBox1.Controls.Add(Para_Edit[0]);
@@ -753,7 +753,7 @@ namespace TORVELIX
 
                 Para_Label[2] = new Label();
                 Para_Label[2].Size = new Size(80, 12);
-                Para_Label[2].Location = new Point(3, Max_row + 90);
+                Para_Label[2].Location = new Point(3, Base_Y + 90);
                 Para_Label[2].Name = "Para_Label2";
                 Para_Label[2].BackColor = System.Drawing.Color.White;
                 Para_Label[2].Text = "サブルーチン名";
@@ -763,7 +763,7 @@ namespace TORVELIX
                 Para_Edit[2].Name = "Para_Edit2";
                 Para_Edit[2].Visible = true;
                 Para_Edit[2].Size = new Size(148, 20);
-                Para_Edit[2].Location = new Point(5, Max_row + 90 + 17);
+                Para_Edit[2].Location = new Point(5, Base_Y + 90 + 17);
                 // Ime is turned on so the name can be typed in Japanese.
                 Para_Edit[2].ImeMode = ImeMode.On;
                 // This shows the name for subroutine 1, matching the slider's starting value.
