@@ -793,34 +793,34 @@ namespace TORVELIX
             int Select_Num = Motor_Combo.SelectedIndex;
 
             // 移動系
-            Control[] Ctrl = this.Controls.Find("Para_TrackBar1", true);
-            if (Ctrl.Length > 0) {
+            Control[] Left_Ctrl = this.Controls.Find("Para_TrackBar1", true);
+            if (Left_Ctrl.Length > 0) {
                 // For the left side, indices 0, 5 and 8 mean full forward. 2, 3 and 4 mean stop,
                 // and the rest mean full reverse.
                 if ((Select_Num == 0) || (Select_Num == 5) || (Select_Num == 8)) {
-                    ((TrackBar)Ctrl[0]).Value = ((TrackBar)Ctrl[0]).Maximum;
+                    ((TrackBar)Left_Ctrl[0]).Value = ((TrackBar)Left_Ctrl[0]).Maximum;
                 }
                 else if ((Select_Num == 2) || (Select_Num == 3) || (Select_Num == 4)) {
-                    ((TrackBar)Ctrl[0]).Value = (((TrackBar)Ctrl[0]).Maximum - ((TrackBar)Ctrl[0]).Minimum) / 2;
+                    ((TrackBar)Left_Ctrl[0]).Value = (((TrackBar)Left_Ctrl[0]).Maximum - ((TrackBar)Left_Ctrl[0]).Minimum) / 2;
                 }
                 else {
-                    ((TrackBar)Ctrl[0]).Value = ((TrackBar)Ctrl[0]).Minimum;
+                    ((TrackBar)Left_Ctrl[0]).Value = ((TrackBar)Left_Ctrl[0]).Minimum;
                 }
             }
 
             // 移動系
-            Control[] Ctrl2 = this.Controls.Find("Para_TrackBar2", true);
-            if (Ctrl2.Length > 0) {
+            Control[] Right_Ctrl = this.Controls.Find("Para_TrackBar2", true);
+            if (Right_Ctrl.Length > 0) {
                 // For the right side, indices 0, 3 and 7 mean full forward. 2, 5 and 6 mean stop,
                 // and the rest mean full reverse.
                 if ((Select_Num == 0) || (Select_Num == 3) || (Select_Num == 7)) {
-                    ((TrackBar)Ctrl2[0]).Value = ((TrackBar)Ctrl2[0]).Maximum;
+                    ((TrackBar)Right_Ctrl[0]).Value = ((TrackBar)Right_Ctrl[0]).Maximum;
                 }
                 else if ((Select_Num == 2) || (Select_Num == 5) || (Select_Num == 6)) {
-                    ((TrackBar)Ctrl2[0]).Value = (((TrackBar)Ctrl2[0]).Maximum - ((TrackBar)Ctrl2[0]).Minimum) / 2;
+                    ((TrackBar)Right_Ctrl[0]).Value = (((TrackBar)Right_Ctrl[0]).Maximum - ((TrackBar)Right_Ctrl[0]).Minimum) / 2;
                 }
                 else {
-                    ((TrackBar)Ctrl2[0]).Value = ((TrackBar)Ctrl2[0]).Minimum;
+                    ((TrackBar)Right_Ctrl[0]).Value = ((TrackBar)Right_Ctrl[0]).Minimum;
                 }
             }
         }
@@ -876,19 +876,19 @@ namespace TORVELIX
         {
             try {
                 // decimal keeps the typed hundredths exact.
-                decimal TmpVal = Decimal.Parse(((TextBox)sender).Text) * 100;
+                decimal Hundredths = Decimal.Parse(((TextBox)sender).Text) * 100;
                 // Only whole hundredths go on to the quarter-second check.
-                if (Math.Floor(TmpVal) == TmpVal) {
-                    if ((TmpVal % 25) == 0) {
-                        int TmpVal2;
-                        TmpVal2 = (int)(TmpVal / 25);
+                if (Math.Floor(Hundredths) == Hundredths) {
+                    if ((Hundredths % 25) == 0) {
+                        int Steps;
+                        Steps = (int)(Hundredths / 25);
                         // Values outside the slider's 1..255 steps put the slider's current time
                         // back in the box. The slider itself is left unchanged.
-                        if ((TmpVal2 > 255) || (TmpVal2 < 1)) {
+                        if ((Steps > 255) || (Steps < 1)) {
                             ((TextBox)sender).Text = ((((TrackBar)((TextBox)sender).Tag).Value) * 0.25).ToString();
                         }
                         else {
-                            ((TrackBar)((TextBox)sender).Tag).Value = TmpVal2;
+                            ((TrackBar)((TextBox)sender).Tag).Value = Steps;
                         }
                     }
                     else {
@@ -911,13 +911,13 @@ namespace TORVELIX
         private void ParaEdit_Leave_ETC(object sender, EventArgs e)
         {
             try {
-                int TmpVal = Int32.Parse(((TextBox)sender).Text);
-                if ((TmpVal > ((TrackBar)((TextBox)sender).Tag).Maximum) ||
-                    (TmpVal < ((TrackBar)((TextBox)sender).Tag).Minimum)) {
+                int Input_Val = Int32.Parse(((TextBox)sender).Text);
+                if ((Input_Val > ((TrackBar)((TextBox)sender).Tag).Maximum) ||
+                    (Input_Val < ((TrackBar)((TextBox)sender).Tag).Minimum)) {
                     ((TextBox)sender).Text = ((TrackBar)((TextBox)sender).Tag).Value.ToString();
                 }
                 else {
-                    ((TrackBar)((TextBox)sender).Tag).Value = TmpVal;
+                    ((TrackBar)((TextBox)sender).Tag).Value = Input_Val;
                 }
             }
             catch {
@@ -932,12 +932,12 @@ namespace TORVELIX
         private void ParaEdit_Leave_Motor(object sender, EventArgs e)
         {
             try {
-                int TmpVal = Int32.Parse(((TextBox)sender).Text);
-                if ((TmpVal > 100) || (TmpVal < -100)) {
+                int Speed = Int32.Parse(((TextBox)sender).Text);
+                if ((Speed > 100) || (Speed < -100)) {
                     ((TextBox)sender).Text = ((((TrackBar)((TextBox)sender).Tag).Value) - 100).ToString();
                 }
                 else {
-                    ((TrackBar)((TextBox)sender).Tag).Value = TmpVal + 100;
+                    ((TrackBar)((TextBox)sender).Tag).Value = Speed + 100;
                 }
             }
             catch {
@@ -954,16 +954,16 @@ namespace TORVELIX
         {
             try {
                 // decimal keeps the typed hundredths exact: "2.3" gives 230, not 229.99...
-                decimal TmpVal = Decimal.Parse(((TextBox)sender).Text) * 100;
-                if (Math.Floor(TmpVal) == TmpVal) {
-                    if ((TmpVal % 10) == 0) {
-                        int TmpVal2;
-                        TmpVal2 = (int)(TmpVal / 10);
-                        if ((TmpVal2 > 255) || (TmpVal2 < 1)) {
+                decimal Hundredths = Decimal.Parse(((TextBox)sender).Text) * 100;
+                if (Math.Floor(Hundredths) == Hundredths) {
+                    if ((Hundredths % 10) == 0) {
+                        int Steps;
+                        Steps = (int)(Hundredths / 10);
+                        if ((Steps > 255) || (Steps < 1)) {
                             ((TextBox)sender).Text = (((((TrackBar)((TextBox)sender).Tag).Value) * 0.1)).ToString();
                         }
                         else {
-                            ((TrackBar)((TextBox)sender).Tag).Value = TmpVal2;
+                            ((TrackBar)((TextBox)sender).Tag).Value = Steps;
                         }
                     }
                     else {
@@ -1044,10 +1044,10 @@ namespace TORVELIX
             }
 
 
-            MyFunction objClass = new MyFunction();
+            MyFunction MyFunc = new MyFunction();
             // Para_Num is the number of values this variant sends. It also decides how many zeros
             // are added as padding.
-            int Para_Num = objClass.Get_Para_Count(Drop_Mode, Command_Kind_Combo.SelectedIndex);
+            int Para_Num = MyFunc.Get_Para_Count(Drop_Mode, Command_Kind_Combo.SelectedIndex);
             int i;
             // The first field is always the selected variant index.
             Para_Result = Command_Kind_Combo.SelectedIndex.ToString();
