@@ -53,46 +53,46 @@ namespace TORVELIX
                 }
                 // Field 0 is No, field 1 is kouNo, fields 2 to Length-2 are parameters; the last
                 // field is never converted. A line with fewer than two fields throws.
-                var list = Data_List[i].Split(',');
+                var Fields = Data_List[i].Split(',');
 
                 #region データを変換
                 // Example: "4,0,10,x" gives code 118, binary 01110110; parameter 10 gives
                 // 00001010; Data is 0111011000001010.
-                string kouNo = Get_Giji_No(list[0], list[1]);  // 擬似命令バイト目
+                string Giji_No = Get_Giji_No(Fields[0], Fields[1]);  // 擬似命令バイト目
                 // Convert.ToString with base 2 drops leading zeros, hence the padding below.
-                string kouNo_Bi = Convert.ToString(int.Parse(kouNo), 2);
+                string Giji_No_Bi = Convert.ToString(int.Parse(Giji_No), 2);
 
-                int len = kouNo_Bi.Length;
+                int len = Giji_No_Bi.Length;
                 // Pads to 8 digits only. Every code from 100 to 201 needs 7 or 8 bits, e.g. 100 is
                 // 1100100, padded to 01100100.
                 for (int j = 0; j < 8 - len; j++)
                 {
-                    kouNo_Bi = "0" + kouNo_Bi;
+                    Giji_No_Bi = "0" + Giji_No_Bi;
                 }
 
-                Data = kouNo_Bi;
+                Data = Giji_No_Bi;
 
-                string Comm_Name = Get_Comm_Name(list[0], list[1]);
-                string hex_Data_0 = "";
-                string hex_Data_1 = "";
+                string Comm_Name = Get_Comm_Name(Fields[0], Fields[1]);
+                string Para_Bi = "";
+                string Para_Bi_All = "";
 
-                for (int j = 2; j < list.Length - 1; j++)
+                for (int j = 2; j < Fields.Length - 1; j++)
                 {
                     // int.Parse throws on non-numeric text. Values above 255 keep all their digits
                     // and negative values give 32, so such a field is wider than 8.
-                    hex_Data_0 = Convert.ToString(int.Parse(list[j]), 2);
+                    Para_Bi = Convert.ToString(int.Parse(Fields[j]), 2);
 
-                    len = hex_Data_0.Length;
+                    len = Para_Bi.Length;
 
                     for (int k = 0; k < 8 - len; k++)
                     {
-                        hex_Data_0 = "0" + hex_Data_0;
+                        Para_Bi = "0" + Para_Bi;
                     }
                     // Parameters are appended in field order with no separator.
-                    hex_Data_1 += hex_Data_0;
+                    Para_Bi_All += Para_Bi;
                 }
                 
-                Data += hex_Data_1;
+                Data += Para_Bi_All;
                 #endregion
                 // i counts from the start of Data_List, so with START first the first command
                 // shows 1.
