@@ -411,7 +411,6 @@ namespace TORVELIX
 
 
         // (命令番号擬似命令番号判別)
-        // [元へ置き換え]
         private string Get_Comm_Name(string No, string kouNo)
         {
             // Names the same (No, kouNo) pairs as Get_Giji_No; change both together so name and
