@@ -835,36 +835,36 @@ namespace TORVELIX
             for (int i = 0; i < 6; i++) {
                 Control[] ctrls = this.Controls.Find("Para_Label" + i.ToString(), true);
                 if (ctrls.Length > 0) {
-                    ((Label)ctrls[0]).Dispose();
+                    ctrls[0].Dispose();
                 }
             }
             for (int i = 0; i < 7; i++) {
                 Control[] ctrls = this.Controls.Find("Color_Disp" + i.ToString(), true);
                 if (ctrls.Length > 0) {
-                    ((Panel)ctrls[0]).Dispose();
+                    ctrls[0].Dispose();
                 }
             }
             for (int i = 0; i < 3; i++) {
                 Control[] ctrls = this.Controls.Find("Para_Edit" + i.ToString(), true);
                 if (ctrls.Length > 0) {
-                    ((TextBox)ctrls[0]).Dispose();
+                    ctrls[0].Dispose();
                 }
-                Control[] ctrls2 = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
-                if (ctrls2.Length > 0) {
-                    ((TrackBar)ctrls2[0]).Dispose();
+                Control[] Bar_Ctrls = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
+                if (Bar_Ctrls.Length > 0) {
+                    Bar_Ctrls[0].Dispose();
                 }
             }
-            Control[] ctrls3 = this.Controls.Find("Color_Panel", true);
-            if (ctrls3.Length > 0) {
-                ((Panel)ctrls3[0]).Dispose();
+            Control[] Panel_Ctrls = this.Controls.Find("Color_Panel", true);
+            if (Panel_Ctrls.Length > 0) {
+                Panel_Ctrls[0].Dispose();
             }
-            Control[] ctrls4 = this.Controls.Find("Motor_Combo", true);
-            if (ctrls4.Length > 0) {
-                ((ComboBox)ctrls4[0]).Dispose();
+            Control[] Combo_Ctrls = this.Controls.Find("Motor_Combo", true);
+            if (Combo_Ctrls.Length > 0) {
+                Combo_Ctrls[0].Dispose();
             }
-            Control[] ctrls5 = this.Controls.Find("HR_disp", true);
-            if (ctrls5.Length > 0) {
-                ((PictureBox)ctrls5[0]).Dispose();
+            Control[] Picture_Ctrls = this.Controls.Find("HR_disp", true);
+            if (Picture_Ctrls.Length > 0) {
+                Picture_Ctrls[0].Dispose();
             }
         }
 
@@ -1036,9 +1036,9 @@ namespace TORVELIX
             if (Drop_Mode == 12) {
                 Control[] ctrls = this.Controls.Find("Para_TrackBar0", true);
                 if (ctrls.Length > 0) {
-                    Control[] ctrls2 = this.Controls.Find("Para_Edit2", true);
-                    if (ctrls2.Length > 0) {
-                        MyConst.SubTitle[((TrackBar)ctrls[0]).Value - 1] = ((TextBox)ctrls2[0]).Text;
+                    Control[] Name_Ctrls = this.Controls.Find("Para_Edit2", true);
+                    if (Name_Ctrls.Length > 0) {
+                        MyConst.SubTitle[((TrackBar)ctrls[0]).Value - 1] = ((TextBox)Name_Ctrls[0]).Text;
                     }
                 }
             }
@@ -1063,9 +1063,9 @@ namespace TORVELIX
                 // has pushed it into the slider. An index with no slider is skipped, so fewer
                 // values are added.
                 for (i = 0; i < Para_Num; i++) {
-                    Control[] ctrls3 = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
-                    if (ctrls3.Length > 0) {
-                        Para_Result = Para_Result + "," + ((TrackBar)ctrls3[0]).Value.ToString();
+                    Control[] Bar_Ctrls = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
+                    if (Bar_Ctrls.Length > 0) {
+                        Para_Result = Para_Result + "," + ((TrackBar)Bar_Ctrls[0]).Value.ToString();
                     }
                 }
             }
@@ -1085,22 +1085,22 @@ namespace TORVELIX
             Control[] ctrls = this.Controls.Find("Color_Panel", true);
 
             if (ctrls.Length > 0) {
-                if (((Panel)ctrls[0]).BackColor == Color.Red) {
+                if (ctrls[0].BackColor == Color.Red) {
                     return "0";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Lime) {
+                else if (ctrls[0].BackColor == Color.Lime) {
                     return "1";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Blue) {
+                else if (ctrls[0].BackColor == Color.Blue) {
                     return "2";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Yellow) {
+                else if (ctrls[0].BackColor == Color.Yellow) {
                     return "3";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Fuchsia) {
+                else if (ctrls[0].BackColor == Color.Fuchsia) {
                     return "4";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Aqua) {
+                else if (ctrls[0].BackColor == Color.Aqua) {
                     return "5";
                 }
                 else {
