@@ -168,33 +168,33 @@ namespace TORVELIX
         /// <summary>
         /// Creates the input controls for family C_No and variant Kind_No. Everything is added to
         /// pictureBox1 and found later by Name, so each name must be unique at any time.
-        /// Dispose_Contorol must run first.
+        /// Dispose_Parameter must run first.
         /// </summary>
         private void Create_Parameter(int C_No, int Kind_No)
         {
             // This is the base y position of the parameter area. Every control below is placed
             // relative to it.
-            int Max_row = 50;
+            int Base_Y = 50;
 
             if (C_No == 2) {
                 // The fade-in and fade-out variants (8, 9) take a colour, not a time.
                 // OK_Button_Click sends the swatch choice for them instead of slider values.
                 if ((Kind_No == 8) || (Kind_No == 9)) {
-                    int Tmp_X = 0, Tmp_Y = 0;
+                    int Swatch_X = 0, Swatch_Y = 0;
                     for (int Num = 0; Num < 7; Num++) {
                         if (Num < 4) {
                             // The first row is swatches 0 to 3, the second row is 4 to 6. For
                             // example, Num 5 gives x = 14 + 36 * 1 = 50 and y = 50 + 47 = 97.
-                            Tmp_X = 14 + 36 * Num;
-                            Tmp_Y = Max_row + 20;
+                            Swatch_X = 14 + 36 * Num;
+                            Swatch_Y = Base_Y + 20;
                         }
                         else {
-                            Tmp_X = 14 + 36 * (Num - 4);
-                            Tmp_Y = Max_row + 47;
+                            Swatch_X = 14 + 36 * (Num - 4);
+                            Swatch_Y = Base_Y + 47;
                         }
                         Color_Disp[Num] = new Panel();
                         Color_Disp[Num].Size = new Size(30, 25);
-                        Color_Disp[Num].Location = new Point(Tmp_X, Tmp_Y);
+                        Color_Disp[Num].Location = new Point(Swatch_X, Swatch_Y);
                         // The swatch colour comes from its index. Get_ColorNo maps the chosen
                         // colour back to a number by comparing against fixed colours.
                         Color_Disp[Num].BackColor = MyFunction.Get_ColorName(Num.ToString());
@@ -205,7 +205,7 @@ namespace TORVELIX
                     }
                     Color_Panel = new Panel();
                     Color_Panel.Size = new Size(30, 30);
-                    Color_Panel.Location = new Point(119, Max_row + 97);
+                    Color_Panel.Location = new Point(119, Base_Y + 97);
                     Color_Panel.Name = "Color_Panel";
                     // Red is the starting choice, which Get_ColorNo returns as "0".
                     Color_Panel.BackColor = System.Drawing.Color.Red;
@@ -214,7 +214,7 @@ namespace TORVELIX
 
                     Para_Label[0] = new Label();
                     Para_Label[0].Size = new Size(80, 12);
-                    Para_Label[0].Location = new Point(80, Max_row + 80);
+                    Para_Label[0].Location = new Point(80, Base_Y + 80);
                     Para_Label[0].Name = "Para_Label0";
                     Para_Label[0].BackColor = System.Drawing.Color.White;
                     Para_Label[0].Text = "選択中の色";
@@ -227,21 +227,21 @@ namespace TORVELIX
                     Para_Label[0].Visible = true;
                     Para_Label[0].Size = new Size(60, 12);
                     Para_Label[0].Text = "点灯時間：";
-                    Para_Label[0].Location = new Point(3, Max_row);
+                    Para_Label[0].Location = new Point(3, Base_Y);
                     pictureBox1.Controls.Add(Para_Label[0]);
                     Para_Label[1] = new Label();         //単位（秒）
                     Para_Label[1].Name = "Para_Label1";
                     Para_Label[1].BackColor = System.Drawing.Color.White;
                     Para_Label[1].Visible = true;
                     Para_Label[1].Size = new Size(15, 12);
-                    Para_Label[1].Location = new Point(119, Max_row);
+                    Para_Label[1].Location = new Point(119, Base_Y);
                     Para_Label[1].Text = "秒";
                     pictureBox1.Controls.Add(Para_Label[1]);
                     Para_Edit[0] = new TextBox();
                     Para_Edit[0].Name = "Para_Edit0";
                     Para_Edit[0].Visible = true;
                     Para_Edit[0].Size = new Size(35, 20);
-                    Para_Edit[0].Location = new Point(83, Max_row - 3);
+                    Para_Edit[0].Location = new Point(83, Base_Y - 3);
                     // "0.25" matches slider value 1 at 0.25 s per step.
                     Para_Edit[0].Text = "0.25";
                     Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_TIME);
@@ -260,7 +260,7 @@ namespace TORVELIX
                     // The last assignment wins, so LargeChange ends up as 3.
                     Para_TrackBar[0].LargeChange = 3;
                     Para_TrackBar[0].Visible = true;
-                    Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                    Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                     // Time is stored as a count of 0.25 s steps, so 1 to 255 covers 0.25 s to
                     // 63.75 s.
                     Para_TrackBar[0].Maximum = 255;    //Max値=255
@@ -284,21 +284,21 @@ namespace TORVELIX
                 Para_Label[0].Visible = true;
                 Para_Label[0].Size = new Size(60, 12);
                 Para_Label[0].Text = "点灯時間：";
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 pictureBox1.Controls.Add(Para_Label[0]);
                 Para_Label[1] = new Label();         //単位（秒）
                 Para_Label[1].Name = "Para_Label1";
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(15, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "秒";
                 pictureBox1.Controls.Add(Para_Label[1]);
                 Para_Edit[0] = new TextBox();
                 Para_Edit[0].Name = "Para_Edit0";
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 // This is the same 0.25 s step scheme as the light-with-time block in family 2.
                 Para_Edit[0].Text = "0.25";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_TIME);
@@ -316,7 +316,7 @@ namespace TORVELIX
                 Para_TrackBar[0].SmallChange = 1;            // スライダー上のキーボード入力を1個ずつ？
                 Para_TrackBar[0].LargeChange = 3;
                 Para_TrackBar[0].Visible = true;
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].Maximum = 255;    //Max値=255
                 Para_TrackBar[0].Minimum = 1;        //Min値=1
                 Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
@@ -329,7 +329,7 @@ namespace TORVELIX
             else if (C_No == 4) {
                 Para_Label[0] = new Label();         //時間パラメータの説明
                 Para_Label[0].Size = new Size(59, 12);
-                Para_Label[0].Location = new Point(3, Max_row - 13);
+                Para_Label[0].Location = new Point(3, Base_Y - 13);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "動作時間：";
@@ -340,7 +340,7 @@ namespace TORVELIX
                 Para_Label[3].BackColor = System.Drawing.Color.White;
                 Para_Label[3].Visible = true;
                 Para_Label[3].Size = new Size(25, 12);
-                Para_Label[3].Location = new Point(97, Max_row - 13);
+                Para_Label[3].Location = new Point(97, Base_Y - 13);
                 Para_Label[3].Text = "秒";
                 pictureBox1.Controls.Add(Para_Label[3]);
 
@@ -348,7 +348,7 @@ namespace TORVELIX
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
                 // Motor duration is in 0.1 s steps. Value 1 is 0.1 s, and 255 is 25.5 s.
-                Para_TrackBar[0].Location = new Point(5, Max_row + 4);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 4);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -367,7 +367,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(62, Max_row - 16);
+                Para_Edit[0].Location = new Point(62, Base_Y - 16);
                 // "0.1" is slider value 1 at 0.1 s per step.
                 Para_Edit[0].Text = "0.1";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_Kankaku);
@@ -382,7 +382,7 @@ namespace TORVELIX
                     Para_TrackBar[i + 1].Size = new Size(20, 107);
                     // The two vertical speed sliders are indices 1 (left, x = 5) and 2 (right, x =
                     // 144). Motor_Combo_Changed finds them by these names.
-                    Para_TrackBar[i + 1].Location = new Point((5 + (i * 139)), Max_row + 43);
+                    Para_TrackBar[i + 1].Location = new Point((5 + (i * 139)), Base_Y + 43);
                     Para_TrackBar[i + 1].TickStyle = TickStyle.None;
                     Para_TrackBar[i + 1].BackColor = System.Drawing.Color.White;
                     Para_TrackBar[i + 1].Name = "Para_TrackBar" + (i + 1).ToString();
@@ -402,19 +402,19 @@ namespace TORVELIX
                     Para_Edit[i + 1].Visible = true;
                     Para_Edit[i + 1].Size = new Size(29, 20);
                     Para_Edit[i + 1].Tag = Para_TrackBar[i + 1];
-                    Para_Edit[i + 1].Location = new Point(50 + i * 85, Max_row + 24);
+                    Para_Edit[i + 1].Location = new Point(50 + i * 85, Base_Y + 24);
                     // "0" matches the starting slider value of 100 after the offset.
                     Para_Edit[i + 1].Text = "0";
                     Para_Edit[i + 1].Leave += new System.EventHandler(this.ParaEdit_Leave_Motor);
                     pictureBox1.Controls.Add(Para_Edit[i + 1]);
 
-                    string[] @out = new string[2] { "左速度：", "右速度：" };
+                    string[] Label_Text = new string[2] { "左速度：", "右速度：" };
                     Para_Label[i + 1] = new Label();
                     Para_Label[i + 1].Size = new Size(50, 12);
-                    Para_Label[i + 1].Location = new Point((5 + i * 85), Max_row + 27);
+                    Para_Label[i + 1].Location = new Point((5 + i * 85), Base_Y + 27);
                     Para_Label[i + 1].Name = "Para_Label" + (i + 1).ToString();
                     Para_Label[i + 1].BackColor = System.Drawing.Color.White;
-                    Para_Label[i + 1].Text = @out[i];
+                    Para_Label[i + 1].Text = Label_Text[i];
                     pictureBox1.Controls.Add(Para_Label[i + 1]);
 
                     Para_TrackBar[i + 1].Tag = Para_Edit[i + 1];
@@ -422,7 +422,7 @@ namespace TORVELIX
 
                 Motor_Combo = new ComboBox();
                 Motor_Combo.Size = new Size(69, 20);
-                Motor_Combo.Location = new Point(50, Max_row + 45);
+                Motor_Combo.Location = new Point(50, Base_Y + 45);
                 Motor_Combo.Name = "Motor_Combo";
                 Motor_Combo.Items.Add("前進");
                 Motor_Combo.Items.Add("後進");
@@ -444,7 +444,7 @@ namespace TORVELIX
                 // Image.FromFile throws if the file is absent.
                 HR_disp.Image = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/HR-1.jpg");
                 HR_disp.Size = new Size(98, 80);
-                HR_disp.Location = new Point(33, Max_row + 68);
+                HR_disp.Location = new Point(33, Base_Y + 68);
                 HR_disp.SizeMode = PictureBoxSizeMode.StretchImage;
                 HR_disp.AllowDrop = true;
                 HR_disp.Name = "HR_disp";
@@ -457,7 +457,7 @@ namespace TORVELIX
                 Para_Label[0].Visible = true;
                 Para_Label[0].Size = new Size(60, 12);
                 Para_Label[0].Text = "停止時間：";
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 pictureBox1.Controls.Add(Para_Label[0]);
 
                 Para_Label[1] = new Label();         //単位（秒）
@@ -465,14 +465,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(15, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "秒";
                 pictureBox1.Controls.Add(Para_Label[1]);
                 Para_Edit[0] = new TextBox();
                 Para_Edit[0].Name = "Para_Edit0";
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 // Stop time here is a plain count, 1 to 255, with no step scaling. That is why it
                 // uses the ETC handlers.
                 Para_Edit[0].Text = "1";
@@ -491,7 +491,7 @@ namespace TORVELIX
                 Para_TrackBar[0].SmallChange = 1;       // スライダー上のキーボード入力を1個ずつ？
                 Para_TrackBar[0].LargeChange = 3;
                 Para_TrackBar[0].Visible = true;
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].Maximum = 255;
                 Para_TrackBar[0].Minimum = 1;
                 Para_TrackBar[0].Value = 1;            // Mono は Minimum に Value を合わせない
@@ -505,7 +505,7 @@ namespace TORVELIX
                 if ((Kind_No == 3) || (Kind_No == 4)) {
                     Para_Label[2] = new Label();         //明るさパラメータの説明
                     Para_Label[2].Size = new Size(60, 12);
-                    Para_Label[2].Location = new Point(3, Max_row + 45);
+                    Para_Label[2].Location = new Point(3, Base_Y + 45);
                     Para_Label[2].Name = "Para_Label2";
                     Para_Label[2].BackColor = System.Drawing.Color.White;
                     Para_Label[2].Text = "明るさ　：";
@@ -516,14 +516,14 @@ namespace TORVELIX
                     Para_Label[3].BackColor = System.Drawing.Color.White;
                     Para_Label[3].Visible = true;
                     Para_Label[3].Size = new Size(25, 12);
-                    Para_Label[3].Location = new Point(119, Max_row + 45);
+                    Para_Label[3].Location = new Point(119, Base_Y + 45);
                     Para_Label[3].Text = "";
                     pictureBox1.Controls.Add(Para_Label[3]);
 
                     Para_TrackBar[1] = new TrackBar();
                     Para_TrackBar[1].AutoSize = false;
                     Para_TrackBar[1].Size = new Size(148, 20);
-                    Para_TrackBar[1].Location = new Point(5, Max_row + 45 + 17);
+                    Para_TrackBar[1].Location = new Point(5, Base_Y + 45 + 17);
                     Para_TrackBar[1].TickStyle = TickStyle.None;
                     Para_TrackBar[1].BackColor = System.Drawing.Color.White;
                     Para_TrackBar[1].Name = "Para_TrackBar1";
@@ -543,7 +543,7 @@ namespace TORVELIX
                     Para_Edit[1].Visible = true;
                     Para_Edit[1].Size = new Size(35, 20);
                     Para_Edit[1].Tag = Para_TrackBar[1];
-                    Para_Edit[1].Location = new Point(83, (Max_row + 45) - 3);
+                    Para_Edit[1].Location = new Point(83, (Base_Y + 45) - 3);
                     Para_Edit[1].Text = "50";
                     Para_Edit[1].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                     pictureBox1.Controls.Add(Para_Edit[1]);
@@ -558,7 +558,7 @@ namespace TORVELIX
                 }
                 Para_Label[0] = new Label();         //明るさパラメータの説明
                 Para_Label[0].Size = new Size(60, 12);
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "明るさ　：";
@@ -569,14 +569,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(25, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "";
                 pictureBox1.Controls.Add(Para_Label[1]);
 
                 Para_TrackBar[0] = new TrackBar();           //スライダー　1
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -594,7 +594,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 Para_Edit[0].Text = "50";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                 pictureBox1.Controls.Add(Para_Edit[0]);
@@ -606,7 +606,7 @@ namespace TORVELIX
                 if ((Kind_No == 4) || (Kind_No == 5)) {
                     Para_Label[0] = new Label();         //明るさパラメータの説明
                     Para_Label[0].Size = new Size(60, 12);
-                    Para_Label[0].Location = new Point(3, Max_row);
+                    Para_Label[0].Location = new Point(3, Base_Y);
                     Para_Label[0].Name = "Para_Label0";
                     Para_Label[0].BackColor = System.Drawing.Color.White;
                     Para_Label[0].Text = "明るさ　：";
@@ -617,14 +617,14 @@ namespace TORVELIX
                     Para_Label[1].BackColor = System.Drawing.Color.White;
                     Para_Label[1].Visible = true;
                     Para_Label[1].Size = new Size(25, 12);
-                    Para_Label[1].Location = new Point(119, Max_row);
+                    Para_Label[1].Location = new Point(119, Base_Y);
                     Para_Label[1].Text = "";
                     pictureBox1.Controls.Add(Para_Label[1]);
 
                     Para_TrackBar[0] = new TrackBar();           //スライダー　1
                     Para_TrackBar[0].AutoSize = false;
                     Para_TrackBar[0].Size = new Size(148, 20);
-                    Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                    Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                     Para_TrackBar[0].TickStyle = TickStyle.None;
                     Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                     Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -642,7 +642,7 @@ namespace TORVELIX
                     Para_Edit[0].Visible = true;
                     Para_Edit[0].Size = new Size(35, 20);
                     Para_Edit[0].Tag = Para_TrackBar[0];
-                    Para_Edit[0].Location = new Point(83, Max_row - 3);
+                    Para_Edit[0].Location = new Point(83, Base_Y - 3);
                     Para_Edit[0].Text = "50";
                     Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                     pictureBox1.Controls.Add(Para_Edit[0]);
@@ -657,7 +657,7 @@ namespace TORVELIX
                 }
                 Para_Label[0] = new Label();         //繰り返し回数
                 Para_Label[0].Size = new Size(80, 12);
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "繰返回数：";
@@ -668,14 +668,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(25, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "回";
                 pictureBox1.Controls.Add(Para_Label[1]);
 
                 Para_TrackBar[0] = new TrackBar();           //スライダー　1
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -693,7 +693,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 Para_Edit[0].Text = "1";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                 pictureBox1.Controls.Add(Para_Edit[0]);
@@ -705,7 +705,7 @@ namespace TORVELIX
                 }
                 Para_Label[0] = new Label();
                 Para_Label[0].Size = new Size(80, 12);
-                Para_Label[0].Location = new Point(3, Max_row);
+                Para_Label[0].Location = new Point(3, Base_Y);
                 Para_Label[0].Name = "Para_Label0";
                 Para_Label[0].BackColor = System.Drawing.Color.White;
                 Para_Label[0].Text = "サブルーチン：";
@@ -716,14 +716,14 @@ namespace TORVELIX
                 Para_Label[1].BackColor = System.Drawing.Color.White;
                 Para_Label[1].Visible = true;
                 Para_Label[1].Size = new Size(25, 12);
-                Para_Label[1].Location = new Point(119, Max_row);
+                Para_Label[1].Location = new Point(119, Base_Y);
                 Para_Label[1].Text = "";
                 pictureBox1.Controls.Add(Para_Label[1]);
 
                 Para_TrackBar[0] = new TrackBar();
                 Para_TrackBar[0].AutoSize = false;
                 Para_TrackBar[0].Size = new Size(148, 20);
-                Para_TrackBar[0].Location = new Point(5, Max_row + 17);
+                Para_TrackBar[0].Location = new Point(5, Base_Y + 17);
                 Para_TrackBar[0].TickStyle = TickStyle.None;
                 Para_TrackBar[0].BackColor = System.Drawing.Color.White;
                 Para_TrackBar[0].Name = "Para_TrackBar0";
@@ -745,7 +745,7 @@ namespace TORVELIX
                 Para_Edit[0].Visible = true;
                 Para_Edit[0].Size = new Size(35, 20);
                 Para_Edit[0].Tag = Para_TrackBar[0];
-                Para_Edit[0].Location = new Point(83, Max_row - 3);
+                Para_Edit[0].Location = new Point(83, Base_Y - 3);
                 Para_Edit[0].Text = "1";
                 Para_Edit[0].Leave += new System.EventHandler(this.ParaEdit_Leave_ETC);
                 pictureBox1.Controls.Add(Para_Edit[0]);
@@ -753,7 +753,7 @@ namespace TORVELIX
 
                 Para_Label[2] = new Label();
                 Para_Label[2].Size = new Size(80, 12);
-                Para_Label[2].Location = new Point(3, Max_row + 90);
+                Para_Label[2].Location = new Point(3, Base_Y + 90);
                 Para_Label[2].Name = "Para_Label2";
                 Para_Label[2].BackColor = System.Drawing.Color.White;
                 Para_Label[2].Text = "サブルーチン名";
@@ -763,7 +763,7 @@ namespace TORVELIX
                 Para_Edit[2].Name = "Para_Edit2";
                 Para_Edit[2].Visible = true;
                 Para_Edit[2].Size = new Size(148, 20);
-                Para_Edit[2].Location = new Point(5, Max_row + 90 + 17);
+                Para_Edit[2].Location = new Point(5, Base_Y + 90 + 17);
                 // Ime is turned on so the name can be typed in Japanese.
                 Para_Edit[2].ImeMode = ImeMode.On;
                 // This shows the name for subroutine 1, matching the slider's starting value.
@@ -779,7 +779,7 @@ namespace TORVELIX
             // The old controls must go before the new ones are made. Lookups use Controls.Find by
             // name and take the first match, so a leftover control with the same name would be
             // read instead.
-            Dispose_Contorol();
+            Dispose_Parameter();
             Create_Parameter(Drop_Mode, Command_Kind_Combo.SelectedIndex);
         }
 
@@ -793,34 +793,34 @@ namespace TORVELIX
             int Select_Num = Motor_Combo.SelectedIndex;
 
             // 移動系
-            Control[] Ctrl = this.Controls.Find("Para_TrackBar1", true);
-            if (Ctrl.Length > 0) {
+            Control[] Left_Ctrl = this.Controls.Find("Para_TrackBar1", true);
+            if (Left_Ctrl.Length > 0) {
                 // For the left side, indices 0, 5 and 8 mean full forward. 2, 3 and 4 mean stop,
                 // and the rest mean full reverse.
                 if ((Select_Num == 0) || (Select_Num == 5) || (Select_Num == 8)) {
-                    ((TrackBar)Ctrl[0]).Value = ((TrackBar)Ctrl[0]).Maximum;
+                    ((TrackBar)Left_Ctrl[0]).Value = ((TrackBar)Left_Ctrl[0]).Maximum;
                 }
                 else if ((Select_Num == 2) || (Select_Num == 3) || (Select_Num == 4)) {
-                    ((TrackBar)Ctrl[0]).Value = (((TrackBar)Ctrl[0]).Maximum - ((TrackBar)Ctrl[0]).Minimum) / 2;
+                    ((TrackBar)Left_Ctrl[0]).Value = (((TrackBar)Left_Ctrl[0]).Maximum - ((TrackBar)Left_Ctrl[0]).Minimum) / 2;
                 }
                 else {
-                    ((TrackBar)Ctrl[0]).Value = ((TrackBar)Ctrl[0]).Minimum;
+                    ((TrackBar)Left_Ctrl[0]).Value = ((TrackBar)Left_Ctrl[0]).Minimum;
                 }
             }
 
             // 移動系
-            Control[] Ctrl2 = this.Controls.Find("Para_TrackBar2", true);
-            if (Ctrl2.Length > 0) {
+            Control[] Right_Ctrl = this.Controls.Find("Para_TrackBar2", true);
+            if (Right_Ctrl.Length > 0) {
                 // For the right side, indices 0, 3 and 7 mean full forward. 2, 5 and 6 mean stop,
                 // and the rest mean full reverse.
                 if ((Select_Num == 0) || (Select_Num == 3) || (Select_Num == 7)) {
-                    ((TrackBar)Ctrl2[0]).Value = ((TrackBar)Ctrl2[0]).Maximum;
+                    ((TrackBar)Right_Ctrl[0]).Value = ((TrackBar)Right_Ctrl[0]).Maximum;
                 }
                 else if ((Select_Num == 2) || (Select_Num == 5) || (Select_Num == 6)) {
-                    ((TrackBar)Ctrl2[0]).Value = (((TrackBar)Ctrl2[0]).Maximum - ((TrackBar)Ctrl2[0]).Minimum) / 2;
+                    ((TrackBar)Right_Ctrl[0]).Value = (((TrackBar)Right_Ctrl[0]).Maximum - ((TrackBar)Right_Ctrl[0]).Minimum) / 2;
                 }
                 else {
-                    ((TrackBar)Ctrl2[0]).Value = ((TrackBar)Ctrl2[0]).Minimum;
+                    ((TrackBar)Right_Ctrl[0]).Value = ((TrackBar)Right_Ctrl[0]).Minimum;
                 }
             }
         }
@@ -830,41 +830,41 @@ namespace TORVELIX
         /// bounds 6, 7 and 3 match the sizes of the label, swatch, and text-box/slider arrays.
         /// Disposing a control also removes it from pictureBox1.
         /// </summary>
-        private void Dispose_Contorol()
+        private void Dispose_Parameter()
         {
-            for (int i = 0; i < 00 + 6; i++) {
+            for (int i = 0; i < 6; i++) {
                 Control[] ctrls = this.Controls.Find("Para_Label" + i.ToString(), true);
                 if (ctrls.Length > 0) {
-                    ((Label)ctrls[0]).Dispose();
+                    ctrls[0].Dispose();
                 }
             }
-            for (int i = 0; i < 00 + 7; i++) {
+            for (int i = 0; i < 7; i++) {
                 Control[] ctrls = this.Controls.Find("Color_Disp" + i.ToString(), true);
                 if (ctrls.Length > 0) {
-                    ((Panel)ctrls[0]).Dispose();
+                    ctrls[0].Dispose();
                 }
             }
             for (int i = 0; i < 3; i++) {
                 Control[] ctrls = this.Controls.Find("Para_Edit" + i.ToString(), true);
                 if (ctrls.Length > 0) {
-                    ((TextBox)ctrls[0]).Dispose();
+                    ctrls[0].Dispose();
                 }
-                Control[] ctrls2 = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
-                if (ctrls2.Length > 0) {
-                    ((TrackBar)ctrls2[0]).Dispose();
+                Control[] Bar_Ctrls = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
+                if (Bar_Ctrls.Length > 0) {
+                    Bar_Ctrls[0].Dispose();
                 }
             }
-            Control[] ctrls3 = this.Controls.Find("Color_Panel", true);
-            if (ctrls3.Length > 0) {
-                ((Panel)ctrls3[0]).Dispose();
+            Control[] Panel_Ctrls = this.Controls.Find("Color_Panel", true);
+            if (Panel_Ctrls.Length > 0) {
+                Panel_Ctrls[0].Dispose();
             }
-            Control[] ctrls4 = this.Controls.Find("Motor_Combo", true);
-            if (ctrls4.Length > 0) {
-                ((ComboBox)ctrls4[0]).Dispose();
+            Control[] Combo_Ctrls = this.Controls.Find("Motor_Combo", true);
+            if (Combo_Ctrls.Length > 0) {
+                Combo_Ctrls[0].Dispose();
             }
-            Control[] ctrls5 = this.Controls.Find("HR_disp", true);
-            if (ctrls5.Length > 0) {
-                ((PictureBox)ctrls5[0]).Dispose();
+            Control[] Picture_Ctrls = this.Controls.Find("HR_disp", true);
+            if (Picture_Ctrls.Length > 0) {
+                Picture_Ctrls[0].Dispose();
             }
         }
 
@@ -876,19 +876,19 @@ namespace TORVELIX
         {
             try {
                 // decimal keeps the typed hundredths exact.
-                decimal TmpVal = Decimal.Parse(((TextBox)sender).Text) * 100;
+                decimal Hundredths = Decimal.Parse(((TextBox)sender).Text) * 100;
                 // Only whole hundredths go on to the quarter-second check.
-                if (Math.Floor(TmpVal) == TmpVal) {
-                    if ((TmpVal % 25) == 0) {
-                        int TmpVal2;
-                        TmpVal2 = (int)(TmpVal / 25);
+                if (Math.Floor(Hundredths) == Hundredths) {
+                    if ((Hundredths % 25) == 0) {
+                        int Steps;
+                        Steps = (int)(Hundredths / 25);
                         // Values outside the slider's 1..255 steps put the slider's current time
                         // back in the box. The slider itself is left unchanged.
-                        if ((TmpVal2 > 255) || (TmpVal2 < 1)) {
+                        if ((Steps > 255) || (Steps < 1)) {
                             ((TextBox)sender).Text = ((((TrackBar)((TextBox)sender).Tag).Value) * 0.25).ToString();
                         }
                         else {
-                            ((TrackBar)((TextBox)sender).Tag).Value = TmpVal2;
+                            ((TrackBar)((TextBox)sender).Tag).Value = Steps;
                         }
                     }
                     else {
@@ -911,13 +911,13 @@ namespace TORVELIX
         private void ParaEdit_Leave_ETC(object sender, EventArgs e)
         {
             try {
-                int TmpVal = Int32.Parse(((TextBox)sender).Text);
-                if ((TmpVal > ((TrackBar)((TextBox)sender).Tag).Maximum) ||
-                    (TmpVal < ((TrackBar)((TextBox)sender).Tag).Minimum)) {
+                int Input_Val = Int32.Parse(((TextBox)sender).Text);
+                if ((Input_Val > ((TrackBar)((TextBox)sender).Tag).Maximum) ||
+                    (Input_Val < ((TrackBar)((TextBox)sender).Tag).Minimum)) {
                     ((TextBox)sender).Text = ((TrackBar)((TextBox)sender).Tag).Value.ToString();
                 }
                 else {
-                    ((TrackBar)((TextBox)sender).Tag).Value = TmpVal;
+                    ((TrackBar)((TextBox)sender).Tag).Value = Input_Val;
                 }
             }
             catch {
@@ -932,12 +932,12 @@ namespace TORVELIX
         private void ParaEdit_Leave_Motor(object sender, EventArgs e)
         {
             try {
-                int TmpVal = Int32.Parse(((TextBox)sender).Text);
-                if ((TmpVal > 100) || (TmpVal < -100)) {
+                int Speed = Int32.Parse(((TextBox)sender).Text);
+                if ((Speed > 100) || (Speed < -100)) {
                     ((TextBox)sender).Text = ((((TrackBar)((TextBox)sender).Tag).Value) - 100).ToString();
                 }
                 else {
-                    ((TrackBar)((TextBox)sender).Tag).Value = TmpVal + 100;
+                    ((TrackBar)((TextBox)sender).Tag).Value = Speed + 100;
                 }
             }
             catch {
@@ -954,16 +954,16 @@ namespace TORVELIX
         {
             try {
                 // decimal keeps the typed hundredths exact: "2.3" gives 230, not 229.99...
-                decimal TmpVal = Decimal.Parse(((TextBox)sender).Text) * 100;
-                if (Math.Floor(TmpVal) == TmpVal) {
-                    if ((TmpVal % 10) == 0) {
-                        int TmpVal2;
-                        TmpVal2 = (int)(TmpVal / 10);
-                        if ((TmpVal2 > 255) || (TmpVal2 < 1)) {
+                decimal Hundredths = Decimal.Parse(((TextBox)sender).Text) * 100;
+                if (Math.Floor(Hundredths) == Hundredths) {
+                    if ((Hundredths % 10) == 0) {
+                        int Steps;
+                        Steps = (int)(Hundredths / 10);
+                        if ((Steps > 255) || (Steps < 1)) {
                             ((TextBox)sender).Text = (((((TrackBar)((TextBox)sender).Tag).Value) * 0.1)).ToString();
                         }
                         else {
-                            ((TrackBar)((TextBox)sender).Tag).Value = TmpVal2;
+                            ((TrackBar)((TextBox)sender).Tag).Value = Steps;
                         }
                     }
                     else {
@@ -1036,18 +1036,18 @@ namespace TORVELIX
             if (Drop_Mode == 12) {
                 Control[] ctrls = this.Controls.Find("Para_TrackBar0", true);
                 if (ctrls.Length > 0) {
-                    Control[] ctrls2 = this.Controls.Find("Para_Edit2", true);
-                    if (ctrls2.Length > 0) {
-                        MyConst.SubTitle[((TrackBar)ctrls[0]).Value - 1] = ((TextBox)ctrls2[0]).Text;
+                    Control[] Name_Ctrls = this.Controls.Find("Para_Edit2", true);
+                    if (Name_Ctrls.Length > 0) {
+                        MyConst.SubTitle[((TrackBar)ctrls[0]).Value - 1] = ((TextBox)Name_Ctrls[0]).Text;
                     }
                 }
             }
 
 
-            MyFunction objClass = new MyFunction();
+            MyFunction MyFunc = new MyFunction();
             // Para_Num is the number of values this variant sends. It also decides how many zeros
             // are added as padding.
-            int Para_Num = objClass.Get_Para_Count(Drop_Mode, Command_Kind_Combo.SelectedIndex);
+            int Para_Num = MyFunc.Get_Para_Count(Drop_Mode, Command_Kind_Combo.SelectedIndex);
             int i;
             // The first field is always the selected variant index.
             Para_Result = Command_Kind_Combo.SelectedIndex.ToString();
@@ -1063,9 +1063,9 @@ namespace TORVELIX
                 // has pushed it into the slider. An index with no slider is skipped, so fewer
                 // values are added.
                 for (i = 0; i < Para_Num; i++) {
-                    Control[] ctrls3 = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
-                    if (ctrls3.Length > 0) {
-                        Para_Result = Para_Result + "," + ((TrackBar)ctrls3[0]).Value.ToString();
+                    Control[] Bar_Ctrls = this.Controls.Find("Para_TrackBar" + i.ToString(), true);
+                    if (Bar_Ctrls.Length > 0) {
+                        Para_Result = Para_Result + "," + ((TrackBar)Bar_Ctrls[0]).Value.ToString();
                     }
                 }
             }
@@ -1085,22 +1085,22 @@ namespace TORVELIX
             Control[] ctrls = this.Controls.Find("Color_Panel", true);
 
             if (ctrls.Length > 0) {
-                if (((Panel)ctrls[0]).BackColor == Color.Red) {
+                if (ctrls[0].BackColor == Color.Red) {
                     return "0";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Lime) {
+                else if (ctrls[0].BackColor == Color.Lime) {
                     return "1";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Blue) {
+                else if (ctrls[0].BackColor == Color.Blue) {
                     return "2";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Yellow) {
+                else if (ctrls[0].BackColor == Color.Yellow) {
                     return "3";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Fuchsia) {
+                else if (ctrls[0].BackColor == Color.Fuchsia) {
                     return "4";
                 }
-                else if (((Panel)ctrls[0]).BackColor == Color.Aqua) {
+                else if (ctrls[0].BackColor == Color.Aqua) {
                     return "5";
                 }
                 else {
@@ -1137,7 +1137,7 @@ namespace TORVELIX
         private void Fro_Para_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Disposes the controls created at run time when the form closes.
-            Dispose_Contorol();
+            Dispose_Parameter();
         }
     }
 }
