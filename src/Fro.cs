@@ -301,7 +301,7 @@ namespace TORVELIX
 
         /// <summary>
         /// Reads the status lines in textBox3 by position. Line 1 holds a value in hundredths, e.g.
-        /// "04D2" is 1234 and shows as "12.3"; line 3 is the control number; any other line sets
+        /// "04D2" is 1234 and shows as "12.3"; line 3 is the brightness; any other line sets
         /// the ON/OFF label. An empty or "0000" line ends the scan.
         /// </summary>
         private void keisoku()
@@ -329,12 +329,12 @@ namespace TORVELIX
                 }
                 else if (i == 3)
                 {
-                    int wk = int.Parse(moji, System.Globalization.NumberStyles.HexNumber);
-                    // A control number outside 0..Max_Command_No is ignored and the previous value
+                    int akarusa = int.Parse(moji, System.Globalization.NumberStyles.HexNumber);
+                    // A brightness outside 0..Max_Command_No is ignored and the previous value
                     // stays on screen.
-                    if (wk >= 0 && wk <= Max_Command_No)
+                    if (akarusa >= 0 && akarusa <= Max_Command_No)
                     {
-                        label2.Text = wk.ToString(); // 制御番号
+                        label2.Text = akarusa.ToString(); // 明るさ
                     }
                 }
                 else
@@ -371,14 +371,14 @@ namespace TORVELIX
             {
                 string[] data_array = Jikko_Address_List[i].Split(',');
                 string WriteNo = data_array[0];
-                string Routine = data_array[1];
+                string ImageNo = data_array[1];
                 if (AddressNo == WriteNo)
                 {
                     // A routine call sets Jikko_Routine from the third comma-separated field of
                     // its Para, so the next checks use the called routine's blocks.
-                    if (AddressNo != "0" && Com_Info[Access_Routine, int.Parse(Routine)].Command_Name == "routine")
+                    if (AddressNo != "0" && Com_Info[Access_Routine, int.Parse(ImageNo)].Command_Name == "routine")
                     {
-                        Jikko_Routine = MyFunction.CutData(Com_Info[Access_Routine, int.Parse(Routine)].Para, 2, ',');
+                        Jikko_Routine = MyFunction.CutData(Com_Info[Access_Routine, int.Parse(ImageNo)].Para, 2, ',');
                     }
 
                     // While execution is inside a subroutine nothing is highlighted; reaching that
@@ -387,7 +387,7 @@ namespace TORVELIX
                     {
                         // Jikko_Routine has to parse to a routine index below 5 and the block
                         // index to one below 100, or this indexing throws.
-                        if (Com_Info[int.Parse(Jikko_Routine), int.Parse(Routine)].Command_Name == "end")
+                        if (Com_Info[int.Parse(Jikko_Routine), int.Parse(ImageNo)].Command_Name == "end")
                         {
                             Jikko_MainRoutine_Flag = true;
                             Jikko_Routine = "0";
@@ -398,8 +398,8 @@ namespace TORVELIX
                     {
                         grfx.Clear(Color.FromArgb(230, 230, 250));
                         Pen Red_pen = new Pen(Color.Red, 5);
-                        int x1 = Com_Info[Access_Routine, int.Parse(Routine)].x;
-                        int y1 = Com_Info[Access_Routine, int.Parse(Routine)].y;
+                        int x1 = Com_Info[Access_Routine, int.Parse(ImageNo)].x;
+                        int y1 = Com_Info[Access_Routine, int.Parse(ImageNo)].y;
 
                         // A block at 0 on either axis is treated as not placed, so no frame is
                         // drawn for it.
@@ -414,7 +414,7 @@ namespace TORVELIX
 
                         // After a call block is highlighted, later addresses are checked against
                         // the called routine until its end.
-                        if (AddressNo != "0" && Com_Info[Access_Routine, int.Parse(Routine)].Command_Name == "routine")
+                        if (AddressNo != "0" && Com_Info[Access_Routine, int.Parse(ImageNo)].Command_Name == "routine")
                         {
                             Jikko_MainRoutine_Flag = false;
                         }
@@ -691,7 +691,7 @@ namespace TORVELIX
                 Bitmap bitmap = (Bitmap)((PictureBox)sender).Image;
                 // The block image is the drag payload; the block kind travels in Drag_No instead.
                 DataObject data = new DataObject(DataFormats.Bitmap, bitmap);
-                DragDropEffects dde = pic.DoDragDrop(data, DragDropEffects.All);
+                pic.DoDragDrop(data, DragDropEffects.All);
             }
         }
 
