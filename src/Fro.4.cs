@@ -56,7 +56,7 @@ namespace TORVELIX
                         array[5] = "";
                     }
                 }
-                else if (Math.Abs((int) (x2 - x1)) > this.graphic_width)
+                else if (Math.Abs(x2 - x1) > this.graphic_width)
                 {
                     if (x2 > x1)
                     {
@@ -96,7 +96,7 @@ namespace TORVELIX
                     array[5] = x2.ToString() + "," + y2.ToString();
                 }
             }
-            else if (((x1 + 0x19) >= x2) && ((x1 - 0x19) <= x2))
+            else if (((x1 + 25) >= x2) && ((x1 - 25) <= x2))
             {
                 array[0] = x1.ToString() + "," + y1.ToString();
                 array[1] = x2.ToString() + "," + y2.ToString();
@@ -122,8 +122,8 @@ namespace TORVELIX
                 {
                     break;
                 }
-                string[] strArray2 = array[j].Split(new char[] { ',' });
-                string[] strArray3 = array[j + 1].Split(new char[] { ',' });
+                string[] seg_Start = array[j].Split(new char[] { ',' });
+                string[] seg_End = array[j + 1].Split(new char[] { ',' });
                 // The arrow head is set only on the pen that draws the final segment, whether that
                 // segment fills the last slot or is followed by an empty entry. The cap stays on
                 // blackPen after this call, and later users of the pen inherit it.
@@ -139,11 +139,11 @@ namespace TORVELIX
                 // on grfx.
                 if (this.Access_Routine == 4)
                 {
-                    this.grfx_1.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx_1.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
                 else
                 {
-                    this.grfx.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
             }
         }
@@ -157,7 +157,7 @@ namespace TORVELIX
         {
             string[] array = new string[7];
             // The target is not at least 25 pixels below the source.
-            if (y2 < (y1 + 0x19))
+            if (y2 < (y1 + 25))
             {
                 // Target is more than 30 pixels to the left. The path steps right 20, climbs or
                 // drops to 20 above the target, runs left, then enters from the top.
@@ -171,16 +171,16 @@ namespace TORVELIX
                     array[5] = "";
                     array[6] = "";
                 }
-                else if (x2 > (x1 + 0x37))
+                else if (x2 > (x1 + 55))
                 {
                     // The vertical run is placed halfway across the gap, leaving 50 pixels before
                     // the target. Example: x1=100 and x2=300 gives (300-50-100)/2 = 75, so the run
                     // sits at x=175. The division is integer division before the +0.5, so odd gaps
                     // round down. For example, 151/2 gives 75.
-                    int num2 = x1 + ((int) Math.Floor((double) ((((x2 - 50) - x1) / 2) + 0.5)));
+                    int mid_x = x1 + ((int) Math.Floor((((x2 - 50) - x1) / 2) + 0.5));
                     array[0] = x1.ToString() + "," + y1.ToString();
-                    array[1] = num2.ToString() + "," + y1.ToString();
-                    array[2] = num2.ToString() + "," + (y2 - 20).ToString();
+                    array[1] = mid_x.ToString() + "," + y1.ToString();
+                    array[2] = mid_x.ToString() + "," + (y2 - 20).ToString();
                     array[3] = x2.ToString() + "," + (y2 - 20).ToString();
                     array[4] = x2.ToString() + "," + y2.ToString();
                     array[5] = "";
@@ -191,11 +191,11 @@ namespace TORVELIX
                     // The horizontal run is placed between the two blocks vertically, offset by
                     // one block height below the target's top. The path then loops back in from 60
                     // pixels left of the target.
-                    int num3 = (y2 + this.graphic_height) + ((int) Math.Floor((double) ((((y1 - 0x19) - (y2 + 50)) / 2) + 0.5)));
+                    int mid_y = (y2 + this.graphic_height) + ((int) Math.Floor((((y1 - 25) - (y2 + 50)) / 2) + 0.5));
                     array[0] = x1.ToString() + "," + y1.ToString();
                     array[1] = (x1 + 20).ToString() + "," + y1.ToString();
-                    array[2] = (x1 + 20).ToString() + "," + num3.ToString();
-                    array[3] = (x2 - 60).ToString() + "," + num3.ToString();
+                    array[2] = (x1 + 20).ToString() + "," + mid_y.ToString();
+                    array[3] = (x2 - 60).ToString() + "," + mid_y.ToString();
                     array[4] = (x2 - 60).ToString() + "," + (y2 - 20).ToString();
                     array[5] = x2.ToString() + "," + (y2 - 20).ToString();
                     array[6] = x2.ToString() + "," + y2.ToString();
@@ -227,8 +227,8 @@ namespace TORVELIX
                 {
                     break;
                 }
-                string[] strArray2 = array[j].Split(new char[] { ',' });
-                string[] strArray3 = array[j + 1].Split(new char[] { ',' });
+                string[] seg_Start = array[j].Split(new char[] { ',' });
+                string[] seg_End = array[j + 1].Split(new char[] { ',' });
                 if (j == (array.Length - 2))
                 {
                     this.blackPen.CustomEndCap = new AdjustableArrowCap(5f, 5f);
@@ -239,11 +239,11 @@ namespace TORVELIX
                 }
                 if (this.Access_Routine == 4)
                 {
-                    this.grfx_1.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx_1.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
                 else
                 {
-                    this.grfx.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
             }
         }
@@ -258,15 +258,15 @@ namespace TORVELIX
             // List.Count is never negative, so this test always passes.
             if (this.Click_No.Count != -1)
             {
-                foreach (string str in this.Click_No)
+                foreach (string no in this.Click_No)
                 {
                     if (this.Access_Routine == 4)
                     {
-                        this.grfx_1.DrawRectangle(pen, (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].x - 2), (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].y - 2), (int) (this.graphic_width + 3), (int) (this.graphic_height + 3));
+                        this.grfx_1.DrawRectangle(pen, this.Com_Info[this.Access_Routine, int.Parse(no)].x - 2, this.Com_Info[this.Access_Routine, int.Parse(no)].y - 2, this.graphic_width + 3, this.graphic_height + 3);
                     }
                     else
                     {
-                        this.grfx.DrawRectangle(pen, (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].x - 2), (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].y - 2), (int) (this.graphic_width + 3), (int) (this.graphic_height + 3));
+                        this.grfx.DrawRectangle(pen, this.Com_Info[this.Access_Routine, int.Parse(no)].x - 2, this.Com_Info[this.Access_Routine, int.Parse(no)].y - 2, this.graphic_width + 3, this.graphic_height + 3);
                     }
                 }
             }
