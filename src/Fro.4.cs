@@ -399,7 +399,7 @@ namespace TORVELIX
                 this.Click_No.Clear();
                 this.tankei_isLineStart = false;
                 this.tankei_isLineEnd = false;
-                for (int i = 0; i < 100; i++)
+                for (int i = 0; i < Max_Command_No; i++)
                 {
                     if ((this.Com_Info[this.Access_Routine, i].x >= 0) && !string.IsNullOrEmpty(this.Com_Info[this.Access_Routine, i].Command_Name))
                     {
@@ -527,7 +527,7 @@ namespace TORVELIX
         /// </summary>
         public void Change_RoutineName_Edit()
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < Max_Command_No; i++)
             {
                 if ((this.Com_Info[this.Access_Routine, i].Command_Name == "routine") && (i != this.Access_Image_No))
                 {
@@ -815,9 +815,9 @@ namespace TORVELIX
         {
             int num = 0;
             int num2 = 0;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < Max_Routine; i++)
             {
-                for (int j = 0; j < 100; j++)
+                for (int j = 0; j < Max_Command_No; j++)
                 {
                     if (!string.IsNullOrEmpty(this.Com_Info[i, j].Command_Name))
                     {
@@ -898,7 +898,7 @@ namespace TORVELIX
         /// </summary>
         private int Get_Image_No(int RNo)
         {
-            for (int i = 1; i < 100; i++)
+            for (int i = 1; i < Max_Command_No; i++)
             {
                 if (string.IsNullOrEmpty(this.Com_Info[RNo, i].Command_Name))
                 {
@@ -1208,9 +1208,9 @@ namespace TORVELIX
         private int Get_Byte_Adrress(int Rou, int No)
         {
             int num = 0;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < Max_Routine; i++)
             {
-                for (int j = 0; j < 100; j++)
+                for (int j = 0; j < Max_Command_No; j++)
                 {
                     if ((i == Rou) && (j == No))
                     {
@@ -1245,7 +1245,7 @@ namespace TORVELIX
         private int Get_ComCount_Rou(int Rou)
         {
             int num = 0;
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < Max_Command_No; i++)
             {
                 if (!string.IsNullOrEmpty(this.Com_Info[Rou, i].Command_Name))
                 {

@@ -42,7 +42,7 @@ namespace TORVELIX
         List<string> Undo_List = new List<string>();    // その都度とったListを保管する変数
         List<string> Repair_List = new List<string>();    // Undo_Listで戻した分を保管する変数
 
-        List<string> SubRoutineList = new List<string>();    // Copy_flag = falseのときに使う変数
+        List<string> SubRoutineList = new List<string>();    // プログラムチェックを待つルーチン番号を保管する変数
 
         List<string> Jikko_Address_List = new List<string>();    // 変数、実行中の命令と現在動いている命令のアドレスを比較するために使用する変数
 
@@ -55,10 +55,10 @@ namespace TORVELIX
 
         System.Drawing.Point Dragpoint;
 
-        PictureBox[] Drop_Image = new PictureBox[100];
-        PictureBox[] Drop_Image_1 = new PictureBox[100];
+        PictureBox[] Drop_Image = new PictureBox[Max_Command_No];
+        PictureBox[] Drop_Image_1 = new PictureBox[Max_Command_No];
 
-        Command_Info[,] Com_Info = new Command_Info[5, 100];
+        Command_Info[,] Com_Info = new Command_Info[Max_Routine, Max_Command_No];
 
         ComboBox Command_Kind_Combo;
         int graphic_width = 100, graphic_height = 50;
@@ -79,7 +79,7 @@ namespace TORVELIX
         // タンケン
         int tankei_startX, tankei_startY, tankei_endX, tankei_endY;
 
-        int Copy_SubRoutine_No = 0;  // selectedindexchanged からコンストラクタに渡す値
+        int Copy_SubRoutine_No = 0;  // コピー元のルーチン番号
         bool BackFlowBool = false;
 
         private IContainer components = null;
