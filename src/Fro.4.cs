@@ -403,13 +403,13 @@ namespace TORVELIX
                 {
                     if ((this.Com_Info[this.Access_Routine, i].x >= 0) && !string.IsNullOrEmpty(this.Com_Info[this.Access_Routine, i].Command_Name))
                     {
-                        int num2 = this.Com_Info[this.Access_Routine, i].x + this.graphic_width;
+                        int right = this.Com_Info[this.Access_Routine, i].x + this.graphic_width;
                         int x = this.Com_Info[this.Access_Routine, i].x;
-                        int num4 = this.Com_Info[this.Access_Routine, i].y + this.graphic_height;
+                        int bottom = this.Com_Info[this.Access_Routine, i].y + this.graphic_height;
                         int y = this.Com_Info[this.Access_Routine, i].y;
                         // This is a strict overlap test, so a block that only touches the band's
                         // edge is not selected.
-                        if (((x < this.eX) && (num2 > this.sX)) && ((y < this.eY) && (num4 > this.sY)))
+                        if (((x < this.eX) && (right > this.sX)) && ((y < this.eY) && (bottom > this.sY)))
                         {
                             this.Click_No.Add(i.ToString());
                         }
@@ -437,10 +437,9 @@ namespace TORVELIX
         /// </summary>
         private void OK_Button_Click(object sender, EventArgs e)
         {
-            List<string> undo_List = this.Undo_List;
-            undo_List.Add("3=" + this.Access_Routine.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].No.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].x.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].y.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Before_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No2 + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Para);
+            this.Undo_List.Add("3=" + this.Access_Routine.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].No.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].x.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].y.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Before_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No2 + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Para);
             this.UndoList_Adjust();
-            string str = "";
+            string para = "";
             string commandName = this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name;
             if (commandName == "routine")
             {
@@ -463,12 +462,12 @@ namespace TORVELIX
             // Para is the kind index followed by the slider values, then padded with ",0" up to
             // five parameter slots. Example: kind 3 with two sliders at 50 and 20 gives
             // "3,50,20,0,0,0".
-            str = this.Command_Kind_Combo.SelectedIndex.ToString();
+            para = this.Command_Kind_Combo.SelectedIndex.ToString();
             // For full_time_r kinds 8 and 9 the only value stored is the colour code from
             // Get_ColorNo. The sliders are ignored.
             if ((commandName == "full_time_r") && ((this.Command_Kind_Combo.SelectedIndex == 8) || (this.Command_Kind_Combo.SelectedIndex == 9)))
             {
-                str = str + "," + this.Get_ColorNo();
+                para = para + "," + this.Get_ColorNo();
             }
             else
             {
@@ -477,15 +476,15 @@ namespace TORVELIX
                     Control[] controlArray3 = base.Controls.Find("Para_TrackBar" + i.ToString(), true);
                     if (controlArray3.Length != 0)
                     {
-                        str = str + "," + ((TrackBar) controlArray3[0]).Value.ToString();
+                        para = para + "," + ((TrackBar) controlArray3[0]).Value.ToString();
                     }
                 }
             }
             for (int j = 0; j < (5 - para_Count); j++)
             {
-                str = str + ",0";
+                para = para + ",0";
             }
-            this.Com_Info[this.Access_Routine, this.Access_Image_No].Para = str;
+            this.Com_Info[this.Access_Routine, this.Access_Image_No].Para = para;
             this.Dispose_Parameter();
             this.Dispose_Combo();
             this.Delete_Compornent_No = -1;
@@ -813,20 +812,18 @@ namespace TORVELIX
         /// </summary>
         private int Get_Total_Byte_Count()
         {
-            int num = 0;
-            int num2 = 0;
+            int total = 0;
             for (int i = 0; i < Max_Routine; i++)
             {
                 for (int j = 0; j < Max_Command_No; j++)
                 {
                     if (!string.IsNullOrEmpty(this.Com_Info[i, j].Command_Name))
                     {
-                        num2 = this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
-                        num += num2;
+                        total += this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
                     }
                 }
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -1158,35 +1155,35 @@ namespace TORVELIX
         private bool Get_Searched(int rNo, int dNo, int NextNo)
         {
             List<string> list = new List<string>();
-            int num = dNo;
-            list.Add(num.ToString());
-            int num2 = 0;
+            int block_No = dNo;
+            list.Add(block_No.ToString());
+            int step_Count = 0;
             while (true)
             {
-                if (num2 > 100)
+                if (step_Count > 100)
                 {
                     return true;
                 }
-                num2++;
-                if (!string.IsNullOrEmpty(this.Com_Info[rNo, num].Before_No))
+                step_Count++;
+                if (!string.IsNullOrEmpty(this.Com_Info[rNo, block_No].Before_No))
                 {
                     char[] separator = new char[] { ',' };
-                    foreach (string str in this.Com_Info[rNo, num].Before_No.Split(separator))
+                    foreach (string before_No in this.Com_Info[rNo, block_No].Before_No.Split(separator))
                     {
-                        if (str != dNo.ToString())
+                        if (before_No != dNo.ToString())
                         {
-                            list.Add(str);
+                            list.Add(before_No);
                             continue;
                         }
                         return true;
                     }
                 }
-                if (NextNo == num)
+                if (NextNo == block_No)
                 {
                     return true;
                 }
                 list.Remove(list[0]);
-                if ((list.Count == 0) || (num == 0))
+                if ((list.Count == 0) || (block_No == 0))
                 {
                     return false;
                 }
@@ -1196,7 +1193,7 @@ namespace TORVELIX
                 {
                     list.Remove(list[0]);
                 }
-                num = int.Parse(list[0]);
+                block_No = int.Parse(list[0]);
             }
         }
 
@@ -1207,22 +1204,22 @@ namespace TORVELIX
         /// </summary>
         private int Get_Byte_Adrress(int Rou, int No)
         {
-            int num = 0;
+            int address = 0;
             for (int i = 0; i < Max_Routine; i++)
             {
                 for (int j = 0; j < Max_Command_No; j++)
                 {
                     if ((i == Rou) && (j == No))
                     {
-                        return num;
+                        return address;
                     }
                     if (!string.IsNullOrEmpty(this.Com_Info[i, j].Command_Name))
                     {
-                        num += this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
+                        address += this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
                     }
                 }
             }
-            return num;
+            return address;
         }
 
         /// <summary>
@@ -1244,15 +1241,15 @@ namespace TORVELIX
 
         private int Get_ComCount_Rou(int Rou)
         {
-            int num = 0;
+            int count = 0;
             for (int i = 0; i < Max_Command_No; i++)
             {
                 if (!string.IsNullOrEmpty(this.Com_Info[Rou, i].Command_Name))
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -1268,29 +1265,29 @@ namespace TORVELIX
             {
                 this.SubRoutineList.Add("4");
             }
-            string str = "";
+            string result = "";
             while (this.SubRoutineList.Count > 0)
             {
-                str = this.Program_Check(int.Parse(this.SubRoutineList[0]));
-                if (str == "-1")
+                result = this.Program_Check(int.Parse(this.SubRoutineList[0]));
+                if (result == "-1")
                 {
                     return "プログラムがきちんと結ばれておりません。プログラムを確認して下さい。";
                 }
-                if (str == "-2")
+                if (result == "-2")
                 {
                     return "プログラム開始命令がありません。プログラムを確認して下さい。";
                 }
-                if (str == "-3")
+                if (result == "-3")
                 {
                     return "繰り返し命令の位置関係が間違っております。プログラムを確認して下さい。";
                 }
-                if (str == "-4")
+                if (result == "-4")
                 {
                     return "変数x,yを使った条件分岐命令は事前に変数に代入する命令が必要です。プログラムを確認して下さい。";
                 }
                 this.SubRoutineList.RemoveAt(0);
             }
-            return str;
+            return result;
         }
     }
 }
