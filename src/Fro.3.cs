@@ -34,8 +34,8 @@ namespace TORVELIX
                 if (Command_Kind_Combo.SelectedIndex == 8 || Command_Kind_Combo.SelectedIndex == 9)
                 {
                     //色ラベル＋１個を作成
-                    int seisu = 0;
-                    int amari = 0;
+                    int disp_x = 0;
+                    int disp_y = 0;
                     // This draws seven colour swatches: four in the first row and three in the
                     // second, 36 px apart. The x positions are 9, 45, 81 and 117; the rows are at
                     // y+20 and y+47.
@@ -43,18 +43,18 @@ namespace TORVELIX
                     {
                         if (i < 4)
                         {
-                            seisu = 9 + (36 * i);
-                            amari = y + 20;
+                            disp_x = 9 + (36 * i);
+                            disp_y = y + 20;
                         }
                         else
                         {
-                            seisu = 9 + (36 * (i - 4));
-                            amari = y + 47;
+                            disp_x = 9 + (36 * (i - 4));
+                            disp_y = y + 47;
                         }
                         //シートを作成する
                         Color_Disp[i] = new Panel();
                         Color_Disp[i].Size = new Size(30, 25);
-                        Color_Disp[i].Location = new Point(seisu, amari);
+                        Color_Disp[i].Location = new Point(disp_x, disp_y);
                         // Each swatch's colour is looked up from its index as a string, so swatch
                         // i stands for colour code i.
                         Color_Disp[i].BackColor = MyFunction.Get_ColorName(i.ToString());
@@ -131,8 +131,8 @@ namespace TORVELIX
 
                     Command_Panel.Controls.Add(Para_Edit[0]);
 
-                    // This line is required. The Tag assigned at 102 pointed to the previous
-                    // Para_Edit[0], because the new TextBox is created only at 115. Re-tagging
+                    // This line is required. The Tag assigned above pointed to the previous
+                    // Para_Edit[0], because the new TextBox is created only after it. Re-tagging
                     // here must happen before Value is set below, since ValueChanged is already
                     // wired and its handler fires on that assignment.
                     Para_TrackBar[0].Tag = Para_Edit[0];
@@ -230,8 +230,8 @@ namespace TORVELIX
 
                 Command_Panel.Controls.Add(Para_Edit[0]);
 
-                // Re-tagged for the same reason as in the lighting branch. The Tag set at 184
-                // referred to the TextBox that existed before line 197.
+                // Re-tagged for the same reason as in the lighting branch. The Tag set above
+                // referred to the TextBox that existed before the new one was created.
                 Para_TrackBar[0].Tag = Para_Edit[0];
 
                 // There is no kind check here, so Para[1] must always hold a step from 1 to 255;
