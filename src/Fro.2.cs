@@ -134,7 +134,7 @@ namespace TORVELIX
                     Drop_Image[Access_Image_No].BackColor = Color.White;
                     // The block image is taken from the Bitmap carried in the drag data, so the
                     // drag source must supply one.
-                    Drop_Image[Access_Image_No].Image = (Image)(Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
+                    Drop_Image[Access_Image_No].Image = (Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
                     Drop_Image[Access_Image_No].BringToFront();
                     Drop_Image[Access_Image_No].ContextMenuStrip = contextMenuStrip1;
                     // 命令図形へのイベント登録
@@ -164,7 +164,7 @@ namespace TORVELIX
                                                             this.DropPanel_1.PointToClient(cursorPosition).Y);
                     Drop_Image_1[Access_Image_No].Name = "Drop_Image_1" + Access_Image_No.ToString();
                     Drop_Image_1[Access_Image_No].BackColor = Color.White;
-                    Drop_Image_1[Access_Image_No].Image = (Image)(Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
+                    Drop_Image_1[Access_Image_No].Image = (Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
                     Drop_Image_1[Access_Image_No].BringToFront();
                     Drop_Image_1[Access_Image_No].ContextMenuStrip = contextMenuStrip1;
                     // 命令図形へのイベント登録
