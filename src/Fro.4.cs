@@ -443,16 +443,16 @@ namespace TORVELIX
             string commandName = this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name;
             if (commandName == "routine")
             {
-                Control[] controlArray = base.Controls.Find("Para_TrackBar0", true);
-                if (controlArray.Length != 0)
+                Control[] number_Bar = base.Controls.Find("Para_TrackBar0", true);
+                if (number_Bar.Length != 0)
                 {
-                    Control[] controlArray2 = base.Controls.Find("Para_Edit2", true);
-                    if (controlArray2.Length != 0)
+                    Control[] name_Edit = base.Controls.Find("Para_Edit2", true);
+                    if (name_Edit.Length != 0)
                     {
                         // For a routine block, the slider value is a 1-based routine number. The
                         // typed text becomes that routine's title, and every other routine block
                         // is redrawn so it shows the new name.
-                        MyConst.SubTitle[((TrackBar) controlArray[0]).Value - 1] = ((TextBox) controlArray2[0]).Text;
+                        MyConst.SubTitle[((TrackBar) number_Bar[0]).Value - 1] = ((TextBox) name_Edit[0]).Text;
                         this.Change_RoutineName_Edit();
                     }
                 }
@@ -473,10 +473,10 @@ namespace TORVELIX
             {
                 for (int i = 0; i < para_Count; i++)
                 {
-                    Control[] controlArray3 = base.Controls.Find("Para_TrackBar" + i.ToString(), true);
-                    if (controlArray3.Length != 0)
+                    Control[] para_Bar = base.Controls.Find("Para_TrackBar" + i.ToString(), true);
+                    if (para_Bar.Length != 0)
                     {
-                        para = para + "," + ((TrackBar) controlArray3[0]).Value.ToString();
+                        para = para + "," + ((TrackBar) para_Bar[0]).Value.ToString();
                     }
                 }
             }
@@ -493,27 +493,27 @@ namespace TORVELIX
             // the second field, and other kinds from the first.
             if (commandName == "full_time_r")
             {
-                Control[] controlArray4 = base.Controls.Find("Drop_Image" + this.Access_Image_No.ToString(), true);
-                if (controlArray4.Length != 0)
+                Control[] block_Image = base.Controls.Find("Drop_Image" + this.Access_Image_No.ToString(), true);
+                if (block_Image.Length != 0)
                 {
-                    string[] strArray = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
-                    if ((strArray[0] == "8") || (strArray[0] == "9"))
+                    string[] para_Fields = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
+                    if ((para_Fields[0] == "8") || (para_Fields[0] == "9"))
                     {
-                        ((PictureBox) controlArray4[0]).BackColor = MyFunction.Get_ColorName(strArray[1]);
+                        ((PictureBox) block_Image[0]).BackColor = MyFunction.Get_ColorName(para_Fields[1]);
                     }
                     else
                     {
-                        ((PictureBox) controlArray4[0]).BackColor = MyFunction.Get_ColorName(strArray[0]);
+                        ((PictureBox) block_Image[0]).BackColor = MyFunction.Get_ColorName(para_Fields[0]);
                     }
                 }
             }
             if (commandName == "full_time_d")
             {
-                Control[] controlArray5 = base.Controls.Find("Drop_Image_1" + this.Access_Image_No.ToString(), true);
-                if (controlArray5.Length != 0)
+                Control[] block_Image = base.Controls.Find("Drop_Image_1" + this.Access_Image_No.ToString(), true);
+                if (block_Image.Length != 0)
                 {
-                    string[] strArray2 = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
-                    ((PictureBox) controlArray5[0]).BackColor = MyFunction.Get_ColorName(strArray2[0]);
+                    string[] para_Fields = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
+                    ((PictureBox) block_Image[0]).BackColor = MyFunction.Get_ColorName(para_Fields[0]);
                 }
             }
             this.Click_No.Clear();
@@ -542,47 +542,47 @@ namespace TORVELIX
         private void Motor_Combo_Changed(object sender, EventArgs e)
         {
             int selectedIndex = this.Motor_Combo.SelectedIndex;
-            Control[] controlArray = base.Controls.Find("Para_TrackBar1", true);
-            if (controlArray.Length != 0)
+            Control[] left_Bar = base.Controls.Find("Para_TrackBar1", true);
+            if (left_Bar.Length != 0)
             {
                 switch (selectedIndex)
                 {
                     case 0:
                     case 5:
                     case 8:
-                        ((TrackBar) controlArray[0]).Value = ((TrackBar) controlArray[0]).Maximum;
+                        ((TrackBar) left_Bar[0]).Value = ((TrackBar) left_Bar[0]).Maximum;
                         break;
 
                     case 2:
                     case 3:
                     case 4:
-                        ((TrackBar) controlArray[0]).Value = (((TrackBar) controlArray[0]).Maximum - ((TrackBar) controlArray[0]).Minimum) / 2;
+                        ((TrackBar) left_Bar[0]).Value = (((TrackBar) left_Bar[0]).Maximum - ((TrackBar) left_Bar[0]).Minimum) / 2;
                         break;
 
                     default:
-                        ((TrackBar) controlArray[0]).Value = ((TrackBar) controlArray[0]).Minimum;
+                        ((TrackBar) left_Bar[0]).Value = ((TrackBar) left_Bar[0]).Minimum;
                         break;
                 }
             }
-            Control[] controlArray2 = base.Controls.Find("Para_TrackBar2", true);
-            if (controlArray2.Length != 0)
+            Control[] right_Bar = base.Controls.Find("Para_TrackBar2", true);
+            if (right_Bar.Length != 0)
             {
                 switch (selectedIndex)
                 {
                     case 0:
                     case 3:
                     case 7:
-                        ((TrackBar) controlArray2[0]).Value = ((TrackBar) controlArray2[0]).Maximum;
+                        ((TrackBar) right_Bar[0]).Value = ((TrackBar) right_Bar[0]).Maximum;
                         break;
 
                     case 2:
                     case 5:
                     case 6:
-                        ((TrackBar) controlArray2[0]).Value = (((TrackBar) controlArray2[0]).Maximum - ((TrackBar) controlArray2[0]).Minimum) / 2;
+                        ((TrackBar) right_Bar[0]).Value = (((TrackBar) right_Bar[0]).Maximum - ((TrackBar) right_Bar[0]).Minimum) / 2;
                         break;
 
                     default:
-                        ((TrackBar) controlArray2[0]).Value = ((TrackBar) controlArray2[0]).Minimum;
+                        ((TrackBar) right_Bar[0]).Value = ((TrackBar) right_Bar[0]).Minimum;
                         break;
                 }
             }
