@@ -678,8 +678,7 @@ namespace TORVELIX
         /// </summary>
         private bool step1okng(string item)
         {
-            char[] separator = new char[] { ',' };
-            string[] strArray = item.Split(separator);
+            string[] strArray = item.Split(',');
             if (strArray[0] == "2")
             {
                 return true;
@@ -832,8 +831,7 @@ namespace TORVELIX
         /// </summary>
         private int Get_Command_Byte(string comname, string para)
         {
-            char[] separator = new char[] { ',' };
-            string[] strArray = para.Split(separator);
+            string[] strArray = para.Split(',');
             if ((comname == "full_time_r") || (comname == "full_time_d"))
             {
                 return 3;
@@ -1064,8 +1062,7 @@ namespace TORVELIX
         /// </summary>
         private bool Check_Before_No(string Before_St, string Add_No)
         {
-            char[] separator = new char[] { ',' };
-            foreach (string str in Before_St.Split(separator))
+            foreach (string str in Before_St.Split(','))
             {
                 if (str == Add_No)
                 {
@@ -1134,11 +1131,9 @@ namespace TORVELIX
         /// </summary>
         private bool Check_All_Data(string Data, string Check_St)
         {
-            char[] separator = new char[] { '-' };
-            char[] chArray2 = new char[] { ',' };
-            foreach (string str in Data.Split(separator))
+            foreach (string str in Data.Split('-'))
             {
-                if (str.Split(chArray2)[2] == Check_St)
+                if (str.Split(',')[2] == Check_St)
                 {
                     return true;
                 }
@@ -1147,15 +1142,15 @@ namespace TORVELIX
         }
 
         /// <summary>
-        /// Walks backward breadth-first from block dNo through Before_No links. It returns true if
-        /// dNo is met again as a predecessor or if NextNo is reached. It returns false when the
+        /// Walks backward breadth-first from block FromNo through Before_No links. It returns true if
+        /// FromNo is met again as a predecessor or if NextNo is reached. It returns false when the
         /// queue empties or block 0 is reached. After 100 steps it stops and returns true, so a
         /// long chain counts as found.
         /// </summary>
-        private bool Get_Searched(int rNo, int dNo, int NextNo)
+        private bool Get_Searched(int rNo, int FromNo, int NextNo)
         {
             List<string> list = new List<string>();
-            int block_No = dNo;
+            int block_No = FromNo;
             list.Add(block_No.ToString());
             int step_Count = 0;
             while (true)
@@ -1167,10 +1162,9 @@ namespace TORVELIX
                 step_Count++;
                 if (!string.IsNullOrEmpty(this.Com_Info[rNo, block_No].Before_No))
                 {
-                    char[] separator = new char[] { ',' };
-                    foreach (string before_No in this.Com_Info[rNo, block_No].Before_No.Split(separator))
+                    foreach (string before_No in this.Com_Info[rNo, block_No].Before_No.Split(','))
                     {
-                        if (before_No != dNo.ToString())
+                        if (before_No != FromNo.ToString())
                         {
                             list.Add(before_No);
                             continue;
