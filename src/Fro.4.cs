@@ -153,7 +153,7 @@ namespace TORVELIX
         /// edge, rather than from the bottom. It has the same point-string format and the same
         /// empty-string terminator, and holds up to seven points.
         /// </summary>
-        private void Coordinates_Paint1(int i, int next, int x1, int y1, int x2, int y2)
+        private void Coordinates_Paint_Next2(int i, int next, int x1, int y1, int x2, int y2)
         {
             string[] array = new string[7];
             // The target is not at least 25 pixels below the source.

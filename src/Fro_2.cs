@@ -1120,7 +1120,7 @@ namespace TORVELIX
 							startY = Com_Info[Access_Routine,k].y + (int)Math.Floor((double)(graphic_height/2+0.5));
 							endX = Com_Info[Access_Routine,i].x + (int)Math.Floor((double)(graphic_width/2+0.5));
 							endY = Com_Info[Access_Routine,i].y;
-							Coordinates_Paint1(k,i,startX,startY,endX,endY);						//ビフォアから計算する
+							Coordinates_Paint_Next2(k,i,startX,startY,endX,endY);						//ビフォアから計算する
 						}
 					}
 				}
