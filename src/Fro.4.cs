@@ -831,7 +831,7 @@ namespace TORVELIX
         /// </summary>
         private int Get_Command_Byte(string comname, string para)
         {
-            string[] strArray = para.Split(',');
+            string[] para_Fields = para.Split(',');
             if ((comname == "full_time_r") || (comname == "full_time_d"))
             {
                 return 3;
@@ -850,7 +850,7 @@ namespace TORVELIX
             }
             if (comname == "timer")
             {
-                if ((strArray[0] == "3") || (strArray[0] == "4"))
+                if ((para_Fields[0] == "3") || (para_Fields[0] == "4"))
                 {
                     return 4;
                 }
@@ -858,7 +858,7 @@ namespace TORVELIX
             }
             if (comname == "wait")
             {
-                if ((strArray[0] == "1") || (strArray[0] == "2"))
+                if ((para_Fields[0] == "1") || (para_Fields[0] == "2"))
                 {
                     return 3;
                 }
@@ -866,7 +866,7 @@ namespace TORVELIX
             }
             if (comname == "if")
             {
-                if ((strArray[0] == "4") || (strArray[0] == "5"))
+                if ((para_Fields[0] == "4") || (para_Fields[0] == "5"))
                 {
                     return 4;
                 }
@@ -874,7 +874,7 @@ namespace TORVELIX
             }
             if ((comname == "loop_r") || (comname == "loop_d"))
             {
-                if (strArray[0] == "0")
+                if (para_Fields[0] == "0")
                 {
                     return 3;
                 }
@@ -1062,9 +1062,9 @@ namespace TORVELIX
         /// </summary>
         private bool Check_Before_No(string Before_St, string Add_No)
         {
-            foreach (string str in Before_St.Split(','))
+            foreach (string before_No in Before_St.Split(','))
             {
-                if (str == Add_No)
+                if (before_No == Add_No)
                 {
                     return true;
                 }
@@ -1131,9 +1131,9 @@ namespace TORVELIX
         /// </summary>
         private bool Check_All_Data(string Data, string Check_St)
         {
-            foreach (string str in Data.Split('-'))
+            foreach (string record in Data.Split('-'))
             {
-                if (str.Split(',')[2] == Check_St)
+                if (record.Split(',')[2] == Check_St)
                 {
                     return true;
                 }
@@ -1149,9 +1149,9 @@ namespace TORVELIX
         /// </summary>
         private bool Get_Searched(int rNo, int FromNo, int NextNo)
         {
-            List<string> list = new List<string>();
+            List<string> queue = new List<string>();
             int block_No = FromNo;
-            list.Add(block_No.ToString());
+            queue.Add(block_No.ToString());
             int step_Count = 0;
             while (true)
             {
@@ -1166,7 +1166,7 @@ namespace TORVELIX
                     {
                         if (before_No != FromNo.ToString())
                         {
-                            list.Add(before_No);
+                            queue.Add(before_No);
                             continue;
                         }
                         return true;
@@ -1176,18 +1176,18 @@ namespace TORVELIX
                 {
                     return true;
                 }
-                list.Remove(list[0]);
-                if ((list.Count == 0) || (block_No == 0))
+                queue.Remove(queue[0]);
+                if ((queue.Count == 0) || (block_No == 0))
                 {
                     return false;
                 }
                 // Before_No can contain an empty entry, for example from a leading comma, and that
                 // entry is dropped before parsing.
-                if (list[0] == "")
+                if (queue[0] == "")
                 {
-                    list.Remove(list[0]);
+                    queue.Remove(queue[0]);
                 }
-                block_No = int.Parse(list[0]);
+                block_No = int.Parse(queue[0]);
             }
         }
 
