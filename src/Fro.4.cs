@@ -56,7 +56,7 @@ namespace TORVELIX
                         array[5] = "";
                     }
                 }
-                else if (Math.Abs((int) (x2 - x1)) > this.graphic_width)
+                else if (Math.Abs(x2 - x1) > this.graphic_width)
                 {
                     if (x2 > x1)
                     {
@@ -96,7 +96,7 @@ namespace TORVELIX
                     array[5] = x2.ToString() + "," + y2.ToString();
                 }
             }
-            else if (((x1 + 0x19) >= x2) && ((x1 - 0x19) <= x2))
+            else if (((x1 + 25) >= x2) && ((x1 - 25) <= x2))
             {
                 array[0] = x1.ToString() + "," + y1.ToString();
                 array[1] = x2.ToString() + "," + y2.ToString();
@@ -122,8 +122,8 @@ namespace TORVELIX
                 {
                     break;
                 }
-                string[] strArray2 = array[j].Split(new char[] { ',' });
-                string[] strArray3 = array[j + 1].Split(new char[] { ',' });
+                string[] seg_Start = array[j].Split(new char[] { ',' });
+                string[] seg_End = array[j + 1].Split(new char[] { ',' });
                 // The arrow head is set only on the pen that draws the final segment, whether that
                 // segment fills the last slot or is followed by an empty entry. The cap stays on
                 // blackPen after this call, and later users of the pen inherit it.
@@ -139,11 +139,11 @@ namespace TORVELIX
                 // on grfx.
                 if (this.Access_Routine == 4)
                 {
-                    this.grfx_1.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx_1.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
                 else
                 {
-                    this.grfx.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
             }
         }
@@ -153,11 +153,11 @@ namespace TORVELIX
         /// edge, rather than from the bottom. It has the same point-string format and the same
         /// empty-string terminator, and holds up to seven points.
         /// </summary>
-        private void Coordinates_Paint1(int i, int next, int x1, int y1, int x2, int y2)
+        private void Coordinates_Paint_Next2(int i, int next, int x1, int y1, int x2, int y2)
         {
             string[] array = new string[7];
             // The target is not at least 25 pixels below the source.
-            if (y2 < (y1 + 0x19))
+            if (y2 < (y1 + 25))
             {
                 // Target is more than 30 pixels to the left. The path steps right 20, climbs or
                 // drops to 20 above the target, runs left, then enters from the top.
@@ -171,16 +171,16 @@ namespace TORVELIX
                     array[5] = "";
                     array[6] = "";
                 }
-                else if (x2 > (x1 + 0x37))
+                else if (x2 > (x1 + 55))
                 {
                     // The vertical run is placed halfway across the gap, leaving 50 pixels before
                     // the target. Example: x1=100 and x2=300 gives (300-50-100)/2 = 75, so the run
                     // sits at x=175. The division is integer division before the +0.5, so odd gaps
                     // round down. For example, 151/2 gives 75.
-                    int num2 = x1 + ((int) Math.Floor((double) ((((x2 - 50) - x1) / 2) + 0.5)));
+                    int mid_x = x1 + ((int) Math.Floor((((x2 - 50) - x1) / 2) + 0.5));
                     array[0] = x1.ToString() + "," + y1.ToString();
-                    array[1] = num2.ToString() + "," + y1.ToString();
-                    array[2] = num2.ToString() + "," + (y2 - 20).ToString();
+                    array[1] = mid_x.ToString() + "," + y1.ToString();
+                    array[2] = mid_x.ToString() + "," + (y2 - 20).ToString();
                     array[3] = x2.ToString() + "," + (y2 - 20).ToString();
                     array[4] = x2.ToString() + "," + y2.ToString();
                     array[5] = "";
@@ -191,11 +191,11 @@ namespace TORVELIX
                     // The horizontal run is placed between the two blocks vertically, offset by
                     // one block height below the target's top. The path then loops back in from 60
                     // pixels left of the target.
-                    int num3 = (y2 + this.graphic_height) + ((int) Math.Floor((double) ((((y1 - 0x19) - (y2 + 50)) / 2) + 0.5)));
+                    int mid_y = (y2 + this.graphic_height) + ((int) Math.Floor((((y1 - 25) - (y2 + 50)) / 2) + 0.5));
                     array[0] = x1.ToString() + "," + y1.ToString();
                     array[1] = (x1 + 20).ToString() + "," + y1.ToString();
-                    array[2] = (x1 + 20).ToString() + "," + num3.ToString();
-                    array[3] = (x2 - 60).ToString() + "," + num3.ToString();
+                    array[2] = (x1 + 20).ToString() + "," + mid_y.ToString();
+                    array[3] = (x2 - 60).ToString() + "," + mid_y.ToString();
                     array[4] = (x2 - 60).ToString() + "," + (y2 - 20).ToString();
                     array[5] = x2.ToString() + "," + (y2 - 20).ToString();
                     array[6] = x2.ToString() + "," + y2.ToString();
@@ -227,8 +227,8 @@ namespace TORVELIX
                 {
                     break;
                 }
-                string[] strArray2 = array[j].Split(new char[] { ',' });
-                string[] strArray3 = array[j + 1].Split(new char[] { ',' });
+                string[] seg_Start = array[j].Split(new char[] { ',' });
+                string[] seg_End = array[j + 1].Split(new char[] { ',' });
                 if (j == (array.Length - 2))
                 {
                     this.blackPen.CustomEndCap = new AdjustableArrowCap(5f, 5f);
@@ -239,11 +239,11 @@ namespace TORVELIX
                 }
                 if (this.Access_Routine == 4)
                 {
-                    this.grfx_1.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx_1.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
                 else
                 {
-                    this.grfx.DrawLine(this.blackPen, int.Parse(strArray2[0]), int.Parse(strArray2[1]), int.Parse(strArray3[0]), int.Parse(strArray3[1]));
+                    this.grfx.DrawLine(this.blackPen, int.Parse(seg_Start[0]), int.Parse(seg_Start[1]), int.Parse(seg_End[0]), int.Parse(seg_End[1]));
                 }
             }
         }
@@ -258,15 +258,15 @@ namespace TORVELIX
             // List.Count is never negative, so this test always passes.
             if (this.Click_No.Count != -1)
             {
-                foreach (string str in this.Click_No)
+                foreach (string no in this.Click_No)
                 {
                     if (this.Access_Routine == 4)
                     {
-                        this.grfx_1.DrawRectangle(pen, (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].x - 2), (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].y - 2), (int) (this.graphic_width + 3), (int) (this.graphic_height + 3));
+                        this.grfx_1.DrawRectangle(pen, this.Com_Info[this.Access_Routine, int.Parse(no)].x - 2, this.Com_Info[this.Access_Routine, int.Parse(no)].y - 2, this.graphic_width + 3, this.graphic_height + 3);
                     }
                     else
                     {
-                        this.grfx.DrawRectangle(pen, (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].x - 2), (int) (this.Com_Info[this.Access_Routine, int.Parse(str)].y - 2), (int) (this.graphic_width + 3), (int) (this.graphic_height + 3));
+                        this.grfx.DrawRectangle(pen, this.Com_Info[this.Access_Routine, int.Parse(no)].x - 2, this.Com_Info[this.Access_Routine, int.Parse(no)].y - 2, this.graphic_width + 3, this.graphic_height + 3);
                     }
                 }
             }
@@ -399,17 +399,17 @@ namespace TORVELIX
                 this.Click_No.Clear();
                 this.tankei_isLineStart = false;
                 this.tankei_isLineEnd = false;
-                for (int i = 0; i < 100; i++)
+                for (int i = 0; i < Max_Command_No; i++)
                 {
                     if ((this.Com_Info[this.Access_Routine, i].x >= 0) && !string.IsNullOrEmpty(this.Com_Info[this.Access_Routine, i].Command_Name))
                     {
-                        int num2 = this.Com_Info[this.Access_Routine, i].x + this.graphic_width;
+                        int right = this.Com_Info[this.Access_Routine, i].x + this.graphic_width;
                         int x = this.Com_Info[this.Access_Routine, i].x;
-                        int num4 = this.Com_Info[this.Access_Routine, i].y + this.graphic_height;
+                        int bottom = this.Com_Info[this.Access_Routine, i].y + this.graphic_height;
                         int y = this.Com_Info[this.Access_Routine, i].y;
                         // This is a strict overlap test, so a block that only touches the band's
                         // edge is not selected.
-                        if (((x < this.eX) && (num2 > this.sX)) && ((y < this.eY) && (num4 > this.sY)))
+                        if (((x < this.eX) && (right > this.sX)) && ((y < this.eY) && (bottom > this.sY)))
                         {
                             this.Click_No.Add(i.ToString());
                         }
@@ -437,23 +437,22 @@ namespace TORVELIX
         /// </summary>
         private void OK_Button_Click(object sender, EventArgs e)
         {
-            List<string> undo_List = this.Undo_List;
-            undo_List.Add("3=" + this.Access_Routine.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].No.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].x.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].y.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Before_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No2 + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Para);
+            this.Undo_List.Add("3=" + this.Access_Routine.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].No.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].x.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].y.ToString() + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Before_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Next_No2 + "-" + this.Com_Info[this.Access_Routine, this.Access_Image_No].Para);
             this.UndoList_Adjust();
-            string str = "";
+            string para = "";
             string commandName = this.Com_Info[this.Access_Routine, this.Access_Image_No].Command_Name;
             if (commandName == "routine")
             {
-                Control[] controlArray = base.Controls.Find("Para_TrackBar0", true);
-                if (controlArray.Length != 0)
+                Control[] number_Bar = base.Controls.Find("Para_TrackBar0", true);
+                if (number_Bar.Length != 0)
                 {
-                    Control[] controlArray2 = base.Controls.Find("Para_Edit2", true);
-                    if (controlArray2.Length != 0)
+                    Control[] name_Edit = base.Controls.Find("Para_Edit2", true);
+                    if (name_Edit.Length != 0)
                     {
                         // For a routine block, the slider value is a 1-based routine number. The
                         // typed text becomes that routine's title, and every other routine block
                         // is redrawn so it shows the new name.
-                        MyConst.SubTitle[((TrackBar) controlArray[0]).Value - 1] = ((TextBox) controlArray2[0]).Text;
+                        MyConst.SubTitle[((TrackBar) number_Bar[0]).Value - 1] = ((TextBox) name_Edit[0]).Text;
                         this.Change_RoutineName_Edit();
                     }
                 }
@@ -463,29 +462,29 @@ namespace TORVELIX
             // Para is the kind index followed by the slider values, then padded with ",0" up to
             // five parameter slots. Example: kind 3 with two sliders at 50 and 20 gives
             // "3,50,20,0,0,0".
-            str = this.Command_Kind_Combo.SelectedIndex.ToString();
+            para = this.Command_Kind_Combo.SelectedIndex.ToString();
             // For full_time_r kinds 8 and 9 the only value stored is the colour code from
             // Get_ColorNo. The sliders are ignored.
             if ((commandName == "full_time_r") && ((this.Command_Kind_Combo.SelectedIndex == 8) || (this.Command_Kind_Combo.SelectedIndex == 9)))
             {
-                str = str + "," + this.Get_ColorNo();
+                para = para + "," + this.Get_ColorNo();
             }
             else
             {
                 for (int i = 0; i < para_Count; i++)
                 {
-                    Control[] controlArray3 = base.Controls.Find("Para_TrackBar" + i.ToString(), true);
-                    if (controlArray3.Length != 0)
+                    Control[] para_Bar = base.Controls.Find("Para_TrackBar" + i.ToString(), true);
+                    if (para_Bar.Length != 0)
                     {
-                        str = str + "," + ((TrackBar) controlArray3[0]).Value.ToString();
+                        para = para + "," + ((TrackBar) para_Bar[0]).Value.ToString();
                     }
                 }
             }
             for (int j = 0; j < (5 - para_Count); j++)
             {
-                str = str + ",0";
+                para = para + ",0";
             }
-            this.Com_Info[this.Access_Routine, this.Access_Image_No].Para = str;
+            this.Com_Info[this.Access_Routine, this.Access_Image_No].Para = para;
             this.Dispose_Parameter();
             this.Dispose_Combo();
             this.Delete_Compornent_No = -1;
@@ -494,27 +493,27 @@ namespace TORVELIX
             // the second field, and other kinds from the first.
             if (commandName == "full_time_r")
             {
-                Control[] controlArray4 = base.Controls.Find("Drop_Image" + this.Access_Image_No.ToString(), true);
-                if (controlArray4.Length != 0)
+                Control[] block_Image = base.Controls.Find("Drop_Image" + this.Access_Image_No.ToString(), true);
+                if (block_Image.Length != 0)
                 {
-                    string[] strArray = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
-                    if ((strArray[0] == "8") || (strArray[0] == "9"))
+                    string[] para_Fields = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
+                    if ((para_Fields[0] == "8") || (para_Fields[0] == "9"))
                     {
-                        ((PictureBox) controlArray4[0]).BackColor = MyFunction.Get_ColorName(strArray[1]);
+                        ((PictureBox) block_Image[0]).BackColor = MyFunction.Get_ColorName(para_Fields[1]);
                     }
                     else
                     {
-                        ((PictureBox) controlArray4[0]).BackColor = MyFunction.Get_ColorName(strArray[0]);
+                        ((PictureBox) block_Image[0]).BackColor = MyFunction.Get_ColorName(para_Fields[0]);
                     }
                 }
             }
             if (commandName == "full_time_d")
             {
-                Control[] controlArray5 = base.Controls.Find("Drop_Image_1" + this.Access_Image_No.ToString(), true);
-                if (controlArray5.Length != 0)
+                Control[] block_Image = base.Controls.Find("Drop_Image_1" + this.Access_Image_No.ToString(), true);
+                if (block_Image.Length != 0)
                 {
-                    string[] strArray2 = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
-                    ((PictureBox) controlArray5[0]).BackColor = MyFunction.Get_ColorName(strArray2[0]);
+                    string[] para_Fields = this.Com_Info[this.Access_Routine, this.Access_Image_No].Para.Split(new char[] { ',' });
+                    ((PictureBox) block_Image[0]).BackColor = MyFunction.Get_ColorName(para_Fields[0]);
                 }
             }
             this.Click_No.Clear();
@@ -527,7 +526,7 @@ namespace TORVELIX
         /// </summary>
         public void Change_RoutineName_Edit()
         {
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < Max_Command_No; i++)
             {
                 if ((this.Com_Info[this.Access_Routine, i].Command_Name == "routine") && (i != this.Access_Image_No))
                 {
@@ -543,47 +542,47 @@ namespace TORVELIX
         private void Motor_Combo_Changed(object sender, EventArgs e)
         {
             int selectedIndex = this.Motor_Combo.SelectedIndex;
-            Control[] controlArray = base.Controls.Find("Para_TrackBar1", true);
-            if (controlArray.Length != 0)
+            Control[] left_Bar = base.Controls.Find("Para_TrackBar1", true);
+            if (left_Bar.Length != 0)
             {
                 switch (selectedIndex)
                 {
                     case 0:
                     case 5:
                     case 8:
-                        ((TrackBar) controlArray[0]).Value = ((TrackBar) controlArray[0]).Maximum;
+                        ((TrackBar) left_Bar[0]).Value = ((TrackBar) left_Bar[0]).Maximum;
                         break;
 
                     case 2:
                     case 3:
                     case 4:
-                        ((TrackBar) controlArray[0]).Value = (((TrackBar) controlArray[0]).Maximum - ((TrackBar) controlArray[0]).Minimum) / 2;
+                        ((TrackBar) left_Bar[0]).Value = (((TrackBar) left_Bar[0]).Maximum - ((TrackBar) left_Bar[0]).Minimum) / 2;
                         break;
 
                     default:
-                        ((TrackBar) controlArray[0]).Value = ((TrackBar) controlArray[0]).Minimum;
+                        ((TrackBar) left_Bar[0]).Value = ((TrackBar) left_Bar[0]).Minimum;
                         break;
                 }
             }
-            Control[] controlArray2 = base.Controls.Find("Para_TrackBar2", true);
-            if (controlArray2.Length != 0)
+            Control[] right_Bar = base.Controls.Find("Para_TrackBar2", true);
+            if (right_Bar.Length != 0)
             {
                 switch (selectedIndex)
                 {
                     case 0:
                     case 3:
                     case 7:
-                        ((TrackBar) controlArray2[0]).Value = ((TrackBar) controlArray2[0]).Maximum;
+                        ((TrackBar) right_Bar[0]).Value = ((TrackBar) right_Bar[0]).Maximum;
                         break;
 
                     case 2:
                     case 5:
                     case 6:
-                        ((TrackBar) controlArray2[0]).Value = (((TrackBar) controlArray2[0]).Maximum - ((TrackBar) controlArray2[0]).Minimum) / 2;
+                        ((TrackBar) right_Bar[0]).Value = (((TrackBar) right_Bar[0]).Maximum - ((TrackBar) right_Bar[0]).Minimum) / 2;
                         break;
 
                     default:
-                        ((TrackBar) controlArray2[0]).Value = ((TrackBar) controlArray2[0]).Minimum;
+                        ((TrackBar) right_Bar[0]).Value = ((TrackBar) right_Bar[0]).Minimum;
                         break;
                 }
             }
@@ -679,8 +678,7 @@ namespace TORVELIX
         /// </summary>
         private bool step1okng(string item)
         {
-            char[] separator = new char[] { ',' };
-            string[] strArray = item.Split(separator);
+            string[] strArray = item.Split(',');
             if (strArray[0] == "2")
             {
                 return true;
@@ -813,20 +811,18 @@ namespace TORVELIX
         /// </summary>
         private int Get_Total_Byte_Count()
         {
-            int num = 0;
-            int num2 = 0;
-            for (int i = 0; i < 5; i++)
+            int total = 0;
+            for (int i = 0; i < Max_Routine; i++)
             {
-                for (int j = 0; j < 100; j++)
+                for (int j = 0; j < Max_Command_No; j++)
                 {
                     if (!string.IsNullOrEmpty(this.Com_Info[i, j].Command_Name))
                     {
-                        num2 = this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
-                        num += num2;
+                        total += this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
                     }
                 }
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -835,8 +831,7 @@ namespace TORVELIX
         /// </summary>
         private int Get_Command_Byte(string comname, string para)
         {
-            char[] separator = new char[] { ',' };
-            string[] strArray = para.Split(separator);
+            string[] para_Fields = para.Split(',');
             if ((comname == "full_time_r") || (comname == "full_time_d"))
             {
                 return 3;
@@ -855,7 +850,7 @@ namespace TORVELIX
             }
             if (comname == "timer")
             {
-                if ((strArray[0] == "3") || (strArray[0] == "4"))
+                if ((para_Fields[0] == "3") || (para_Fields[0] == "4"))
                 {
                     return 4;
                 }
@@ -863,7 +858,7 @@ namespace TORVELIX
             }
             if (comname == "wait")
             {
-                if ((strArray[0] == "1") || (strArray[0] == "2"))
+                if ((para_Fields[0] == "1") || (para_Fields[0] == "2"))
                 {
                     return 3;
                 }
@@ -871,7 +866,7 @@ namespace TORVELIX
             }
             if (comname == "if")
             {
-                if ((strArray[0] == "4") || (strArray[0] == "5"))
+                if ((para_Fields[0] == "4") || (para_Fields[0] == "5"))
                 {
                     return 4;
                 }
@@ -879,7 +874,7 @@ namespace TORVELIX
             }
             if ((comname == "loop_r") || (comname == "loop_d"))
             {
-                if (strArray[0] == "0")
+                if (para_Fields[0] == "0")
                 {
                     return 3;
                 }
@@ -898,7 +893,7 @@ namespace TORVELIX
         /// </summary>
         private int Get_Image_No(int RNo)
         {
-            for (int i = 1; i < 100; i++)
+            for (int i = 1; i < Max_Command_No; i++)
             {
                 if (string.IsNullOrEmpty(this.Com_Info[RNo, i].Command_Name))
                 {
@@ -1067,10 +1062,9 @@ namespace TORVELIX
         /// </summary>
         private bool Check_Before_No(string Before_St, string Add_No)
         {
-            char[] separator = new char[] { ',' };
-            foreach (string str in Before_St.Split(separator))
+            foreach (string before_No in Before_St.Split(','))
             {
-                if (str == Add_No)
+                if (before_No == Add_No)
                 {
                     return true;
                 }
@@ -1137,11 +1131,9 @@ namespace TORVELIX
         /// </summary>
         private bool Check_All_Data(string Data, string Check_St)
         {
-            char[] separator = new char[] { '-' };
-            char[] chArray2 = new char[] { ',' };
-            foreach (string str in Data.Split(separator))
+            foreach (string record in Data.Split('-'))
             {
-                if (str.Split(chArray2)[2] == Check_St)
+                if (record.Split(',')[2] == Check_St)
                 {
                     return true;
                 }
@@ -1150,53 +1142,52 @@ namespace TORVELIX
         }
 
         /// <summary>
-        /// Walks backward breadth-first from block dNo through Before_No links. It returns true if
-        /// dNo is met again as a predecessor or if NextNo is reached. It returns false when the
+        /// Walks backward breadth-first from block FromNo through Before_No links. It returns true if
+        /// FromNo is met again as a predecessor or if NextNo is reached. It returns false when the
         /// queue empties or block 0 is reached. After 100 steps it stops and returns true, so a
         /// long chain counts as found.
         /// </summary>
-        private bool Get_Searched(int rNo, int dNo, int NextNo)
+        private bool Get_Searched(int rNo, int FromNo, int NextNo)
         {
-            List<string> list = new List<string>();
-            int num = dNo;
-            list.Add(num.ToString());
-            int num2 = 0;
+            List<string> queue = new List<string>();
+            int block_No = FromNo;
+            queue.Add(block_No.ToString());
+            int step_Count = 0;
             while (true)
             {
-                if (num2 > 100)
+                if (step_Count > 100)
                 {
                     return true;
                 }
-                num2++;
-                if (!string.IsNullOrEmpty(this.Com_Info[rNo, num].Before_No))
+                step_Count++;
+                if (!string.IsNullOrEmpty(this.Com_Info[rNo, block_No].Before_No))
                 {
-                    char[] separator = new char[] { ',' };
-                    foreach (string str in this.Com_Info[rNo, num].Before_No.Split(separator))
+                    foreach (string before_No in this.Com_Info[rNo, block_No].Before_No.Split(','))
                     {
-                        if (str != dNo.ToString())
+                        if (before_No != FromNo.ToString())
                         {
-                            list.Add(str);
+                            queue.Add(before_No);
                             continue;
                         }
                         return true;
                     }
                 }
-                if (NextNo == num)
+                if (NextNo == block_No)
                 {
                     return true;
                 }
-                list.Remove(list[0]);
-                if ((list.Count == 0) || (num == 0))
+                queue.Remove(queue[0]);
+                if ((queue.Count == 0) || (block_No == 0))
                 {
                     return false;
                 }
                 // Before_No can contain an empty entry, for example from a leading comma, and that
                 // entry is dropped before parsing.
-                if (list[0] == "")
+                if (queue[0] == "")
                 {
-                    list.Remove(list[0]);
+                    queue.Remove(queue[0]);
                 }
-                num = int.Parse(list[0]);
+                block_No = int.Parse(queue[0]);
             }
         }
 
@@ -1207,22 +1198,22 @@ namespace TORVELIX
         /// </summary>
         private int Get_Byte_Adrress(int Rou, int No)
         {
-            int num = 0;
-            for (int i = 0; i < 5; i++)
+            int address = 0;
+            for (int i = 0; i < Max_Routine; i++)
             {
-                for (int j = 0; j < 100; j++)
+                for (int j = 0; j < Max_Command_No; j++)
                 {
                     if ((i == Rou) && (j == No))
                     {
-                        return num;
+                        return address;
                     }
                     if (!string.IsNullOrEmpty(this.Com_Info[i, j].Command_Name))
                     {
-                        num += this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
+                        address += this.Get_Command_Byte(this.Com_Info[i, j].Command_Name, this.Com_Info[i, j].Para);
                     }
                 }
             }
-            return num;
+            return address;
         }
 
         /// <summary>
@@ -1244,15 +1235,15 @@ namespace TORVELIX
 
         private int Get_ComCount_Rou(int Rou)
         {
-            int num = 0;
-            for (int i = 0; i < 100; i++)
+            int count = 0;
+            for (int i = 0; i < Max_Command_No; i++)
             {
                 if (!string.IsNullOrEmpty(this.Com_Info[Rou, i].Command_Name))
                 {
-                    num++;
+                    count++;
                 }
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -1268,29 +1259,29 @@ namespace TORVELIX
             {
                 this.SubRoutineList.Add("4");
             }
-            string str = "";
+            string result = "";
             while (this.SubRoutineList.Count > 0)
             {
-                str = this.Program_Check(int.Parse(this.SubRoutineList[0]));
-                if (str == "-1")
+                result = this.Program_Check(int.Parse(this.SubRoutineList[0]));
+                if (result == "-1")
                 {
                     return "プログラムがきちんと結ばれておりません。プログラムを確認して下さい。";
                 }
-                if (str == "-2")
+                if (result == "-2")
                 {
                     return "プログラム開始命令がありません。プログラムを確認して下さい。";
                 }
-                if (str == "-3")
+                if (result == "-3")
                 {
                     return "繰り返し命令の位置関係が間違っております。プログラムを確認して下さい。";
                 }
-                if (str == "-4")
+                if (result == "-4")
                 {
                     return "変数x,yを使った条件分岐命令は事前に変数に代入する命令が必要です。プログラムを確認して下さい。";
                 }
                 this.SubRoutineList.RemoveAt(0);
             }
-            return str;
+            return result;
         }
     }
 }
