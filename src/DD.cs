@@ -660,7 +660,7 @@ namespace TORVELIX
                                     Create_ComboBox(i, Int32.Parse(Img_No));
                                     //前回と同じ状態にする。
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_Combo" + (i - 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -690,12 +690,12 @@ namespace TORVELIX
                                         Control[] ctls4 = this.Controls.Find("Para_Label" + (i - 1).ToString(), true);
                                         if (ctls4.Length != 0)
                                         {
-                                            HidariJisuu = ((Label)ctls4[0]).Text;
+                                            Label_Text = ((Label)ctls4[0]).Text;
                                         }
                                         Control[] ctls5 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                         if (ctls5.Length != 0)
                                         {
-                                            ((Label)ctls5[0]).Text = HidariJisuu;
+                                            ((Label)ctls5[0]).Text = Label_Text;
                                         }
                                     }
                                 }
@@ -720,7 +720,7 @@ namespace TORVELIX
                                     Create_ParaControl(i, Img_No);
                                     //前回と同じスライドの状態にする
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_TrackBar" + (i - 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -735,12 +735,12 @@ namespace TORVELIX
                                     Control[] ctls2 = this.Controls.Find("Para_Label" + (i - 1).ToString(), true);
                                     if (ctls2.Length != 0)
                                     {
-                                        HidariJisuu = ((Label)ctls2[0]).Text;
+                                        Label_Text = ((Label)ctls2[0]).Text;
                                     }
                                     Control[] ctls3 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                     if (ctls3.Length != 0)
                                     {
-                                        ((Label)ctls3[0]).Text = HidariJisuu;
+                                        ((Label)ctls3[0]).Text = Label_Text;
                                     }
                                 }
                                 #endregion
@@ -796,7 +796,7 @@ namespace TORVELIX
                                     Create_ComboBox(i, Int32.Parse(Img_No));
                                     //前回と同じ状態にする。
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_Combo" + (i + 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -826,12 +826,12 @@ namespace TORVELIX
                                         Control[] ctls4 = this.Controls.Find("Para_Label" + (i + 1).ToString(), true);
                                         if (ctls4.Length != 0)
                                         {
-                                            HidariJisuu = ((Label)ctls4[0]).Text;
+                                            Label_Text = ((Label)ctls4[0]).Text;
                                         }
                                         Control[] ctls5 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                         if (ctls5.Length != 0)
                                         {
-                                            ((Label)ctls5[0]).Text = HidariJisuu;
+                                            ((Label)ctls5[0]).Text = Label_Text;
                                         }
                                     }
                                 }
@@ -856,7 +856,7 @@ namespace TORVELIX
                                     Create_ParaControl(i, Img_No);
                                     //前回と同じスライドの状態にする
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_TrackBar" + (i + 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -871,12 +871,12 @@ namespace TORVELIX
                                     Control[] ctls2 = this.Controls.Find("Para_Label" + (i + 1).ToString(), true);
                                     if (ctls2.Length != 0)
                                     {
-                                        HidariJisuu = ((Label)ctls2[0]).Text;
+                                        Label_Text = ((Label)ctls2[0]).Text;
                                     }
                                     Control[] ctls3 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                     if (ctls3.Length != 0)
                                     {
-                                        ((Label)ctls3[0]).Text = HidariJisuu;
+                                        ((Label)ctls3[0]).Text = Label_Text;
                                     }
                                 }
                                 #endregion
@@ -2285,30 +2285,30 @@ namespace TORVELIX
                 }
                 else
                 {
-                    int Hidariid = 0;
-                    int Hidarijisuu = 0;
+                    int Combo_Index = 0;
+                    int Slider_Value = 0;
 
                     if (Int32.Parse(Command_No[i]) >= 10 && Int32.Parse(Command_No[i]) <= 17) //灯系
                     {
                         Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                         if (ctls.Length != 0)
                         {
-                            Hidariid = ((ComboBox)ctls[0]).SelectedIndex;
+                            Combo_Index = ((ComboBox)ctls[0]).SelectedIndex;
                         }
-                        if (Hidariid == 0)
+                        if (Combo_Index == 0)
                         {
                             Control[] ctls1 = this.Controls.Find("Para_TrackBar" + i, true);
                             if (ctls1.Length != 0)
                             {
-                                Hidarijisuu = ((TrackBar)ctls1[0]).Value;
+                                Slider_Value = ((TrackBar)ctls1[0]).Value;
                             }
                             // LED line is "icon,choice,slider". The slider is stored only for
                             // choice 0 and written as 0 otherwise.
-                            savelist.Add(Command_No[i] + "," + Hidariid.ToString() + "," + Hidarijisuu.ToString());
+                            savelist.Add(Command_No[i] + "," + Combo_Index.ToString() + "," + Slider_Value.ToString());
                         }
                         else
                         {
-                            savelist.Add(Command_No[i] + "," + Hidariid.ToString() + ",0");
+                            savelist.Add(Command_No[i] + "," + Combo_Index.ToString() + ",0");
                         }
                     }
                     else if (Command_No[i] == "18" || Command_No[i] == "21" || Command_No[i] == "22" || Command_No[i] == "24")
@@ -2322,18 +2322,18 @@ namespace TORVELIX
                         Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                         if (ctls.Length != 0)
                         {
-                            Hidariid = ((ComboBox)ctls[0]).SelectedIndex;
+                            Combo_Index = ((ComboBox)ctls[0]).SelectedIndex;
                         }
-                        savelist.Add(Command_No[i] + "," + Hidariid.ToString());
+                        savelist.Add(Command_No[i] + "," + Combo_Index.ToString());
                     }
                     else
                     {
                         Control[] ctls = this.Controls.Find("Para_TrackBar" + i, true);
                         if (ctls.Length != 0)
                         {
-                            Hidarijisuu = ((TrackBar)ctls[0]).Value;
+                            Slider_Value = ((TrackBar)ctls[0]).Value;
                         }
-                        savelist.Add(Command_No[i] + "," + Hidarijisuu);
+                        savelist.Add(Command_No[i] + "," + Slider_Value);
                     }
                 }
             }
@@ -2770,17 +2770,17 @@ namespace TORVELIX
         {
             if (Int32.Parse(No) >= 10 && Int32.Parse(No) <= 17)  //灯
             {
-                Int32 Hidariid = 0;
+                Int32 Combo_Index = 0;
                 AiconNo = "2";
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
-                    Hidariid = ((ComboBox)ctls[0]).SelectedIndex;
-                    if (Hidariid == 0)
+                    Combo_Index = ((ComboBox)ctls[0]).SelectedIndex;
+                    if (Combo_Index == 0)
                     {
                         KomokuNo = (Int32.Parse(No) - 10).ToString();
                     }
-                    else if (Hidariid == 1)
+                    else if (Combo_Index == 1)
                     {
                         KomokuNo = "8";
                     }
@@ -2841,14 +2841,14 @@ namespace TORVELIX
             }
             else//確認音
             {
-                string Hidariid = "";
+                string Combo_Index = "";
                 AiconNo = "5";
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
-                    Hidariid = ((ComboBox)ctls[0]).SelectedIndex.ToString();
+                    Combo_Index = ((ComboBox)ctls[0]).SelectedIndex.ToString();
                 }
-                KomokuNo = Hidariid;
+                KomokuNo = Combo_Index;
             }
         }
         #endregion
