@@ -2886,48 +2886,48 @@ namespace TORVELIX
                 {
 
                     #region パラメータ部
-                    int RightTrackBar = 0;
+                    int Slider_Value = 0;
                     Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                     if (ct0.Length != 0)
                     {
-                        RightTrackBar = ((TrackBar)ct0[0]).Value;
+                        Slider_Value = ((TrackBar)ct0[0]).Value;
                     }
                     #endregion
                     if (Command_No[i] == "3") //左前旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",左前旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",左前旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "0") //前進
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",前進" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",前進" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "5") //右前旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",右前旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",右前旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "7") //左スピン
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",左スピン" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",左スピン" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "2") //止まる
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",停止" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",停止" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "8") //右スピン
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",右スピン" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",右スピン" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "4") //左後旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",左後旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",左後旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "1") //後進
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",後進" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",後進" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "6") //右後旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",右後旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",右後旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "10" || Command_No[i] == "11" || Command_No[i] == "12" || Command_No[i] == "13" || Command_No[i] == "14" || Command_No[i] == "15" || Command_No[i] == "16" || Command_No[i] == "17") //灯
                     {
@@ -2938,7 +2938,7 @@ namespace TORVELIX
                         {
                             if (((ComboBox)ctls[0]).SelectedIndex == 0)
                             {
-                                Report_Form.report_List.Add(Command_No[i] + ",フルカラーLED" + Get_Colorname(Color_No) + "点灯" + ((double)RightTrackBar * 0.25) + "秒");
+                                Report_Form.report_List.Add(Command_No[i] + ",フルカラーLED" + Get_Colorname(Color_No) + "点灯" + (Slider_Value * 0.25) + "秒");
                             }
                             else if (((ComboBox)ctls[0]).SelectedIndex == 1)
                             {
@@ -2956,11 +2956,11 @@ namespace TORVELIX
                     }
                     else if (Command_No[i] == "19") //明るくなるまで待ち
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",明るくなるまで待ち " + RightTrackBar);
+                        Report_Form.report_List.Add(Command_No[i] + ",明るくなるまで待ち " + Slider_Value);
                     }
                     else if (Command_No[i] == "20") //暗くなるまで待ち
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",暗くなるまで待ち " + RightTrackBar);
+                        Report_Form.report_List.Add(Command_No[i] + ",暗くなるまで待ち " + Slider_Value);
                     }
                     else if (Command_No[i] == "21") //左SW入力待ち
                     {
@@ -2972,7 +2972,7 @@ namespace TORVELIX
                     }
                     else if (Command_No[i] == "23") //繰り返し開始
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",繰り返し開始" + RightTrackBar + "回");
+                        Report_Form.report_List.Add(Command_No[i] + ",繰り返し開始" + Slider_Value + "回");
                     }
                     else if (Command_No[i] == "24") //繰り返し終わり
                     {
@@ -2980,7 +2980,7 @@ namespace TORVELIX
                     }
                     else if (Command_No[i] == "25") //タイマー
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",タイマー" + (RightTrackBar) + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",タイマー" + Slider_Value + "秒");
                     }
                     else //確認音
                     {
