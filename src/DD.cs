@@ -1803,31 +1803,31 @@ namespace TORVELIX
         private void Create_Data_List()
         {
             Send_Data.Clear();
-            int ProNo = 0; //書き込みプログラム開始アドレス
-            int JyumyoNo = 0;
+            int Address = 0; //書き込みプログラム開始アドレス
+            int Com_Byte = 0;
 
             Send_Data.Add("230");
             Send_Data.Add("2");
             // The two header values occupy addresses 0 and 1, so the first command starts at
             // address 2.
-            ProNo = ProNo + 2;
+            Address = Address + 2;
             {
                 #region プログラムを作成する
                 for (int i = 0; i < Max_Command_No; i++)
                 {
                     if (Command_No[i] != "-1")
                     {
-                        string SD = "";
+                        string Slider_Value = "";
                         Control[] ctls0 = this.Controls.Find("Para_TrackBar" + i, true);
                         if (ctls0.Length != 0)
                         {
-                            SD = ((TrackBar)ctls0[0]).Value.ToString();
+                            Slider_Value = ((TrackBar)ctls0[0]).Value.ToString();
                         }
 
                         int Jyotai = 0;
                         if (Int32.Parse(Command_No[i]) >= 10 && Int32.Parse(Command_No[i]) <= 17)  //灯系
                         {
-                            JyumyoNo = 3;
+                            Com_Byte = 3;
 
                             Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                             if (ctls.Length != 0)
@@ -1838,7 +1838,7 @@ namespace TORVELIX
                                     // The byte is 130 + colour index, so icon 12 (index 2) with
                                     // slider 8 sends "132", "8" and then the address.
                                     Send_Data.Add((130 + Int32.Parse(Command_No[i]) - 10).ToString());
-                                    Send_Data.Add(SD.ToString());
+                                    Send_Data.Add(Slider_Value);
                                 }
                                 else if (Jyotai == 1)
                                 {
@@ -1854,68 +1854,68 @@ namespace TORVELIX
                             else
                             {
                                 Send_Data.Add("137");
-                                Send_Data.Add(SD.ToString());
+                                Send_Data.Add(Slider_Value);
                             }
                         }
                         else if (Int32.Parse(Command_No[i]) >= 0 && Int32.Parse(Command_No[i]) <= 8)  //モータ系
                         {
                             Send_Data.Add("150");
-                            Send_Data.Add(SD);
+                            Send_Data.Add(Slider_Value);
                             // Wheel speeds are multiplied by 10, so 20 becomes 200. Every value
                             // must stay within 0..255 or parseText rejects the whole stream.
                             Send_Data.Add((Int32.Parse(Get_Para_left(Command_No[i])) * 10).ToString());
                             Send_Data.Add((Int32.Parse(Get_Para_right(Command_No[i])) * 10).ToString());
                             // Opcode, time, left, right and address make 5 bytes. After the
-                            // header, one motor command gives ProNo = 7.
-                            JyumyoNo = 5;
+                            // header, one motor command gives Address = 7.
+                            Com_Byte = 5;
                         }
                         else if (Command_No[i] == "18")//音入力待ち
                         {
                             Send_Data.Add("180");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "19")//明るくなるまで待ち
                         {
                             Send_Data.Add("181");
-                            Send_Data.Add(SD);
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else if (Command_No[i] == "20")//暗くなるまで待ち
                         {
                             Send_Data.Add("182");
-                            Send_Data.Add(SD);
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else if (Command_No[i] == "21")//左SW入力待ち
                         {
                             Send_Data.Add("183");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "22")//右SW入力待ち
                         {
                             Send_Data.Add("184");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "23")//繰り返し開始
                         {
                             Send_Data.Add("200");
-                            Send_Data.Add(SD);
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else if (Command_No[i] == "24")//繰り返し終了
                         {
                             Send_Data.Add("201");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "25")//タイマー
                         {
                             Send_Data.Add("170");
-                            Send_Data.Add(SD + "");
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else
                         {
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                             Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                             if (ctls.Length != 0)
                             {
@@ -1934,8 +1934,8 @@ namespace TORVELIX
                                 }
                             }
                         }
-                        ProNo = ProNo + JyumyoNo;
-                        Send_Data.Add(ProNo.ToString());
+                        Address = Address + Com_Byte;
+                        Send_Data.Add(Address.ToString());
                     }
                 }
                 #endregion
@@ -3041,15 +3041,15 @@ namespace TORVELIX
         /// </summary>
         private int Get_Total_Byte()
         {
-            int JumyoNo = 0;
+            int Total_Byte = 0;
             for (int i = 0; i < Max_Command_No; i++)
             {
                 if (Command_No[i] != "-1")
                 {
-                    JumyoNo = JumyoNo + Get_Byte(Command_No[i],i);      //個々の計算        
+                    Total_Byte = Total_Byte + Get_Byte(Command_No[i],i);      //個々の計算        
                 }
             }
-            return JumyoNo;
+            return Total_Byte;
         }
 
         private int Get_Byte(String ComNo, int No)
