@@ -1165,18 +1165,18 @@ namespace TORVELIX
         {
             if (Int32.Parse(No) >= 10 && Int32.Parse(No) <= 17)  //灯
             {
-                String JT = "";
+                String Para_Value = "";
                 Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                 if (ct0.Length != 0)
                 {
-                    JT = ((TrackBar)ct0[0]).Value.ToString();
+                    Para_Value = ((TrackBar)ct0[0]).Value.ToString();
                 }
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
                     if (((ComboBox)ctls[0]).SelectedIndex == 0)
                     {
-                        return JT + ",0,0,0,0";
+                        return Para_Value + ",0,0,0,0";
                     }
                     else if (((ComboBox)ctls[0]).SelectedIndex == 1)
                     {
@@ -1193,13 +1193,13 @@ namespace TORVELIX
             }
             else if (Int32.Parse(No) >= 0 && Int32.Parse(No) <= 8)//モータ
             {
-                string JT = "";
+                string Para_Value = "";
                 Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                 if (ct0.Length != 0)
                 {
-                    JT = ((TrackBar)ct0[0]).Value.ToString();
+                    Para_Value = ((TrackBar)ct0[0]).Value.ToString();
                 }
-                return JT + "," + Get_Para_left(No) + "," + Get_Para_right(No) + ",0,0";
+                return Para_Value + "," + Get_Para_left(No) + "," + Get_Para_right(No) + ",0,0";
             }
             else if (No == "18" || No == "21" || No == "22" || No == "24")  //何もないやつ
             {
@@ -1207,23 +1207,23 @@ namespace TORVELIX
             }
             else if (No == "19" || No == "20" || No == "23" || No == "25") //スライドのみ
             {
-                String JT = "";
+                String Para_Value = "";
                 Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                 if (ct0.Length != 0)
                 {
-                    JT = ((TrackBar)ct0[0]).Value.ToString();
+                    Para_Value = ((TrackBar)ct0[0]).Value.ToString();
                 }
-                return JT + ",0,0,0,0";
+                return Para_Value + ",0,0,0,0";
             }
             else//確認音
             {
-                String JT = "";
+                String Para_Value = "";
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
-                    JT = ((ComboBox)ctls[0]).SelectedIndex.ToString();
+                    Para_Value = ((ComboBox)ctls[0]).SelectedIndex.ToString();
                 }
-                return JT + ",0,0,0,0";
+                return Para_Value + ",0,0,0,0";
             }
         }
 
@@ -2229,8 +2229,8 @@ namespace TORVELIX
             {
                 if (Command_No[i] != "-1")
                 {
-                    String SD = Get_Para_No(i, Command_No[i]);
-                    string Out = Get_Aicon_No(i, Command_No[i]) + "," + Get_Komoku_No(i, Command_No[i]) + "," + SD;  //送信用
+                    String Para_Data = Get_Para_No(i, Command_No[i]);
+                    string Out = Get_Aicon_No(i, Command_No[i]) + "," + Get_Komoku_No(i, Command_No[i]) + "," + Para_Data;  //送信用
                     savelist.Add(Out);
                 }
             }
@@ -2729,7 +2729,6 @@ namespace TORVELIX
             {
                 if (Check_Repeat())
                 {
-                    string ArrayData = "";
                     string AiconNo = "";
                     string KomokuNo = "";
                     string Out_Data = "";
@@ -2739,14 +2738,13 @@ namespace TORVELIX
                         if (Command_No[i] != "-1")
                         {
                             Get_AiconKomoku_No(i, Command_No[i], out AiconNo, out KomokuNo);
-                            String SD = Get_Para_No(i, Command_No[i]);
-                            string Out = AiconNo + "," + KomokuNo + "," + SD;  //送信用
+                            String Para_Data = Get_Para_No(i, Command_No[i]);
 
                             if (Out_Data != "")
                             {
                                 Out_Data = Out_Data + '-';
                             }
-                            Out_Data = Out_Data + AiconNo + "," + KomokuNo + "," + SD;
+                            Out_Data = Out_Data + AiconNo + "," + KomokuNo + "," + Para_Data;
                         }
                     }
                     return Out_Data;
