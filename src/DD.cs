@@ -948,7 +948,7 @@ namespace TORVELIX
         /// <summary>
         /// コンボBOXを作る
         /// </summary>
-        private void Create_ComboBox(int No, int No1)
+        private void Create_ComboBox(int No, int Img_No)
         {
             Para_Combo[No] = new ComboBox();
             Para_Combo[No].Size = new System.Drawing.Size(105, 20);
@@ -958,13 +958,13 @@ namespace TORVELIX
             // Icon 26 has three choices and 17 (LED off) has only one. The other LED icons have
             // on, fade-in and fade-out, and the save, send and report code read the selected index
             // as 0, 1, 2 in that order.
-            if (No1 == 26)
+            if (Img_No == 26)
             {
                 Para_Combo[No].Items.Add("確認音１");
                 Para_Combo[No].Items.Add("確認音２");
                 Para_Combo[No].Items.Add("確認音３");
             }
-            else if (No1 == 17)
+            else if (Img_No == 17)
             {
                 Para_Combo[No].Items.Add("LED消灯");
 
@@ -1025,25 +1025,25 @@ namespace TORVELIX
         /// <summary>
         /// パラメータ用のラベルとスライドを作る
         /// </summary>
-        private void Create_ParaControl(int No, String SourceNo)
+        private void Create_ParaControl(int No, String Img_No)
         {
             Para_Label[No] = new Label();
             Para_Label[No].Size = new System.Drawing.Size(105, 14);
             Para_Label[No].Location = new System.Drawing.Point(85, 30);
             Para_Label[No].BackColor = Color.White;
-            if (SourceNo == "25")
+            if (Img_No == "25")
             {
                 Para_Label[No].Text = "秒数： 1秒";
             }
-            else if (SourceNo == "23")
+            else if (Img_No == "23")
             {
                 Para_Label[No].Text = "回数： 1回";
             }
-            else if (SourceNo == "19" || SourceNo == "20")
+            else if (Img_No == "19" || Img_No == "20")
             {
                 Para_Label[No].Text = "明るさ： 50";
             }
-            else if (Int32.Parse(SourceNo) >= 10 && Int32.Parse(SourceNo) <= 17)
+            else if (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17)
             {
                 Para_Label[No].Text = "秒数： 0.25秒";
             }
@@ -1063,7 +1063,7 @@ namespace TORVELIX
             Para_TrackBar[No].LargeChange = 1;
 
             Para_TrackBar[No].Location = new System.Drawing.Point(85, 42);
-            if (SourceNo == "25")
+            if (Img_No == "25")
             {
                 Para_TrackBar[No].Maximum = 255;
                 Para_TrackBar[No].Minimum = 1;
@@ -1071,7 +1071,7 @@ namespace TORVELIX
                 Para_TrackBar[No].LargeChange = 1;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_timer);
             }
-            else if (SourceNo == "23")
+            else if (Img_No == "23")
             {
                 Para_TrackBar[No].Maximum = 255;
                 Para_TrackBar[No].Minimum = 1;
@@ -1079,7 +1079,7 @@ namespace TORVELIX
                 Para_TrackBar[No].LargeChange = 2;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_loop);
             }
-            else if (SourceNo == "19" || SourceNo == "20")
+            else if (Img_No == "19" || Img_No == "20")
             {
                 Para_TrackBar[No].Maximum = 100;
                 Para_TrackBar[No].Minimum = 1;
@@ -1089,7 +1089,7 @@ namespace TORVELIX
                 Para_TrackBar[No].LargeChange = 5;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_light);
             }
-            else if (Int32.Parse(SourceNo) >= 10 && Int32.Parse(SourceNo) <= 17)
+            else if (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17)
             {
                 // For LED icons each step is 0.25 s, so 1..255 covers 0.25–63.75 s.
                 Para_TrackBar[No].Maximum = 255;
@@ -1325,56 +1325,56 @@ namespace TORVELIX
         /// 例)前進
         /// </summary>
         private string Get_Img_No(
-            String No,  //アイコン本体
-            String No1, //モータ：パラメータ１・灯的な奴：選択番号・スライダ
-            String No2, //モータ：パラメータ２
-            String No3, //モータ：左
-            String No4  //モータ：右
+            String Aicon_No,  //アイコン本体
+            String Komoku_No, //モータ：パラメータ１・灯的な奴：選択番号・スライダ
+            String First_Para, //モータ：パラメータ２
+            String Left_Speed, //モータ：左
+            String Right_Speed  //モータ：右
             )
         {
-            if (No == "2") //灯
+            if (Aicon_No == "2") //灯
             {
-                if (Int32.Parse(No1) <= 7)
+                if (Int32.Parse(Komoku_No) <= 7)
                 {
-                    return (Int32.Parse(No1) + 10).ToString();
+                    return (Int32.Parse(Komoku_No) + 10).ToString();
                 }
                 else
                 {
-                    return (Int32.Parse(No2) + 10).ToString();
+                    return (Int32.Parse(First_Para) + 10).ToString();
                 }
             }
-            else if (No == "4") //モータ
+            else if (Aicon_No == "4") //モータ
             {
                 // Exact inverse of Get_Para_left/right. Any pair not in the table maps to icon 8.
-                if (No3 == "20" && No4 == "20")
+                if (Left_Speed == "20" && Right_Speed == "20")
                 {
                     return "0";
                 }
-                else if (No3 == "0" && No4 == "0")
+                else if (Left_Speed == "0" && Right_Speed == "0")
                 {
                     return "1";
                 }
-                else if (No3 == "10" && No4 == "10")
+                else if (Left_Speed == "10" && Right_Speed == "10")
                 {
                     return "2";
                 }
-                else if (No3 == "10" && No4 == "20")
+                else if (Left_Speed == "10" && Right_Speed == "20")
                 {
                     return "3";
                 }
-                else if (No3 == "10" && No4 == "0")
+                else if (Left_Speed == "10" && Right_Speed == "0")
                 {
                     return "4";
                 }
-                else if (No3 == "20" && No4 == "10")
+                else if (Left_Speed == "20" && Right_Speed == "10")
                 {
                     return "5";
                 }
-                else if (No3 == "0" && No4 == "10")
+                else if (Left_Speed == "0" && Right_Speed == "10")
                 {
                     return "6";
                 }
-                else if (No3 == "0" && No4 == "20")
+                else if (Left_Speed == "0" && Right_Speed == "20")
                 {
                     return "7";
                 }
@@ -1383,29 +1383,29 @@ namespace TORVELIX
                     return "8";
                 }
             }
-            else if (No == "5") //確認音
+            else if (Aicon_No == "5") //確認音
             {
                 return "26";
             }
-            else if (No == "6") //タイマー
+            else if (Aicon_No == "6") //タイマー
             {
                 return "25";
             }
-            else if (No == "7")  //待ち
+            else if (Aicon_No == "7")  //待ち
             {
-                if (No1 == "0")
+                if (Komoku_No == "0")
                 {
                     return "18";
                 }
-                else if (No1 == "1")
+                else if (Komoku_No == "1")
                 {
                     return "19";
                 }
-                else if (No1 == "2")
+                else if (Komoku_No == "2")
                 {
                     return "20";
                 }
-                else if (No1 == "3")
+                else if (Komoku_No == "3")
                 {
                     return "21";
                 }
@@ -1414,9 +1414,9 @@ namespace TORVELIX
                     return "22";
                 }
             }
-            else if (No == "9") //繰り返し
+            else if (Aicon_No == "9") //繰り返し
             {
-                if (No1 == "0")
+                if (Komoku_No == "0")
                 {
                     return "23";
                 }
