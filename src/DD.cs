@@ -198,7 +198,7 @@ namespace TORVELIX
                                 else if (i == 3) //明るさセンサ
                                 {
                                     label2.Text
-                                    = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber).ToString(); ;
+                                    = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber).ToString();
                                 }
                                 else  //外部センサー（白線検出基盤）
                                 {
@@ -353,8 +353,8 @@ namespace TORVELIX
                 sFormat.Alignment = StringAlignment.Center;
                 sFormat.LineAlignment = StringAlignment.Center;
                 Font fnt = new Font("ＭＳ Ｐゴシック", 30, FontStyle.Bold);
-                Rectangle strCount = new Rectangle(10, 10, 65, 50);
-                canvas.DrawString(i.ToString(), fnt, Brushes.Black, strCount, sFormat);
+                Rectangle numRect = new Rectangle(10, 10, 65, 50);
+                canvas.DrawString(i.ToString(), fnt, Brushes.Black, numRect, sFormat);
                 fnt.Dispose();
                 sFormat.Dispose();
                 canvas.Dispose();
@@ -1297,7 +1297,7 @@ namespace TORVELIX
             }
             else if (No == "23" || No == "24")
             {
-                return (Int32.Parse(No) - 23).ToString(); ;
+                return (Int32.Parse(No) - 23).ToString();
             }
             else if (No == "25")
             {
@@ -1534,8 +1534,8 @@ namespace TORVELIX
                     }
                     else
                     {
-                        Image DD = (Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
-                        Create_PictureBox(Int32.Parse(Drop_No), DD);
+                        Image Drag_Image = (Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
+                        Create_PictureBox(Int32.Parse(Drop_No), Drag_Image);
 
 
                         if ((Int32.Parse(Drag_No) >= 0 && Int32.Parse(Drag_No) <= 8) || (Int32.Parse(Drag_No) >= 10 && Int32.Parse(Drag_No) <= 17) || Drag_No == "19" || Drag_No == "20" || Drag_No == "23" || Drag_No == "25")
@@ -1625,8 +1625,8 @@ namespace TORVELIX
                         {
                             break;
                         }
-                        ToolStripMenuItem T = (ToolStripMenuItem)contextMenuStrip1.Items[i];
-                        T.Checked = false;
+                        ToolStripMenuItem Color_Item = (ToolStripMenuItem)contextMenuStrip1.Items[i];
+                        Color_Item.Checked = false;
                     }
                     // Checks the entry for the current colour. Menu index = icon - 10.
                     ToolStripMenuItem ToolItem = (ToolStripMenuItem)contextMenuStrip1.Items[Int32.Parse(Command_No[ChangeNo]) - 10];
@@ -1662,12 +1662,12 @@ namespace TORVELIX
         /// </summary>
         private void 赤色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem Menu = (ToolStripMenuItem)sender;
+            ToolStripMenuItem Color_Item = (ToolStripMenuItem)sender;
             // All eight colour items share this handler. The item position gives the colour, so
             // position + 10 is the new icon (0 → 10).
-            int No = Menu.Owner.Items.IndexOf(Menu);
+            int Color_No = Color_Item.Owner.Items.IndexOf(Color_Item);
 
-            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + (No + 10).ToString() + ".bmp");
+            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + (Color_No + 10).ToString() + ".bmp");
             Control[] ctls = this.Controls.Find("Drop_Image" + ChangeNo, true);
             if (ctls.Length != 0)
             {
@@ -1676,7 +1676,7 @@ namespace TORVELIX
 
             // Switching to or from 17 changes the combo's item list, so the combo is rebuilt.
             // Other colour changes keep the combo and the slider as they are.
-            if (No + 10 == 17)
+            if (Color_No + 10 == 17)
             {
                 if (Command_No[ChangeNo] != "17")
                 {
@@ -1685,11 +1685,11 @@ namespace TORVELIX
                     {
                         ((ComboBox)ctls3[0]).Dispose();
                     }
-                    Create_ComboBox(ChangeNo, No + 10);
+                    Create_ComboBox(ChangeNo, Color_No + 10);
                     Control[] ctls31 = this.Controls.Find("Para_TrackBar" + ChangeNo, true);
                     if (ctls31.Length == 0)
                     {
-                        Create_ParaControl(ChangeNo, (No + 10).ToString());
+                        Create_ParaControl(ChangeNo, (Color_No + 10).ToString());
                     }
                 }
             }
@@ -1702,10 +1702,10 @@ namespace TORVELIX
                     {
                         ((ComboBox)ctls3[0]).Dispose();
                     }
-                    Create_ComboBox(ChangeNo, No + 10);
+                    Create_ComboBox(ChangeNo, Color_No + 10);
                 }
             }
-            Command_No[ChangeNo] = (No + 10).ToString();
+            Command_No[ChangeNo] = (Color_No + 10).ToString();
         }
 
         /// <summary>
@@ -2094,9 +2094,9 @@ namespace TORVELIX
                         SendPanel.Visible = true;
                         progressBar1.Visible = true;
                         this.Update();
-                        int PNo = (textBox2.Lines.Length - 3);
+                        int Step_Count = textBox2.Lines.Length - 3;
                         progressBar1.Minimum = 0;
-                        progressBar1.Maximum = PNo;
+                        progressBar1.Maximum = Step_Count;
                         progressBar1.Value = 0;
                         progressBar1.Step = 1;
 
@@ -2375,13 +2375,13 @@ namespace TORVELIX
                     //savefile.torvelix
 
                     savelist = Create_Save_List();
-                    string[] donothing = new string[savelist.Count];
+                    string[] savearray = new string[savelist.Count];
                     for (int i = 0; i < savelist.Count; i++)
                     {
-                        donothing[i] = savelist[i];
+                        savearray[i] = savelist[i];
                     }
-                    FM.File_Save(donothing, saveFileDialog1.FileName);
-                    FM.File_Save(donothing, MyFunction.Base_Folder_Name() + "savefile.torvelix");
+                    FM.File_Save(savearray, saveFileDialog1.FileName);
+                    FM.File_Save(savearray, MyFunction.Base_Folder_Name() + "savefile.torvelix");
                     this.Text = Form_Title + saveFileDialog1.FileName;
                     #endregion
                 }
