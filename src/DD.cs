@@ -362,7 +362,7 @@ namespace TORVELIX
 
                 YY = YY + 70;
                 // No arrow is drawn after the last slot, slot 49.
-                if (i < 49)
+                if (i < Max_Command_No - 1)
                 {
                     // The 45 px arrow gap can also push the next slot into a new column.
                     if (YY > panel1.Height - 20 - 45)
@@ -1083,9 +1083,8 @@ namespace TORVELIX
             {
                 Para_TrackBar[No].Maximum = 100;
                 Para_TrackBar[No].Minimum = 1;
-                // Sets the value to 50, which matches the "明るさ： 50" label above. The constant
-                // happens to be 50.
-                Para_TrackBar[No].Value = Max_Command_No;
+                // Sets the value to 50, which matches the "明るさ： 50" label above.
+                Para_TrackBar[No].Value = 50;
                 Para_TrackBar[No].LargeChange = 5;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_light);
             }
@@ -2102,13 +2101,12 @@ namespace TORVELIX
 
                         // 転送
                         byte[] Data1 = new byte[1];
-                        // Sends one byte per Transfer call, 50 ms apart. The wait reuses the 50 in
-                        // Max_Command_No.
+                        // Sends one byte per Transfer call, 50 ms apart.
                         for (int i = 0; i < data.Length; i++)
                         {
                             progressBar1.PerformStep();
                             progressBar1.Update();
-                            System.Threading.Thread.Sleep(Max_Command_No);
+                            System.Threading.Thread.Sleep(50);
                             Data1[0] = data[i];
                             device.Transfer(Data1);
                         }
