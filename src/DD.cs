@@ -2426,125 +2426,125 @@ namespace TORVELIX
         {
             Delete_Program();
             #region プログラム読み込み
-            string[] compareList = File.ReadAllLines(FileName, System.Text.Encoding.Default);
-            for (int i = 0; i < compareList.Length; i++)
+            string[] fileLines = File.ReadAllLines(FileName, System.Text.Encoding.Default);
+            for (int i = 0; i < fileLines.Length; i++)
             {
-                if (compareList[i].IndexOf("reponen") != -1)
+                if (fileLines[i].IndexOf("reponen") != -1)
                 {
-                    MyConst.reponen = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.reponen = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokumi") != -1)
+                if (fileLines[i].IndexOf("repokumi") != -1)
                 {
-                    MyConst.repokumi = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokumi = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repoban") != -1)
+                if (fileLines[i].IndexOf("repoban") != -1)
                 {
-                    MyConst.repoban = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repoban = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("reponame") != -1)
+                if (fileLines[i].IndexOf("reponame") != -1)
                 {
-                    MyConst.reponame = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.reponame = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repotitle") != -1)
+                if (fileLines[i].IndexOf("repotitle") != -1)
                 {
-                    MyConst.repotitle = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repotitle = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokoso") != -1)
+                if (fileLines[i].IndexOf("repokoso") != -1)
                 {
-                    MyConst.repokoso = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokoso = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("reposiyou") != -1)
+                if (fileLines[i].IndexOf("reposiyou") != -1)
                 {
-                    MyConst.reposiyou = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.reposiyou = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokuhu") != -1)
+                if (fileLines[i].IndexOf("repokuhu") != -1)
                 {
-                    MyConst.repokuhu = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokuhu = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokanso") != -1)
+                if (fileLines[i].IndexOf("repokanso") != -1)
                 {
-                    MyConst.repokanso = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokanso = MyFunction.CutData(fileLines[i], 2, '=');
                 }
 
                 // A DDDATA block needs 50 lines after the marker, one per slot. Once it has been
                 // read the method returns, so the shared START/END block is used only by files
                 // without DDDATA.
-                if (compareList[i] == "DDDATA")
+                if (fileLines[i] == "DDDATA")
                 {
                     for (int j = 0; j < Max_Command_No; j++)
                     {
                         //0は前進
-                        if (compareList[i + 1 + j] == "-1")
+                        if (fileLines[i + 1 + j] == "-1")
                         {
                             Command_No[j] = "-1";
                         }
                         else
                         {
-                            String[] ST = compareList[i + 1 + j].Split(',');
-                            Command_No[j] = ST[0];
+                            String[] Fields = fileLines[i + 1 + j].Split(',');
+                            Command_No[j] = Fields[0];
                             // Set before Create_PictureBox so the slot gets the right context
                             // menu.
-                            Drag_No = ST[0];
-                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + ST[0] + ".bmp");
+                            Drag_No = Fields[0];
+                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Fields[0] + ".bmp");
                             Create_PictureBox(j, Img_File);
 
-                            if ((Int32.Parse(ST[0]) >= 0 && Int32.Parse(ST[0]) <= 8) || (Int32.Parse(ST[0]) >= 10 && Int32.Parse(ST[0]) <= 17) || ST[0] == "19" || ST[0] == "20" || ST[0] == "23" || ST[0] == "25" || ST[0] == "26")
+                            if ((Int32.Parse(Fields[0]) >= 0 && Int32.Parse(Fields[0]) <= 8) || (Int32.Parse(Fields[0]) >= 10 && Int32.Parse(Fields[0]) <= 17) || Fields[0] == "19" || Fields[0] == "20" || Fields[0] == "23" || Fields[0] == "25" || Fields[0] == "26")
                             {
                                 // 繰り返し対応
                                 #region
-                                if (Int32.Parse(ST[0]) >= 10 && Int32.Parse(ST[0]) <= 17)
+                                if (Int32.Parse(Fields[0]) >= 10 && Int32.Parse(Fields[0]) <= 17)
                                 {
-                                    Create_ComboBox(j, Int32.Parse(ST[0]));
+                                    Create_ComboBox(j, Int32.Parse(Fields[0]));
                                     Control[] ctls = this.Controls.Find("Para_Combo" + j, true);
                                     if (ctls.Length != 0)
                                     {
-                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(Fields[1]);
                                     }
-                                    if (ST[1] == "0")
+                                    if (Fields[1] == "0")
                                     {
-                                        Create_ParaControl(j, ST[0]);
+                                        Create_ParaControl(j, Fields[0]);
                                         Control[] ctls1 = this.Controls.Find("Para_TrackBar" + j, true);
                                         Control[] ctls2 = this.Controls.Find("Para_LAbel" + j, true);
                                         if (ctls1.Length != 0 && ctls2.Length != 0)
                                         {
-                                            ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
-                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.25).ToString() + "秒";
+                                            ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
+                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[2]) * 0.25).ToString() + "秒";
                                         }
                                     }
                                 }
-                                else if (ST[0] == "26")
+                                else if (Fields[0] == "26")
                                 {
-                                    Create_ComboBox(j, Int32.Parse(ST[0]));
+                                    Create_ComboBox(j, Int32.Parse(Fields[0]));
                                     Control[] ctls = this.Controls.Find("Para_Combo" + j, true);
                                     if (ctls.Length != 0)
                                     {
-                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(Fields[1]);
                                     }
                                 }
                                 else
                                 {
-                                    Create_ParaControl(j, ST[0]);
+                                    Create_ParaControl(j, Fields[0]);
                                     Control[] ctls1 = this.Controls.Find("Para_TrackBar" + j, true);
                                     Control[] ctls2 = this.Controls.Find("Para_LAbel" + j, true);
 
                                     if (ctls1.Length != 0 && ctls2.Length != 0)
                                     {
-                                        ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[1]);
-                                        if (ST[0] == "19" || ST[0] == "20")
+                                        ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[1]);
+                                        if (Fields[0] == "19" || Fields[0] == "20")
                                         {
-                                            ((Label)ctls2[0]).Text = "明るさ： " + ST[1];
+                                            ((Label)ctls2[0]).Text = "明るさ： " + Fields[1];
                                         }
-                                        else if (ST[0] == "25")
+                                        else if (Fields[0] == "25")
                                         {
-                                            ((Label)ctls2[0]).Text = "秒数： " + ST[1] + "秒";
+                                            ((Label)ctls2[0]).Text = "秒数： " + Fields[1] + "秒";
                                         }
-                                        else if (ST[0] == "23")
+                                        else if (Fields[0] == "23")
                                         {
-                                            ((Label)ctls2[0]).Text = "回数： " + ST[1] + "回";
+                                            ((Label)ctls2[0]).Text = "回数： " + Fields[1] + "回";
                                         }
                                         else
                                         {
-                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[1]) * 0.1).ToString() + "秒";
+                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[1]) * 0.1).ToString() + "秒";
                                         }
                                     }
                                 }
@@ -2559,19 +2559,19 @@ namespace TORVELIX
 
             // Without DDDATA, the file is read through the shared block. This needs "OK" on the
             // first line, meaning the saved program had valid repeats.
-            if (compareList[0] == "OK")
+            if (fileLines[0] == "OK")
             {
                 #region アイコンステップ専用
                 Boolean Nuke_Flag = false;
                 int StartNo = 0;
                 int EndNo = 0;
-                for (int i = 0; i < compareList.Length; i++)
+                for (int i = 0; i < fileLines.Length; i++)
                 {
-                    if (compareList[i] == "START")
+                    if (fileLines[i] == "START")
                     {
                         StartNo = i;
                     }
-                    if (compareList[i] == "END")
+                    if (fileLines[i] == "END")
                     {
                         EndNo = i;
                         break;
@@ -2580,26 +2580,26 @@ namespace TORVELIX
 
                 for (int i = StartNo + 1; i < EndNo; i++)
                 {
-                    String[] ST = compareList[i].Split(',');
+                    String[] Fields = fileLines[i].Split(',');
                     // Rejects motor speeds outside 0/10/20, timers with a non-zero item, and
                     // groups 3, 8, 10 and 11, because this step mode cannot show them.
-                    if (ST[0] == "4")
+                    if (Fields[0] == "4")
                     {
-                        if (ST[3] != "0" && ST[3] != "10" && ST[3] != "20" || ST[4] != "0" && ST[4] != "10" && ST[4] != "20")
+                        if (Fields[3] != "0" && Fields[3] != "10" && Fields[3] != "20" || Fields[4] != "0" && Fields[4] != "10" && Fields[4] != "20")
                         {
                             Nuke_Flag = true;
                             break;
                         }
                     }
-                    else if (ST[0] == "6")
+                    else if (Fields[0] == "6")
                     {
-                        if (ST[1] != "0")
+                        if (Fields[1] != "0")
                         {
                             Nuke_Flag = true;
                             break;
                         }
                     }
-                    else if (ST[0] == "3" || ST[0] == "8" || ST[0] == "10" || ST[0] == "11")
+                    else if (Fields[0] == "3" || Fields[0] == "8" || Fields[0] == "10" || Fields[0] == "11")
                     {
                         Nuke_Flag = true;
                         break;
@@ -2615,8 +2615,8 @@ namespace TORVELIX
                 {
                     for (int i = StartNo + 1; i < EndNo; i++)
                     {
-                        String[] ST = compareList[i].Split(',');
-                        String Img_No = Get_Img_No(ST[0], ST[1], ST[2], ST[3], ST[4]);
+                        String[] Fields = fileLines[i].Split(',');
+                        String Img_No = Get_Img_No(Fields[0], Fields[1], Fields[2], Fields[3], Fields[4]);
                         // Shared lines fill slots from 0 in order. A slot's index is its line's
                         // position after START.
                         Command_No[i - StartNo - 1] = Img_No;
@@ -2633,15 +2633,15 @@ namespace TORVELIX
                                 Control[] ctls = this.Controls.Find("Para_Combo" + (i - StartNo - 1).ToString(), true);
                                 if (ctls.Length != 0)
                                 {
-                                    ((ComboBox)ctls[0]).SelectedIndex = Math.Max(0, Int32.Parse(ST[1]) - 7);
+                                    ((ComboBox)ctls[0]).SelectedIndex = Math.Max(0, Int32.Parse(Fields[1]) - 7);
                                 }
-                                if (Int32.Parse(ST[1]) <= 7) Create_ParaControl(i - StartNo - 1, Img_No);
+                                if (Int32.Parse(Fields[1]) <= 7) Create_ParaControl(i - StartNo - 1, Img_No);
                                 Control[] ctls1 = this.Controls.Find("Para_TrackBar" + (i - StartNo - 1).ToString(), true);
                                 Control[] ctls2 = this.Controls.Find("Para_LAbel" + (i - StartNo - 1).ToString(), true);
                                 if (ctls1.Length != 0 && ctls2.Length != 0)
                                 {
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
-                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.25) + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[2]) * 0.25) + "秒";
                                 }
                             }
                             else if (Img_No == "26")
@@ -2650,7 +2650,7 @@ namespace TORVELIX
                                 Control[] ctls = this.Controls.Find("Para_Combo" + (i - StartNo - 1).ToString(), true);
                                 if (ctls.Length != 0)
                                 {
-                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(Fields[1]);
                                 }
                             }
                             else
@@ -2660,23 +2660,23 @@ namespace TORVELIX
                                 Control[] ctls2 = this.Controls.Find("Para_Label" + (i - StartNo - 1).ToString(), true);
                                 if (Img_No == "19" || Img_No == "20")
                                 {
-                                    ((Label)ctls2[0]).Text = "明るさ： " + ST[2];
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "明るさ： " + Fields[2];
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                                 else if (Img_No == "25")
                                 {
-                                    ((Label)ctls2[0]).Text = "秒数： " + ST[2] + "秒";
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + Fields[2] + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                                 else if (Img_No == "23")
                                 {
-                                    ((Label)ctls2[0]).Text = "回数： " + ST[2] + "回";
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "回数： " + Fields[2] + "回";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                                 else
                                 {
-                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.1) + "秒";
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[2]) * 0.1) + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                             }
                             #endregion
