@@ -486,13 +486,13 @@ namespace TORVELIX
         /// </summary>
         private void DD_DragEnter(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (FileName == null)
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (fileNames == null)
             {
             }
             else
             {
-                foreach (string p in FileName)
+                foreach (string p in fileNames)
                 {
                     if (!File.Exists(p))
                     {
@@ -508,24 +508,24 @@ namespace TORVELIX
         /// </summary>
         private void DD_DragDrop(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
             // FileDrop always holds at least one name here, because DD_DragEnter only allows Copy
             // when the data is a file list.
-            if (FileName.Length > 1)
+            if (fileNames.Length > 1)
             {
                 MessageBox.Show("複数のファイルは開けません。ドロップするファイルは１つにして下さい。", "エラー");
             }
             else
             {
                 //ドロップしたファイルの拡張子が.sf19以外だと開かない
-                if (Path.GetExtension(FileName[0]) != ".torvelix")
+                if (Path.GetExtension(fileNames[0]) != ".torvelix")
                 {
                     MessageBox.Show("指定したファイルを開くことが出来ません。ファイル名を確認して下さい。", "エラー");
                 }
                 else
                 {
-                    Read_File(FileName[0]);
-                    this.Text = Form_Title + FileName[0];
+                    Read_File(fileNames[0]);
+                    this.Text = Form_Title + fileNames[0];
                 }
             }
         }
@@ -595,8 +595,8 @@ namespace TORVELIX
                 Bitmap bmp = (Bitmap)((PictureBox)sender).Image;
                 // Only the bitmap travels in the drag data. The drop target learns which command
                 // it is from Drag_No.
-                DataObject obj = new DataObject(DataFormats.Bitmap, bmp);
-                DragDropEffects result = pic.DoDragDrop(obj, DragDropEffects.All);
+                DataObject data = new DataObject(DataFormats.Bitmap, bmp);
+                DragDropEffects result = pic.DoDragDrop(data, DragDropEffects.All);
             }
         }
 
@@ -1462,10 +1462,10 @@ namespace TORVELIX
         /// </summary>
         private void Drop_imageDragEnter(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
             // No file list means an internal drag from the palette. Only bitmap data is accepted
             // then.
-            if (FileName == null)
+            if (fileNames == null)
             {
                 if(e.Data.GetDataPresent(DataFormats.Bitmap))
                     e.Effect = DragDropEffects.Copy;
@@ -1474,7 +1474,7 @@ namespace TORVELIX
             }
             else
             {
-                foreach (string p in FileName)
+                foreach (string p in fileNames)
                 {
                     if (!File.Exists(p))
                     {
@@ -1491,24 +1491,24 @@ namespace TORVELIX
         /// </summary>
         private void Drop_imageDragDrop(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (FileName != null)
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (fileNames != null)
             {
-                if (FileName.Length > 1)
+                if (fileNames.Length > 1)
                 {
                     MessageBox.Show("複数のファイルは開けません。ドロップするファイルは１つにして下さい。", "エラー");
                 }
                 else
                 {
                     //ドロップしたファイルの拡張子が.sf19以外だと開かない
-                    if (Path.GetExtension(FileName[0]) != ".torvelix")
+                    if (Path.GetExtension(fileNames[0]) != ".torvelix")
                     {
                         MessageBox.Show("指定したファイルを開くことが出来ません。ファイル名を確認して下さい。", "エラー");
                     }
                     else
                     {
-                        Read_File(FileName[0]);
-                        this.Text = Form_Title + FileName[0];
+                        Read_File(fileNames[0]);
+                        this.Text = Form_Title + fileNames[0];
                     }
                 }
             }
@@ -2150,14 +2150,14 @@ namespace TORVELIX
                 {
                     if (lines[i] != "")
                     {
-                        int num;
+                        int value;
 
                         if (lines[i].StartsWith("0x"))
-                            num = Convert.ToInt32(lines[i], 16);  //16進数変換
+                            value = Convert.ToInt32(lines[i], 16);  //16進数変換
                         else
-                            num = Convert.ToInt32(lines[i], 10);  //10進数変換
+                            value = Convert.ToInt32(lines[i], 10);  //10進数変換
 
-                        data[i] = Convert.ToByte(num);
+                        data[i] = Convert.ToByte(value);
                     }
                 }
             }
