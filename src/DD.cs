@@ -41,12 +41,12 @@ namespace TORVELIX
         /// Slot index taken from the name of the control a context menu opened on. The colour, copy
         /// and paste handlers all act on this slot.
         /// </summary>
-        int ChangeNo = 0;                                //右クリックメニューを開いた場所
+        int Menu_Slot = 0;                               //右クリックメニューを開いた場所
         /// <summary>
         /// -1 means nothing has been copied. Paste does nothing while it is -1.
         /// </summary>
-        int ChangeCopyNo = -1;                           //命令コピーが行われた場所の検出に使用
-        int ChangePasteNo = -1;                          //命令貼り付けが行われた場所の検出に使用
+        int Copy_Slot = -1;                              //命令コピーが行われた場所の検出に使用
+        int Paste_Slot = -1;                             //命令貼り付けが行われた場所の検出に使用
         String Form_Title = "SF-19 アクティくん制御ソフト :";                            //フォームのタイトルを格納
         public int Step_Mode = 0;                          //ステップモード（アイコンステップ）
         public bool Change_Step = false;                 //ステップモードを変更したかどうか
@@ -390,7 +390,7 @@ namespace TORVELIX
             プログラム実行ToolStripMenuItem.Enabled = true;
             SendBtn.Enabled = true;
             Playbtn.Enabled = true;
-            ChangeCopyNo = -1;
+            Copy_Slot = -1;
 
             #region アクティくん接続を確認,接続していればアクティくんと通信開始。
             if (device.IsPresent())
@@ -1520,7 +1520,7 @@ namespace TORVELIX
                 // in a slot.
                 if (Drag_No == "31")
                 {
-                    ChangeCopyNo = -1;
+                    Copy_Slot = -1;
                     InsertCommand(Int32.Parse(Drop_No));
                 }
                 else
@@ -1605,8 +1605,8 @@ namespace TORVELIX
                 Console.WriteLine(targetControl.Name);
                 // The menu opens on a Drop_Image control, so removing the 10-character
                 // "Drop_Image" prefix gives the slot index.
-                ChangeNo = Int32.Parse(targetControl.Name.Remove(0, 10));
-                if (Command_No[ChangeNo] == "-1")
+                Menu_Slot = Int32.Parse(targetControl.Name.Remove(0, 10));
+                if (Command_No[Menu_Slot] == "-1")
                 {
                     コピーToolStripMenuItem.Enabled = false;
                 }
@@ -1614,7 +1614,7 @@ namespace TORVELIX
                 {
                     コピーToolStripMenuItem.Enabled = true;
                 }
-                if (Int32.Parse(Command_No[ChangeNo]) >= 10 && Int32.Parse(Command_No[ChangeNo]) <= 17)
+                if (Int32.Parse(Command_No[Menu_Slot]) >= 10 && Int32.Parse(Command_No[Menu_Slot]) <= 17)
                 {
                     // Clears the checks on the eight colour entries only. Item 8 is a separator,
                     // so the cast must never reach it.
@@ -1628,7 +1628,7 @@ namespace TORVELIX
                         Color_Item.Checked = false;
                     }
                     // Checks the entry for the current colour. Menu index = icon - 10.
-                    ToolStripMenuItem ToolItem = (ToolStripMenuItem)contextMenuStrip1.Items[Int32.Parse(Command_No[ChangeNo]) - 10];
+                    ToolStripMenuItem ToolItem = (ToolStripMenuItem)contextMenuStrip1.Items[Int32.Parse(Command_No[Menu_Slot]) - 10];
                     ToolItem.Checked = true;
                 }
             }
@@ -1644,8 +1644,8 @@ namespace TORVELIX
             if (targetControl != null)
             {
                 Console.WriteLine(targetControl.Name);
-                ChangeNo = Int32.Parse(targetControl.Name.Remove(0, 10));
-                if (Command_No[ChangeNo] == "-1")
+                Menu_Slot = Int32.Parse(targetControl.Name.Remove(0, 10));
+                if (Command_No[Menu_Slot] == "-1")
                 {
                     toolStripMenuItem2.Enabled = false;
                 }
@@ -1667,7 +1667,7 @@ namespace TORVELIX
             int Color_No = Color_Item.Owner.Items.IndexOf(Color_Item);
 
             Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + (Color_No + 10).ToString() + ".bmp");
-            Control[] ctls = this.Controls.Find("Drop_Image" + ChangeNo, true);
+            Control[] ctls = this.Controls.Find("Drop_Image" + Menu_Slot, true);
             if (ctls.Length != 0)
             {
                 ((PictureBox)ctls[0]).Image = Img_File;
@@ -1677,34 +1677,34 @@ namespace TORVELIX
             // Other colour changes keep the combo and the slider as they are.
             if (Color_No + 10 == 17)
             {
-                if (Command_No[ChangeNo] != "17")
+                if (Command_No[Menu_Slot] != "17")
                 {
-                    Control[] ctls3 = this.Controls.Find("Para_Combo" + ChangeNo, true);
+                    Control[] ctls3 = this.Controls.Find("Para_Combo" + Menu_Slot, true);
                     if (ctls3.Length != 0)
                     {
                         ((ComboBox)ctls3[0]).Dispose();
                     }
-                    Create_ComboBox(ChangeNo, Color_No + 10);
-                    Control[] ctls31 = this.Controls.Find("Para_TrackBar" + ChangeNo, true);
+                    Create_ComboBox(Menu_Slot, Color_No + 10);
+                    Control[] ctls31 = this.Controls.Find("Para_TrackBar" + Menu_Slot, true);
                     if (ctls31.Length == 0)
                     {
-                        Create_ParaControl(ChangeNo, (Color_No + 10).ToString());
+                        Create_ParaControl(Menu_Slot, (Color_No + 10).ToString());
                     }
                 }
             }
             else
             {
-                if (Command_No[ChangeNo] == "17")
+                if (Command_No[Menu_Slot] == "17")
                 {
-                    Control[] ctls3 = this.Controls.Find("Para_Combo" + ChangeNo, true);
+                    Control[] ctls3 = this.Controls.Find("Para_Combo" + Menu_Slot, true);
                     if (ctls3.Length != 0)
                     {
                         ((ComboBox)ctls3[0]).Dispose();
                     }
-                    Create_ComboBox(ChangeNo, Color_No + 10);
+                    Create_ComboBox(Menu_Slot, Color_No + 10);
                 }
             }
-            Command_No[ChangeNo] = (Color_No + 10).ToString();
+            Command_No[Menu_Slot] = (Color_No + 10).ToString();
         }
 
         /// <summary>
@@ -1712,7 +1712,7 @@ namespace TORVELIX
         /// </summary>
         private void コピーToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeCopyNo = ChangeNo;
+            Copy_Slot = Menu_Slot;
         }
 
         /// <summary>
@@ -1720,19 +1720,19 @@ namespace TORVELIX
         /// </summary>
         private void 貼り付けToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ChangeCopyNo == -1 || Command_No[ChangeCopyNo] == "-1")
+            if (Copy_Slot == -1 || Command_No[Copy_Slot] == "-1")
             {
                 return;
             }
             // Copies the command and its settings from the copy slot into the slot the menu was
             // opened on.
-            ChangePasteNo = ChangeNo;
-            Dispose_Control(ChangePasteNo.ToString());
-            Command_No[ChangePasteNo] = Command_No[ChangeCopyNo];
-            string Img_No = Command_No[ChangePasteNo];
+            Paste_Slot = Menu_Slot;
+            Dispose_Control(Paste_Slot.ToString());
+            Command_No[Paste_Slot] = Command_No[Copy_Slot];
+            string Img_No = Command_No[Paste_Slot];
             Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
             Drag_No = Img_No;
-            Create_PictureBox(ChangePasteNo, Img_File);
+            Create_PictureBox(Paste_Slot, Img_File);
 
             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
             {
@@ -1740,24 +1740,24 @@ namespace TORVELIX
                 #region
                 if (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17)
                 {
-                    Create_ComboBox(ChangePasteNo, Int32.Parse(Img_No));
-                    Control[] ctls = this.Controls.Find("Para_Combo" + ChangeCopyNo, true);
+                    Create_ComboBox(Paste_Slot, Int32.Parse(Img_No));
+                    Control[] ctls = this.Controls.Find("Para_Combo" + Copy_Slot, true);
 
-                    Control[] ctls1 = this.Controls.Find("Para_Combo" + ChangePasteNo, true);
+                    Control[] ctls1 = this.Controls.Find("Para_Combo" + Paste_Slot, true);
                     if (ctls.Length != 0 && ctls1.Length != 0)
                     {
                         ((ComboBox)ctls1[0]).SelectedIndex = ((ComboBox)ctls[0]).SelectedIndex;
                         if (((ComboBox)ctls1[0]).SelectedIndex == 0)
                         {
-                            Create_ParaControl(ChangePasteNo, Img_No);
-                            Control[] ctls2 = this.Controls.Find("Para_TrackBar" + ChangeCopyNo, true);
-                            Control[] ctls3 = this.Controls.Find("Para_TrackBar" + ChangePasteNo, true);
+                            Create_ParaControl(Paste_Slot, Img_No);
+                            Control[] ctls2 = this.Controls.Find("Para_TrackBar" + Copy_Slot, true);
+                            Control[] ctls3 = this.Controls.Find("Para_TrackBar" + Paste_Slot, true);
                             if (ctls2.Length != 0 && ctls3.Length != 0)
                             {
                                 ((TrackBar)ctls3[0]).Value = ((TrackBar)ctls2[0]).Value;
                             }
-                            Control[] ctls4 = this.Controls.Find("Para_Label" + ChangeCopyNo, true);
-                            Control[] ctls5 = this.Controls.Find("Para_Label" + ChangePasteNo, true);
+                            Control[] ctls4 = this.Controls.Find("Para_Label" + Copy_Slot, true);
+                            Control[] ctls5 = this.Controls.Find("Para_Label" + Paste_Slot, true);
                             if (ctls4.Length != 0 && ctls5.Length != 0)
                             {
                                 ((Label)ctls5[0]).Text = ((Label)ctls4[0]).Text;
@@ -1767,9 +1767,9 @@ namespace TORVELIX
                 }
                 else if (Img_No == "26")
                 {
-                    Create_ComboBox(ChangePasteNo, Int32.Parse(Img_No));
-                    Control[] ctls = this.Controls.Find("Para_Combo" + ChangeCopyNo, true);
-                    Control[] ctls1 = this.Controls.Find("Para_Combo" + ChangePasteNo, true);
+                    Create_ComboBox(Paste_Slot, Int32.Parse(Img_No));
+                    Control[] ctls = this.Controls.Find("Para_Combo" + Copy_Slot, true);
+                    Control[] ctls1 = this.Controls.Find("Para_Combo" + Paste_Slot, true);
                     if (ctls.Length != 0 && ctls1.Length != 0)
                     {
                         ((ComboBox)ctls1[0]).SelectedIndex = ((ComboBox)ctls[0]).SelectedIndex;
@@ -1777,15 +1777,15 @@ namespace TORVELIX
                 }
                 else
                 {
-                    Create_ParaControl(ChangePasteNo, Img_No);
-                    Control[] ctls = this.Controls.Find("Para_TrackBar" + ChangeCopyNo, true);
-                    Control[] ctls1 = this.Controls.Find("Para_TrackBar" + ChangePasteNo, true);
+                    Create_ParaControl(Paste_Slot, Img_No);
+                    Control[] ctls = this.Controls.Find("Para_TrackBar" + Copy_Slot, true);
+                    Control[] ctls1 = this.Controls.Find("Para_TrackBar" + Paste_Slot, true);
                     if (ctls.Length != 0 && ctls1.Length != 0)
                     {
                         ((TrackBar)ctls1[0]).Value = ((TrackBar)ctls[0]).Value;
                     }
-                    Control[] ctls2 = this.Controls.Find("Para_Label" + ChangeCopyNo, true);
-                    Control[] ctls3 = this.Controls.Find("Para_Label" + ChangePasteNo, true);
+                    Control[] ctls2 = this.Controls.Find("Para_Label" + Copy_Slot, true);
+                    Control[] ctls3 = this.Controls.Find("Para_Label" + Paste_Slot, true);
                     if (ctls2.Length != 0 && ctls3.Length != 0)
                     {
                         ((Label)ctls3[0]).Text = ((Label)ctls2[0]).Text;
