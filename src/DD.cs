@@ -592,11 +592,11 @@ namespace TORVELIX
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 PictureBox pic = (PictureBox)sender;
-                Bitmap bmp = (Bitmap)((PictureBox)sender).Image;
+                Bitmap bmp = (Bitmap)pic.Image;
                 // Only the bitmap travels in the drag data. The drop target learns which command
                 // it is from Drag_No.
                 DataObject data = new DataObject(DataFormats.Bitmap, bmp);
-                DragDropEffects result = pic.DoDragDrop(data, DragDropEffects.All);
+                pic.DoDragDrop(data, DragDropEffects.All);
             }
         }
 
