@@ -41,12 +41,12 @@ namespace TORVELIX
         /// Slot index taken from the name of the control a context menu opened on. The colour, copy
         /// and paste handlers all act on this slot.
         /// </summary>
-        int ChangeNo = 0;                                //右クリックメニューを開いた場所
+        int Menu_Slot = 0;                               //右クリックメニューを開いた場所
         /// <summary>
         /// -1 means nothing has been copied. Paste does nothing while it is -1.
         /// </summary>
-        int ChangeCopyNo = -1;                           //命令コピーが行われた場所の検出に使用
-        int ChangePasteNo = -1;                          //命令貼り付けが行われた場所の検出に使用
+        int Copy_Slot = -1;                              //命令コピーが行われた場所の検出に使用
+        int Paste_Slot = -1;                             //命令貼り付けが行われた場所の検出に使用
         String Form_Title = "SF-19 アクティくん制御ソフト :";                            //フォームのタイトルを格納
         public int Step_Mode = 0;                          //ステップモード（アイコンステップ）
         public bool Change_Step = false;                 //ステップモードを変更したかどうか
@@ -198,7 +198,7 @@ namespace TORVELIX
                                 else if (i == 3) //明るさセンサ
                                 {
                                     label2.Text
-                                    = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber).ToString(); ;
+                                    = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber).ToString();
                                 }
                                 else  //外部センサー（白線検出基盤）
                                 {
@@ -353,8 +353,8 @@ namespace TORVELIX
                 sFormat.Alignment = StringAlignment.Center;
                 sFormat.LineAlignment = StringAlignment.Center;
                 Font fnt = new Font("ＭＳ Ｐゴシック", 30, FontStyle.Bold);
-                Rectangle strCount = new Rectangle(10, 10, 65, 50);
-                canvas.DrawString(i.ToString(), fnt, Brushes.Black, strCount, sFormat);
+                Rectangle numRect = new Rectangle(10, 10, 65, 50);
+                canvas.DrawString(i.ToString(), fnt, Brushes.Black, numRect, sFormat);
                 fnt.Dispose();
                 sFormat.Dispose();
                 canvas.Dispose();
@@ -362,7 +362,7 @@ namespace TORVELIX
 
                 YY = YY + 70;
                 // No arrow is drawn after the last slot, slot 49.
-                if (i < 49)
+                if (i < Max_Command_No - 1)
                 {
                     // The 45 px arrow gap can also push the next slot into a new column.
                     if (YY > panel1.Height - 20 - 45)
@@ -390,7 +390,7 @@ namespace TORVELIX
             プログラム実行ToolStripMenuItem.Enabled = true;
             SendBtn.Enabled = true;
             Playbtn.Enabled = true;
-            ChangeCopyNo = -1;
+            Copy_Slot = -1;
 
             #region アクティくん接続を確認,接続していればアクティくんと通信開始。
             if (device.IsPresent())
@@ -486,13 +486,13 @@ namespace TORVELIX
         /// </summary>
         private void DD_DragEnter(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (FileName == null)
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (fileNames == null)
             {
             }
             else
             {
-                foreach (string p in FileName)
+                foreach (string p in fileNames)
                 {
                     if (!File.Exists(p))
                     {
@@ -508,24 +508,24 @@ namespace TORVELIX
         /// </summary>
         private void DD_DragDrop(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
             // FileDrop always holds at least one name here, because DD_DragEnter only allows Copy
             // when the data is a file list.
-            if (FileName.Length > 1)
+            if (fileNames.Length > 1)
             {
                 MessageBox.Show("複数のファイルは開けません。ドロップするファイルは１つにして下さい。", "エラー");
             }
             else
             {
                 //ドロップしたファイルの拡張子が.sf19以外だと開かない
-                if (Path.GetExtension(FileName[0]) != ".torvelix")
+                if (Path.GetExtension(fileNames[0]) != ".torvelix")
                 {
                     MessageBox.Show("指定したファイルを開くことが出来ません。ファイル名を確認して下さい。", "エラー");
                 }
                 else
                 {
-                    Read_File(FileName[0]);
-                    this.Text = Form_Title + FileName[0];
+                    Read_File(fileNames[0]);
+                    this.Text = Form_Title + fileNames[0];
                 }
             }
         }
@@ -592,11 +592,11 @@ namespace TORVELIX
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 PictureBox pic = (PictureBox)sender;
-                Bitmap bmp = (Bitmap)((PictureBox)sender).Image;
+                Bitmap bmp = (Bitmap)pic.Image;
                 // Only the bitmap travels in the drag data. The drop target learns which command
                 // it is from Drag_No.
-                DataObject obj = new DataObject(DataFormats.Bitmap, bmp);
-                DragDropEffects result = pic.DoDragDrop(obj, DragDropEffects.All);
+                DataObject data = new DataObject(DataFormats.Bitmap, bmp);
+                pic.DoDragDrop(data, DragDropEffects.All);
             }
         }
 
@@ -660,7 +660,7 @@ namespace TORVELIX
                                     Create_ComboBox(i, Int32.Parse(Img_No));
                                     //前回と同じ状態にする。
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_Combo" + (i - 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -690,12 +690,12 @@ namespace TORVELIX
                                         Control[] ctls4 = this.Controls.Find("Para_Label" + (i - 1).ToString(), true);
                                         if (ctls4.Length != 0)
                                         {
-                                            HidariJisuu = ((Label)ctls4[0]).Text;
+                                            Label_Text = ((Label)ctls4[0]).Text;
                                         }
                                         Control[] ctls5 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                         if (ctls5.Length != 0)
                                         {
-                                            ((Label)ctls5[0]).Text = HidariJisuu;
+                                            ((Label)ctls5[0]).Text = Label_Text;
                                         }
                                     }
                                 }
@@ -720,7 +720,7 @@ namespace TORVELIX
                                     Create_ParaControl(i, Img_No);
                                     //前回と同じスライドの状態にする
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_TrackBar" + (i - 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -735,12 +735,12 @@ namespace TORVELIX
                                     Control[] ctls2 = this.Controls.Find("Para_Label" + (i - 1).ToString(), true);
                                     if (ctls2.Length != 0)
                                     {
-                                        HidariJisuu = ((Label)ctls2[0]).Text;
+                                        Label_Text = ((Label)ctls2[0]).Text;
                                     }
                                     Control[] ctls3 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                     if (ctls3.Length != 0)
                                     {
-                                        ((Label)ctls3[0]).Text = HidariJisuu;
+                                        ((Label)ctls3[0]).Text = Label_Text;
                                     }
                                 }
                                 #endregion
@@ -796,7 +796,7 @@ namespace TORVELIX
                                     Create_ComboBox(i, Int32.Parse(Img_No));
                                     //前回と同じ状態にする。
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_Combo" + (i + 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -826,12 +826,12 @@ namespace TORVELIX
                                         Control[] ctls4 = this.Controls.Find("Para_Label" + (i + 1).ToString(), true);
                                         if (ctls4.Length != 0)
                                         {
-                                            HidariJisuu = ((Label)ctls4[0]).Text;
+                                            Label_Text = ((Label)ctls4[0]).Text;
                                         }
                                         Control[] ctls5 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                         if (ctls5.Length != 0)
                                         {
-                                            ((Label)ctls5[0]).Text = HidariJisuu;
+                                            ((Label)ctls5[0]).Text = Label_Text;
                                         }
                                     }
                                 }
@@ -856,7 +856,7 @@ namespace TORVELIX
                                     Create_ParaControl(i, Img_No);
                                     //前回と同じスライドの状態にする
                                     Int32 Jyoutai = 0;
-                                    String HidariJisuu = "";
+                                    String Label_Text = "";
                                     Control[] ctls = this.Controls.Find("Para_TrackBar" + (i + 1).ToString(), true);
                                     if (ctls.Length != 0)
                                     {
@@ -871,12 +871,12 @@ namespace TORVELIX
                                     Control[] ctls2 = this.Controls.Find("Para_Label" + (i + 1).ToString(), true);
                                     if (ctls2.Length != 0)
                                     {
-                                        HidariJisuu = ((Label)ctls2[0]).Text;
+                                        Label_Text = ((Label)ctls2[0]).Text;
                                     }
                                     Control[] ctls3 = this.Controls.Find("Para_Label" + i.ToString(), true);
                                     if (ctls3.Length != 0)
                                     {
-                                        ((Label)ctls3[0]).Text = HidariJisuu;
+                                        ((Label)ctls3[0]).Text = Label_Text;
                                     }
                                 }
                                 #endregion
@@ -948,7 +948,7 @@ namespace TORVELIX
         /// <summary>
         /// コンボBOXを作る
         /// </summary>
-        private void Create_ComboBox(int No, int No1)
+        private void Create_ComboBox(int No, int Img_No)
         {
             Para_Combo[No] = new ComboBox();
             Para_Combo[No].Size = new System.Drawing.Size(105, 20);
@@ -958,13 +958,13 @@ namespace TORVELIX
             // Icon 26 has three choices and 17 (LED off) has only one. The other LED icons have
             // on, fade-in and fade-out, and the save, send and report code read the selected index
             // as 0, 1, 2 in that order.
-            if (No1 == 26)
+            if (Img_No == 26)
             {
                 Para_Combo[No].Items.Add("確認音１");
                 Para_Combo[No].Items.Add("確認音２");
                 Para_Combo[No].Items.Add("確認音３");
             }
-            else if (No1 == 17)
+            else if (Img_No == 17)
             {
                 Para_Combo[No].Items.Add("LED消灯");
 
@@ -1025,25 +1025,25 @@ namespace TORVELIX
         /// <summary>
         /// パラメータ用のラベルとスライドを作る
         /// </summary>
-        private void Create_ParaControl(int No, String SourceNo)
+        private void Create_ParaControl(int No, String Img_No)
         {
             Para_Label[No] = new Label();
             Para_Label[No].Size = new System.Drawing.Size(105, 14);
             Para_Label[No].Location = new System.Drawing.Point(85, 30);
             Para_Label[No].BackColor = Color.White;
-            if (SourceNo == "25")
+            if (Img_No == "25")
             {
                 Para_Label[No].Text = "秒数： 1秒";
             }
-            else if (SourceNo == "23")
+            else if (Img_No == "23")
             {
                 Para_Label[No].Text = "回数： 1回";
             }
-            else if (SourceNo == "19" || SourceNo == "20")
+            else if (Img_No == "19" || Img_No == "20")
             {
                 Para_Label[No].Text = "明るさ： 50";
             }
-            else if (Int32.Parse(SourceNo) >= 10 && Int32.Parse(SourceNo) <= 17)
+            else if (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17)
             {
                 Para_Label[No].Text = "秒数： 0.25秒";
             }
@@ -1063,7 +1063,7 @@ namespace TORVELIX
             Para_TrackBar[No].LargeChange = 1;
 
             Para_TrackBar[No].Location = new System.Drawing.Point(85, 42);
-            if (SourceNo == "25")
+            if (Img_No == "25")
             {
                 Para_TrackBar[No].Maximum = 255;
                 Para_TrackBar[No].Minimum = 1;
@@ -1071,7 +1071,7 @@ namespace TORVELIX
                 Para_TrackBar[No].LargeChange = 1;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_timer);
             }
-            else if (SourceNo == "23")
+            else if (Img_No == "23")
             {
                 Para_TrackBar[No].Maximum = 255;
                 Para_TrackBar[No].Minimum = 1;
@@ -1079,17 +1079,16 @@ namespace TORVELIX
                 Para_TrackBar[No].LargeChange = 2;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_loop);
             }
-            else if (SourceNo == "19" || SourceNo == "20")
+            else if (Img_No == "19" || Img_No == "20")
             {
                 Para_TrackBar[No].Maximum = 100;
                 Para_TrackBar[No].Minimum = 1;
-                // Sets the value to 50, which matches the "明るさ： 50" label above. The constant
-                // happens to be 50.
-                Para_TrackBar[No].Value = Max_Command_No;
+                // Sets the value to 50, which matches the "明るさ： 50" label above.
+                Para_TrackBar[No].Value = 50;
                 Para_TrackBar[No].LargeChange = 5;
                 Para_TrackBar[No].Scroll += new System.EventHandler(trackBar_ValueChanged_light);
             }
-            else if (Int32.Parse(SourceNo) >= 10 && Int32.Parse(SourceNo) <= 17)
+            else if (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17)
             {
                 // For LED icons each step is 0.25 s, so 1..255 covers 0.25–63.75 s.
                 Para_TrackBar[No].Maximum = 255;
@@ -1165,18 +1164,18 @@ namespace TORVELIX
         {
             if (Int32.Parse(No) >= 10 && Int32.Parse(No) <= 17)  //灯
             {
-                String JT = "";
+                String Para_Value = "";
                 Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                 if (ct0.Length != 0)
                 {
-                    JT = ((TrackBar)ct0[0]).Value.ToString();
+                    Para_Value = ((TrackBar)ct0[0]).Value.ToString();
                 }
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
                     if (((ComboBox)ctls[0]).SelectedIndex == 0)
                     {
-                        return JT + ",0,0,0,0";
+                        return Para_Value + ",0,0,0,0";
                     }
                     else if (((ComboBox)ctls[0]).SelectedIndex == 1)
                     {
@@ -1193,13 +1192,13 @@ namespace TORVELIX
             }
             else if (Int32.Parse(No) >= 0 && Int32.Parse(No) <= 8)//モータ
             {
-                string JT = "";
+                string Para_Value = "";
                 Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                 if (ct0.Length != 0)
                 {
-                    JT = ((TrackBar)ct0[0]).Value.ToString();
+                    Para_Value = ((TrackBar)ct0[0]).Value.ToString();
                 }
-                return JT + "," + Get_Para_left(No) + "," + Get_Para_right(No) + ",0,0";
+                return Para_Value + "," + Get_Para_left(No) + "," + Get_Para_right(No) + ",0,0";
             }
             else if (No == "18" || No == "21" || No == "22" || No == "24")  //何もないやつ
             {
@@ -1207,23 +1206,23 @@ namespace TORVELIX
             }
             else if (No == "19" || No == "20" || No == "23" || No == "25") //スライドのみ
             {
-                String JT = "";
+                String Para_Value = "";
                 Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                 if (ct0.Length != 0)
                 {
-                    JT = ((TrackBar)ct0[0]).Value.ToString();
+                    Para_Value = ((TrackBar)ct0[0]).Value.ToString();
                 }
-                return JT + ",0,0,0,0";
+                return Para_Value + ",0,0,0,0";
             }
             else//確認音
             {
-                String JT = "";
+                String Para_Value = "";
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
-                    JT = ((ComboBox)ctls[0]).SelectedIndex.ToString();
+                    Para_Value = ((ComboBox)ctls[0]).SelectedIndex.ToString();
                 }
-                return JT + ",0,0,0,0";
+                return Para_Value + ",0,0,0,0";
             }
         }
 
@@ -1297,7 +1296,7 @@ namespace TORVELIX
             }
             else if (No == "23" || No == "24")
             {
-                return (Int32.Parse(No) - 23).ToString(); ;
+                return (Int32.Parse(No) - 23).ToString();
             }
             else if (No == "25")
             {
@@ -1325,56 +1324,56 @@ namespace TORVELIX
         /// 例)前進
         /// </summary>
         private string Get_Img_No(
-            String No,  //アイコン本体
-            String No1, //モータ：パラメータ１・灯的な奴：選択番号・スライダ
-            String No2, //モータ：パラメータ２
-            String No3, //モータ：左
-            String No4  //モータ：右
+            String Aicon_No,  //アイコン本体
+            String Komoku_No, //モータ：パラメータ１・灯的な奴：選択番号・スライダ
+            String First_Para, //モータ：パラメータ２
+            String Left_Speed, //モータ：左
+            String Right_Speed  //モータ：右
             )
         {
-            if (No == "2") //灯
+            if (Aicon_No == "2") //灯
             {
-                if (Int32.Parse(No1) <= 7)
+                if (Int32.Parse(Komoku_No) <= 7)
                 {
-                    return (Int32.Parse(No1) + 10).ToString();
+                    return (Int32.Parse(Komoku_No) + 10).ToString();
                 }
                 else
                 {
-                    return (Int32.Parse(No2) + 10).ToString();
+                    return (Int32.Parse(First_Para) + 10).ToString();
                 }
             }
-            else if (No == "4") //モータ
+            else if (Aicon_No == "4") //モータ
             {
                 // Exact inverse of Get_Para_left/right. Any pair not in the table maps to icon 8.
-                if (No3 == "20" && No4 == "20")
+                if (Left_Speed == "20" && Right_Speed == "20")
                 {
                     return "0";
                 }
-                else if (No3 == "0" && No4 == "0")
+                else if (Left_Speed == "0" && Right_Speed == "0")
                 {
                     return "1";
                 }
-                else if (No3 == "10" && No4 == "10")
+                else if (Left_Speed == "10" && Right_Speed == "10")
                 {
                     return "2";
                 }
-                else if (No3 == "10" && No4 == "20")
+                else if (Left_Speed == "10" && Right_Speed == "20")
                 {
                     return "3";
                 }
-                else if (No3 == "10" && No4 == "0")
+                else if (Left_Speed == "10" && Right_Speed == "0")
                 {
                     return "4";
                 }
-                else if (No3 == "20" && No4 == "10")
+                else if (Left_Speed == "20" && Right_Speed == "10")
                 {
                     return "5";
                 }
-                else if (No3 == "0" && No4 == "10")
+                else if (Left_Speed == "0" && Right_Speed == "10")
                 {
                     return "6";
                 }
-                else if (No3 == "0" && No4 == "20")
+                else if (Left_Speed == "0" && Right_Speed == "20")
                 {
                     return "7";
                 }
@@ -1383,29 +1382,29 @@ namespace TORVELIX
                     return "8";
                 }
             }
-            else if (No == "5") //確認音
+            else if (Aicon_No == "5") //確認音
             {
                 return "26";
             }
-            else if (No == "6") //タイマー
+            else if (Aicon_No == "6") //タイマー
             {
                 return "25";
             }
-            else if (No == "7")  //待ち
+            else if (Aicon_No == "7")  //待ち
             {
-                if (No1 == "0")
+                if (Komoku_No == "0")
                 {
                     return "18";
                 }
-                else if (No1 == "1")
+                else if (Komoku_No == "1")
                 {
                     return "19";
                 }
-                else if (No1 == "2")
+                else if (Komoku_No == "2")
                 {
                     return "20";
                 }
-                else if (No1 == "3")
+                else if (Komoku_No == "3")
                 {
                     return "21";
                 }
@@ -1414,9 +1413,9 @@ namespace TORVELIX
                     return "22";
                 }
             }
-            else if (No == "9") //繰り返し
+            else if (Aicon_No == "9") //繰り返し
             {
-                if (No1 == "0")
+                if (Komoku_No == "0")
                 {
                     return "23";
                 }
@@ -1463,10 +1462,10 @@ namespace TORVELIX
         /// </summary>
         private void Drop_imageDragEnter(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
             // No file list means an internal drag from the palette. Only bitmap data is accepted
             // then.
-            if (FileName == null)
+            if (fileNames == null)
             {
                 if(e.Data.GetDataPresent(DataFormats.Bitmap))
                     e.Effect = DragDropEffects.Copy;
@@ -1475,7 +1474,7 @@ namespace TORVELIX
             }
             else
             {
-                foreach (string p in FileName)
+                foreach (string p in fileNames)
                 {
                     if (!File.Exists(p))
                     {
@@ -1492,24 +1491,24 @@ namespace TORVELIX
         /// </summary>
         private void Drop_imageDragDrop(object sender, DragEventArgs e)
         {
-            string[] FileName = (string[])e.Data.GetData(DataFormats.FileDrop);
-            if (FileName != null)
+            string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
+            if (fileNames != null)
             {
-                if (FileName.Length > 1)
+                if (fileNames.Length > 1)
                 {
                     MessageBox.Show("複数のファイルは開けません。ドロップするファイルは１つにして下さい。", "エラー");
                 }
                 else
                 {
                     //ドロップしたファイルの拡張子が.sf19以外だと開かない
-                    if (Path.GetExtension(FileName[0]) != ".torvelix")
+                    if (Path.GetExtension(fileNames[0]) != ".torvelix")
                     {
                         MessageBox.Show("指定したファイルを開くことが出来ません。ファイル名を確認して下さい。", "エラー");
                     }
                     else
                     {
-                        Read_File(FileName[0]);
-                        this.Text = Form_Title + FileName[0];
+                        Read_File(fileNames[0]);
+                        this.Text = Form_Title + fileNames[0];
                     }
                 }
             }
@@ -1521,7 +1520,7 @@ namespace TORVELIX
                 // in a slot.
                 if (Drag_No == "31")
                 {
-                    ChangeCopyNo = -1;
+                    Copy_Slot = -1;
                     InsertCommand(Int32.Parse(Drop_No));
                 }
                 else
@@ -1534,8 +1533,8 @@ namespace TORVELIX
                     }
                     else
                     {
-                        Image DD = (Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
-                        Create_PictureBox(Int32.Parse(Drop_No), DD);
+                        Image Drag_Image = (Bitmap)e.Data.GetData(DataFormats.Bitmap, false);
+                        Create_PictureBox(Int32.Parse(Drop_No), Drag_Image);
 
 
                         if ((Int32.Parse(Drag_No) >= 0 && Int32.Parse(Drag_No) <= 8) || (Int32.Parse(Drag_No) >= 10 && Int32.Parse(Drag_No) <= 17) || Drag_No == "19" || Drag_No == "20" || Drag_No == "23" || Drag_No == "25")
@@ -1606,8 +1605,8 @@ namespace TORVELIX
                 Console.WriteLine(targetControl.Name);
                 // The menu opens on a Drop_Image control, so removing the 10-character
                 // "Drop_Image" prefix gives the slot index.
-                ChangeNo = Int32.Parse(targetControl.Name.Remove(0, 10));
-                if (Command_No[ChangeNo] == "-1")
+                Menu_Slot = Int32.Parse(targetControl.Name.Remove(0, 10));
+                if (Command_No[Menu_Slot] == "-1")
                 {
                     コピーToolStripMenuItem.Enabled = false;
                 }
@@ -1615,7 +1614,7 @@ namespace TORVELIX
                 {
                     コピーToolStripMenuItem.Enabled = true;
                 }
-                if (Int32.Parse(Command_No[ChangeNo]) >= 10 && Int32.Parse(Command_No[ChangeNo]) <= 17)
+                if (Int32.Parse(Command_No[Menu_Slot]) >= 10 && Int32.Parse(Command_No[Menu_Slot]) <= 17)
                 {
                     // Clears the checks on the eight colour entries only. Item 8 is a separator,
                     // so the cast must never reach it.
@@ -1625,11 +1624,11 @@ namespace TORVELIX
                         {
                             break;
                         }
-                        ToolStripMenuItem T = (ToolStripMenuItem)contextMenuStrip1.Items[i];
-                        T.Checked = false;
+                        ToolStripMenuItem Color_Item = (ToolStripMenuItem)contextMenuStrip1.Items[i];
+                        Color_Item.Checked = false;
                     }
                     // Checks the entry for the current colour. Menu index = icon - 10.
-                    ToolStripMenuItem ToolItem = (ToolStripMenuItem)contextMenuStrip1.Items[Int32.Parse(Command_No[ChangeNo]) - 10];
+                    ToolStripMenuItem ToolItem = (ToolStripMenuItem)contextMenuStrip1.Items[Int32.Parse(Command_No[Menu_Slot]) - 10];
                     ToolItem.Checked = true;
                 }
             }
@@ -1645,8 +1644,8 @@ namespace TORVELIX
             if (targetControl != null)
             {
                 Console.WriteLine(targetControl.Name);
-                ChangeNo = Int32.Parse(targetControl.Name.Remove(0, 10));
-                if (Command_No[ChangeNo] == "-1")
+                Menu_Slot = Int32.Parse(targetControl.Name.Remove(0, 10));
+                if (Command_No[Menu_Slot] == "-1")
                 {
                     toolStripMenuItem2.Enabled = false;
                 }
@@ -1662,13 +1661,13 @@ namespace TORVELIX
         /// </summary>
         private void 赤色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem Menu = (ToolStripMenuItem)sender;
+            ToolStripMenuItem Color_Item = (ToolStripMenuItem)sender;
             // All eight colour items share this handler. The item position gives the colour, so
             // position + 10 is the new icon (0 → 10).
-            int No = Menu.Owner.Items.IndexOf(Menu);
+            int Color_No = Color_Item.Owner.Items.IndexOf(Color_Item);
 
-            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + (No + 10).ToString() + ".bmp");
-            Control[] ctls = this.Controls.Find("Drop_Image" + ChangeNo, true);
+            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + (Color_No + 10).ToString() + ".bmp");
+            Control[] ctls = this.Controls.Find("Drop_Image" + Menu_Slot, true);
             if (ctls.Length != 0)
             {
                 ((PictureBox)ctls[0]).Image = Img_File;
@@ -1676,36 +1675,36 @@ namespace TORVELIX
 
             // Switching to or from 17 changes the combo's item list, so the combo is rebuilt.
             // Other colour changes keep the combo and the slider as they are.
-            if (No + 10 == 17)
+            if (Color_No + 10 == 17)
             {
-                if (Command_No[ChangeNo] != "17")
+                if (Command_No[Menu_Slot] != "17")
                 {
-                    Control[] ctls3 = this.Controls.Find("Para_Combo" + ChangeNo, true);
+                    Control[] ctls3 = this.Controls.Find("Para_Combo" + Menu_Slot, true);
                     if (ctls3.Length != 0)
                     {
                         ((ComboBox)ctls3[0]).Dispose();
                     }
-                    Create_ComboBox(ChangeNo, No + 10);
-                    Control[] ctls31 = this.Controls.Find("Para_TrackBar" + ChangeNo, true);
+                    Create_ComboBox(Menu_Slot, Color_No + 10);
+                    Control[] ctls31 = this.Controls.Find("Para_TrackBar" + Menu_Slot, true);
                     if (ctls31.Length == 0)
                     {
-                        Create_ParaControl(ChangeNo, (No + 10).ToString());
+                        Create_ParaControl(Menu_Slot, (Color_No + 10).ToString());
                     }
                 }
             }
             else
             {
-                if (Command_No[ChangeNo] == "17")
+                if (Command_No[Menu_Slot] == "17")
                 {
-                    Control[] ctls3 = this.Controls.Find("Para_Combo" + ChangeNo, true);
+                    Control[] ctls3 = this.Controls.Find("Para_Combo" + Menu_Slot, true);
                     if (ctls3.Length != 0)
                     {
                         ((ComboBox)ctls3[0]).Dispose();
                     }
-                    Create_ComboBox(ChangeNo, No + 10);
+                    Create_ComboBox(Menu_Slot, Color_No + 10);
                 }
             }
-            Command_No[ChangeNo] = (No + 10).ToString();
+            Command_No[Menu_Slot] = (Color_No + 10).ToString();
         }
 
         /// <summary>
@@ -1713,7 +1712,7 @@ namespace TORVELIX
         /// </summary>
         private void コピーToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ChangeCopyNo = ChangeNo;
+            Copy_Slot = Menu_Slot;
         }
 
         /// <summary>
@@ -1721,19 +1720,19 @@ namespace TORVELIX
         /// </summary>
         private void 貼り付けToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ChangeCopyNo == -1 || Command_No[ChangeCopyNo] == "-1")
+            if (Copy_Slot == -1 || Command_No[Copy_Slot] == "-1")
             {
                 return;
             }
             // Copies the command and its settings from the copy slot into the slot the menu was
             // opened on.
-            ChangePasteNo = ChangeNo;
-            Dispose_Control(ChangePasteNo.ToString());
-            Command_No[ChangePasteNo] = Command_No[ChangeCopyNo];
-            string Img_No = Command_No[ChangePasteNo];
+            Paste_Slot = Menu_Slot;
+            Dispose_Control(Paste_Slot.ToString());
+            Command_No[Paste_Slot] = Command_No[Copy_Slot];
+            string Img_No = Command_No[Paste_Slot];
             Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Img_No + ".bmp");
             Drag_No = Img_No;
-            Create_PictureBox(ChangePasteNo, Img_File);
+            Create_PictureBox(Paste_Slot, Img_File);
 
             if ((Int32.Parse(Img_No) >= 0 && Int32.Parse(Img_No) <= 8) || (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17) || Img_No == "19" || Img_No == "20" || Img_No == "23" || Img_No == "25" || Img_No == "26")
             {
@@ -1741,24 +1740,24 @@ namespace TORVELIX
                 #region
                 if (Int32.Parse(Img_No) >= 10 && Int32.Parse(Img_No) <= 17)
                 {
-                    Create_ComboBox(ChangePasteNo, Int32.Parse(Img_No));
-                    Control[] ctls = this.Controls.Find("Para_Combo" + ChangeCopyNo, true);
+                    Create_ComboBox(Paste_Slot, Int32.Parse(Img_No));
+                    Control[] ctls = this.Controls.Find("Para_Combo" + Copy_Slot, true);
 
-                    Control[] ctls1 = this.Controls.Find("Para_Combo" + ChangePasteNo, true);
+                    Control[] ctls1 = this.Controls.Find("Para_Combo" + Paste_Slot, true);
                     if (ctls.Length != 0 && ctls1.Length != 0)
                     {
                         ((ComboBox)ctls1[0]).SelectedIndex = ((ComboBox)ctls[0]).SelectedIndex;
                         if (((ComboBox)ctls1[0]).SelectedIndex == 0)
                         {
-                            Create_ParaControl(ChangePasteNo, Img_No);
-                            Control[] ctls2 = this.Controls.Find("Para_TrackBar" + ChangeCopyNo, true);
-                            Control[] ctls3 = this.Controls.Find("Para_TrackBar" + ChangePasteNo, true);
+                            Create_ParaControl(Paste_Slot, Img_No);
+                            Control[] ctls2 = this.Controls.Find("Para_TrackBar" + Copy_Slot, true);
+                            Control[] ctls3 = this.Controls.Find("Para_TrackBar" + Paste_Slot, true);
                             if (ctls2.Length != 0 && ctls3.Length != 0)
                             {
                                 ((TrackBar)ctls3[0]).Value = ((TrackBar)ctls2[0]).Value;
                             }
-                            Control[] ctls4 = this.Controls.Find("Para_Label" + ChangeCopyNo, true);
-                            Control[] ctls5 = this.Controls.Find("Para_Label" + ChangePasteNo, true);
+                            Control[] ctls4 = this.Controls.Find("Para_Label" + Copy_Slot, true);
+                            Control[] ctls5 = this.Controls.Find("Para_Label" + Paste_Slot, true);
                             if (ctls4.Length != 0 && ctls5.Length != 0)
                             {
                                 ((Label)ctls5[0]).Text = ((Label)ctls4[0]).Text;
@@ -1768,9 +1767,9 @@ namespace TORVELIX
                 }
                 else if (Img_No == "26")
                 {
-                    Create_ComboBox(ChangePasteNo, Int32.Parse(Img_No));
-                    Control[] ctls = this.Controls.Find("Para_Combo" + ChangeCopyNo, true);
-                    Control[] ctls1 = this.Controls.Find("Para_Combo" + ChangePasteNo, true);
+                    Create_ComboBox(Paste_Slot, Int32.Parse(Img_No));
+                    Control[] ctls = this.Controls.Find("Para_Combo" + Copy_Slot, true);
+                    Control[] ctls1 = this.Controls.Find("Para_Combo" + Paste_Slot, true);
                     if (ctls.Length != 0 && ctls1.Length != 0)
                     {
                         ((ComboBox)ctls1[0]).SelectedIndex = ((ComboBox)ctls[0]).SelectedIndex;
@@ -1778,15 +1777,15 @@ namespace TORVELIX
                 }
                 else
                 {
-                    Create_ParaControl(ChangePasteNo, Img_No);
-                    Control[] ctls = this.Controls.Find("Para_TrackBar" + ChangeCopyNo, true);
-                    Control[] ctls1 = this.Controls.Find("Para_TrackBar" + ChangePasteNo, true);
+                    Create_ParaControl(Paste_Slot, Img_No);
+                    Control[] ctls = this.Controls.Find("Para_TrackBar" + Copy_Slot, true);
+                    Control[] ctls1 = this.Controls.Find("Para_TrackBar" + Paste_Slot, true);
                     if (ctls.Length != 0 && ctls1.Length != 0)
                     {
                         ((TrackBar)ctls1[0]).Value = ((TrackBar)ctls[0]).Value;
                     }
-                    Control[] ctls2 = this.Controls.Find("Para_Label" + ChangeCopyNo, true);
-                    Control[] ctls3 = this.Controls.Find("Para_Label" + ChangePasteNo, true);
+                    Control[] ctls2 = this.Controls.Find("Para_Label" + Copy_Slot, true);
+                    Control[] ctls3 = this.Controls.Find("Para_Label" + Paste_Slot, true);
                     if (ctls2.Length != 0 && ctls3.Length != 0)
                     {
                         ((Label)ctls3[0]).Text = ((Label)ctls2[0]).Text;
@@ -1803,31 +1802,31 @@ namespace TORVELIX
         private void Create_Data_List()
         {
             Send_Data.Clear();
-            int ProNo = 0; //書き込みプログラム開始アドレス
-            int JyumyoNo = 0;
+            int Address = 0; //書き込みプログラム開始アドレス
+            int Com_Byte = 0;
 
             Send_Data.Add("230");
             Send_Data.Add("2");
             // The two header values occupy addresses 0 and 1, so the first command starts at
             // address 2.
-            ProNo = ProNo + 2;
+            Address = Address + 2;
             {
                 #region プログラムを作成する
                 for (int i = 0; i < Max_Command_No; i++)
                 {
                     if (Command_No[i] != "-1")
                     {
-                        string SD = "";
+                        string Slider_Value = "";
                         Control[] ctls0 = this.Controls.Find("Para_TrackBar" + i, true);
                         if (ctls0.Length != 0)
                         {
-                            SD = ((TrackBar)ctls0[0]).Value.ToString();
+                            Slider_Value = ((TrackBar)ctls0[0]).Value.ToString();
                         }
 
                         int Jyotai = 0;
                         if (Int32.Parse(Command_No[i]) >= 10 && Int32.Parse(Command_No[i]) <= 17)  //灯系
                         {
-                            JyumyoNo = 3;
+                            Com_Byte = 3;
 
                             Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                             if (ctls.Length != 0)
@@ -1838,7 +1837,7 @@ namespace TORVELIX
                                     // The byte is 130 + colour index, so icon 12 (index 2) with
                                     // slider 8 sends "132", "8" and then the address.
                                     Send_Data.Add((130 + Int32.Parse(Command_No[i]) - 10).ToString());
-                                    Send_Data.Add(SD.ToString());
+                                    Send_Data.Add(Slider_Value);
                                 }
                                 else if (Jyotai == 1)
                                 {
@@ -1854,68 +1853,68 @@ namespace TORVELIX
                             else
                             {
                                 Send_Data.Add("137");
-                                Send_Data.Add(SD.ToString());
+                                Send_Data.Add(Slider_Value);
                             }
                         }
                         else if (Int32.Parse(Command_No[i]) >= 0 && Int32.Parse(Command_No[i]) <= 8)  //モータ系
                         {
                             Send_Data.Add("150");
-                            Send_Data.Add(SD);
+                            Send_Data.Add(Slider_Value);
                             // Wheel speeds are multiplied by 10, so 20 becomes 200. Every value
                             // must stay within 0..255 or parseText rejects the whole stream.
                             Send_Data.Add((Int32.Parse(Get_Para_left(Command_No[i])) * 10).ToString());
                             Send_Data.Add((Int32.Parse(Get_Para_right(Command_No[i])) * 10).ToString());
                             // Opcode, time, left, right and address make 5 bytes. After the
-                            // header, one motor command gives ProNo = 7.
-                            JyumyoNo = 5;
+                            // header, one motor command gives Address = 7.
+                            Com_Byte = 5;
                         }
                         else if (Command_No[i] == "18")//音入力待ち
                         {
                             Send_Data.Add("180");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "19")//明るくなるまで待ち
                         {
                             Send_Data.Add("181");
-                            Send_Data.Add(SD);
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else if (Command_No[i] == "20")//暗くなるまで待ち
                         {
                             Send_Data.Add("182");
-                            Send_Data.Add(SD);
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else if (Command_No[i] == "21")//左SW入力待ち
                         {
                             Send_Data.Add("183");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "22")//右SW入力待ち
                         {
                             Send_Data.Add("184");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "23")//繰り返し開始
                         {
                             Send_Data.Add("200");
-                            Send_Data.Add(SD);
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else if (Command_No[i] == "24")//繰り返し終了
                         {
                             Send_Data.Add("201");
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                         }
                         else if (Command_No[i] == "25")//タイマー
                         {
                             Send_Data.Add("170");
-                            Send_Data.Add(SD + "");
-                            JyumyoNo = 3;
+                            Send_Data.Add(Slider_Value);
+                            Com_Byte = 3;
                         }
                         else
                         {
-                            JyumyoNo = 2;
+                            Com_Byte = 2;
                             Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                             if (ctls.Length != 0)
                             {
@@ -1934,8 +1933,8 @@ namespace TORVELIX
                                 }
                             }
                         }
-                        ProNo = ProNo + JyumyoNo;
-                        Send_Data.Add(ProNo.ToString());
+                        Address = Address + Com_Byte;
+                        Send_Data.Add(Address.ToString());
                     }
                 }
                 #endregion
@@ -2094,21 +2093,20 @@ namespace TORVELIX
                         SendPanel.Visible = true;
                         progressBar1.Visible = true;
                         this.Update();
-                        int PNo = (textBox2.Lines.Length - 3);
+                        int Step_Count = textBox2.Lines.Length - 3;
                         progressBar1.Minimum = 0;
-                        progressBar1.Maximum = PNo;
+                        progressBar1.Maximum = Step_Count;
                         progressBar1.Value = 0;
                         progressBar1.Step = 1;
 
                         // 転送
                         byte[] Data1 = new byte[1];
-                        // Sends one byte per Transfer call, 50 ms apart. The wait reuses the 50 in
-                        // Max_Command_No.
+                        // Sends one byte per Transfer call, 50 ms apart.
                         for (int i = 0; i < data.Length; i++)
                         {
                             progressBar1.PerformStep();
                             progressBar1.Update();
-                            System.Threading.Thread.Sleep(Max_Command_No);
+                            System.Threading.Thread.Sleep(50);
                             Data1[0] = data[i];
                             device.Transfer(Data1);
                         }
@@ -2152,14 +2150,14 @@ namespace TORVELIX
                 {
                     if (lines[i] != "")
                     {
-                        int num;
+                        int value;
 
                         if (lines[i].StartsWith("0x"))
-                            num = Convert.ToInt32(lines[i], 16);  //16進数変換
+                            value = Convert.ToInt32(lines[i], 16);  //16進数変換
                         else
-                            num = Convert.ToInt32(lines[i], 10);  //10進数変換
+                            value = Convert.ToInt32(lines[i], 10);  //10進数変換
 
-                        data[i] = Convert.ToByte(num);
+                        data[i] = Convert.ToByte(value);
                     }
                 }
             }
@@ -2229,8 +2227,8 @@ namespace TORVELIX
             {
                 if (Command_No[i] != "-1")
                 {
-                    String SD = Get_Para_No(i, Command_No[i]);
-                    string Out = Get_Aicon_No(i, Command_No[i]) + "," + Get_Komoku_No(i, Command_No[i]) + "," + SD;  //送信用
+                    String Para_Data = Get_Para_No(i, Command_No[i]);
+                    string Out = Get_Aicon_No(i, Command_No[i]) + "," + Get_Komoku_No(i, Command_No[i]) + "," + Para_Data;  //送信用
                     savelist.Add(Out);
                 }
             }
@@ -2285,30 +2283,30 @@ namespace TORVELIX
                 }
                 else
                 {
-                    int Hidariid = 0;
-                    int Hidarijisuu = 0;
+                    int Combo_Index = 0;
+                    int Slider_Value = 0;
 
                     if (Int32.Parse(Command_No[i]) >= 10 && Int32.Parse(Command_No[i]) <= 17) //灯系
                     {
                         Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                         if (ctls.Length != 0)
                         {
-                            Hidariid = ((ComboBox)ctls[0]).SelectedIndex;
+                            Combo_Index = ((ComboBox)ctls[0]).SelectedIndex;
                         }
-                        if (Hidariid == 0)
+                        if (Combo_Index == 0)
                         {
                             Control[] ctls1 = this.Controls.Find("Para_TrackBar" + i, true);
                             if (ctls1.Length != 0)
                             {
-                                Hidarijisuu = ((TrackBar)ctls1[0]).Value;
+                                Slider_Value = ((TrackBar)ctls1[0]).Value;
                             }
                             // LED line is "icon,choice,slider". The slider is stored only for
                             // choice 0 and written as 0 otherwise.
-                            savelist.Add(Command_No[i] + "," + Hidariid.ToString() + "," + Hidarijisuu.ToString());
+                            savelist.Add(Command_No[i] + "," + Combo_Index.ToString() + "," + Slider_Value.ToString());
                         }
                         else
                         {
-                            savelist.Add(Command_No[i] + "," + Hidariid.ToString() + ",0");
+                            savelist.Add(Command_No[i] + "," + Combo_Index.ToString() + ",0");
                         }
                     }
                     else if (Command_No[i] == "18" || Command_No[i] == "21" || Command_No[i] == "22" || Command_No[i] == "24")
@@ -2322,18 +2320,18 @@ namespace TORVELIX
                         Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                         if (ctls.Length != 0)
                         {
-                            Hidariid = ((ComboBox)ctls[0]).SelectedIndex;
+                            Combo_Index = ((ComboBox)ctls[0]).SelectedIndex;
                         }
-                        savelist.Add(Command_No[i] + "," + Hidariid.ToString());
+                        savelist.Add(Command_No[i] + "," + Combo_Index.ToString());
                     }
                     else
                     {
                         Control[] ctls = this.Controls.Find("Para_TrackBar" + i, true);
                         if (ctls.Length != 0)
                         {
-                            Hidarijisuu = ((TrackBar)ctls[0]).Value;
+                            Slider_Value = ((TrackBar)ctls[0]).Value;
                         }
-                        savelist.Add(Command_No[i] + "," + Hidarijisuu);
+                        savelist.Add(Command_No[i] + "," + Slider_Value);
                     }
                 }
             }
@@ -2375,13 +2373,13 @@ namespace TORVELIX
                     //savefile.torvelix
 
                     savelist = Create_Save_List();
-                    string[] donothing = new string[savelist.Count];
+                    string[] savearray = new string[savelist.Count];
                     for (int i = 0; i < savelist.Count; i++)
                     {
-                        donothing[i] = savelist[i];
+                        savearray[i] = savelist[i];
                     }
-                    FM.File_Save(donothing, saveFileDialog1.FileName);
-                    FM.File_Save(donothing, MyFunction.Base_Folder_Name() + "savefile.torvelix");
+                    FM.File_Save(savearray, saveFileDialog1.FileName);
+                    FM.File_Save(savearray, MyFunction.Base_Folder_Name() + "savefile.torvelix");
                     this.Text = Form_Title + saveFileDialog1.FileName;
                     #endregion
                 }
@@ -2428,125 +2426,125 @@ namespace TORVELIX
         {
             Delete_Program();
             #region プログラム読み込み
-            string[] compareList = File.ReadAllLines(FileName, System.Text.Encoding.Default);
-            for (int i = 0; i < compareList.Length; i++)
+            string[] fileLines = File.ReadAllLines(FileName, System.Text.Encoding.Default);
+            for (int i = 0; i < fileLines.Length; i++)
             {
-                if (compareList[i].IndexOf("reponen") != -1)
+                if (fileLines[i].IndexOf("reponen") != -1)
                 {
-                    MyConst.reponen = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.reponen = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokumi") != -1)
+                if (fileLines[i].IndexOf("repokumi") != -1)
                 {
-                    MyConst.repokumi = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokumi = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repoban") != -1)
+                if (fileLines[i].IndexOf("repoban") != -1)
                 {
-                    MyConst.repoban = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repoban = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("reponame") != -1)
+                if (fileLines[i].IndexOf("reponame") != -1)
                 {
-                    MyConst.reponame = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.reponame = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repotitle") != -1)
+                if (fileLines[i].IndexOf("repotitle") != -1)
                 {
-                    MyConst.repotitle = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repotitle = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokoso") != -1)
+                if (fileLines[i].IndexOf("repokoso") != -1)
                 {
-                    MyConst.repokoso = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokoso = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("reposiyou") != -1)
+                if (fileLines[i].IndexOf("reposiyou") != -1)
                 {
-                    MyConst.reposiyou = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.reposiyou = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokuhu") != -1)
+                if (fileLines[i].IndexOf("repokuhu") != -1)
                 {
-                    MyConst.repokuhu = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokuhu = MyFunction.CutData(fileLines[i], 2, '=');
                 }
-                if (compareList[i].IndexOf("repokanso") != -1)
+                if (fileLines[i].IndexOf("repokanso") != -1)
                 {
-                    MyConst.repokanso = MyFunction.CutData(compareList[i], 2, '=');
+                    MyConst.repokanso = MyFunction.CutData(fileLines[i], 2, '=');
                 }
 
                 // A DDDATA block needs 50 lines after the marker, one per slot. Once it has been
                 // read the method returns, so the shared START/END block is used only by files
                 // without DDDATA.
-                if (compareList[i] == "DDDATA")
+                if (fileLines[i] == "DDDATA")
                 {
                     for (int j = 0; j < Max_Command_No; j++)
                     {
                         //0は前進
-                        if (compareList[i + 1 + j] == "-1")
+                        if (fileLines[i + 1 + j] == "-1")
                         {
                             Command_No[j] = "-1";
                         }
                         else
                         {
-                            String[] ST = compareList[i + 1 + j].Split(',');
-                            Command_No[j] = ST[0];
+                            String[] Fields = fileLines[i + 1 + j].Split(',');
+                            Command_No[j] = Fields[0];
                             // Set before Create_PictureBox so the slot gets the right context
                             // menu.
-                            Drag_No = ST[0];
-                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + ST[0] + ".bmp");
+                            Drag_No = Fields[0];
+                            Image Img_File = Image.FromFile(Application.StartupPath + "/Img/Icon/DD/" + Fields[0] + ".bmp");
                             Create_PictureBox(j, Img_File);
 
-                            if ((Int32.Parse(ST[0]) >= 0 && Int32.Parse(ST[0]) <= 8) || (Int32.Parse(ST[0]) >= 10 && Int32.Parse(ST[0]) <= 17) || ST[0] == "19" || ST[0] == "20" || ST[0] == "23" || ST[0] == "25" || ST[0] == "26")
+                            if ((Int32.Parse(Fields[0]) >= 0 && Int32.Parse(Fields[0]) <= 8) || (Int32.Parse(Fields[0]) >= 10 && Int32.Parse(Fields[0]) <= 17) || Fields[0] == "19" || Fields[0] == "20" || Fields[0] == "23" || Fields[0] == "25" || Fields[0] == "26")
                             {
                                 // 繰り返し対応
                                 #region
-                                if (Int32.Parse(ST[0]) >= 10 && Int32.Parse(ST[0]) <= 17)
+                                if (Int32.Parse(Fields[0]) >= 10 && Int32.Parse(Fields[0]) <= 17)
                                 {
-                                    Create_ComboBox(j, Int32.Parse(ST[0]));
+                                    Create_ComboBox(j, Int32.Parse(Fields[0]));
                                     Control[] ctls = this.Controls.Find("Para_Combo" + j, true);
                                     if (ctls.Length != 0)
                                     {
-                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(Fields[1]);
                                     }
-                                    if (ST[1] == "0")
+                                    if (Fields[1] == "0")
                                     {
-                                        Create_ParaControl(j, ST[0]);
+                                        Create_ParaControl(j, Fields[0]);
                                         Control[] ctls1 = this.Controls.Find("Para_TrackBar" + j, true);
                                         Control[] ctls2 = this.Controls.Find("Para_LAbel" + j, true);
                                         if (ctls1.Length != 0 && ctls2.Length != 0)
                                         {
-                                            ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
-                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.25).ToString() + "秒";
+                                            ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
+                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[2]) * 0.25).ToString() + "秒";
                                         }
                                     }
                                 }
-                                else if (ST[0] == "26")
+                                else if (Fields[0] == "26")
                                 {
-                                    Create_ComboBox(j, Int32.Parse(ST[0]));
+                                    Create_ComboBox(j, Int32.Parse(Fields[0]));
                                     Control[] ctls = this.Controls.Find("Para_Combo" + j, true);
                                     if (ctls.Length != 0)
                                     {
-                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                        ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(Fields[1]);
                                     }
                                 }
                                 else
                                 {
-                                    Create_ParaControl(j, ST[0]);
+                                    Create_ParaControl(j, Fields[0]);
                                     Control[] ctls1 = this.Controls.Find("Para_TrackBar" + j, true);
                                     Control[] ctls2 = this.Controls.Find("Para_LAbel" + j, true);
 
                                     if (ctls1.Length != 0 && ctls2.Length != 0)
                                     {
-                                        ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[1]);
-                                        if (ST[0] == "19" || ST[0] == "20")
+                                        ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[1]);
+                                        if (Fields[0] == "19" || Fields[0] == "20")
                                         {
-                                            ((Label)ctls2[0]).Text = "明るさ： " + ST[1];
+                                            ((Label)ctls2[0]).Text = "明るさ： " + Fields[1];
                                         }
-                                        else if (ST[0] == "25")
+                                        else if (Fields[0] == "25")
                                         {
-                                            ((Label)ctls2[0]).Text = "秒数： " + ST[1] + "秒";
+                                            ((Label)ctls2[0]).Text = "秒数： " + Fields[1] + "秒";
                                         }
-                                        else if (ST[0] == "23")
+                                        else if (Fields[0] == "23")
                                         {
-                                            ((Label)ctls2[0]).Text = "回数： " + ST[1] + "回";
+                                            ((Label)ctls2[0]).Text = "回数： " + Fields[1] + "回";
                                         }
                                         else
                                         {
-                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[1]) * 0.1).ToString() + "秒";
+                                            ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[1]) * 0.1).ToString() + "秒";
                                         }
                                     }
                                 }
@@ -2561,19 +2559,19 @@ namespace TORVELIX
 
             // Without DDDATA, the file is read through the shared block. This needs "OK" on the
             // first line, meaning the saved program had valid repeats.
-            if (compareList[0] == "OK")
+            if (fileLines[0] == "OK")
             {
                 #region アイコンステップ専用
                 Boolean Nuke_Flag = false;
                 int StartNo = 0;
                 int EndNo = 0;
-                for (int i = 0; i < compareList.Length; i++)
+                for (int i = 0; i < fileLines.Length; i++)
                 {
-                    if (compareList[i] == "START")
+                    if (fileLines[i] == "START")
                     {
                         StartNo = i;
                     }
-                    if (compareList[i] == "END")
+                    if (fileLines[i] == "END")
                     {
                         EndNo = i;
                         break;
@@ -2582,26 +2580,26 @@ namespace TORVELIX
 
                 for (int i = StartNo + 1; i < EndNo; i++)
                 {
-                    String[] ST = compareList[i].Split(',');
+                    String[] Fields = fileLines[i].Split(',');
                     // Rejects motor speeds outside 0/10/20, timers with a non-zero item, and
                     // groups 3, 8, 10 and 11, because this step mode cannot show them.
-                    if (ST[0] == "4")
+                    if (Fields[0] == "4")
                     {
-                        if (ST[3] != "0" && ST[3] != "10" && ST[3] != "20" || ST[4] != "0" && ST[4] != "10" && ST[4] != "20")
+                        if (Fields[3] != "0" && Fields[3] != "10" && Fields[3] != "20" || Fields[4] != "0" && Fields[4] != "10" && Fields[4] != "20")
                         {
                             Nuke_Flag = true;
                             break;
                         }
                     }
-                    else if (ST[0] == "6")
+                    else if (Fields[0] == "6")
                     {
-                        if (ST[1] != "0")
+                        if (Fields[1] != "0")
                         {
                             Nuke_Flag = true;
                             break;
                         }
                     }
-                    else if (ST[0] == "3" || ST[0] == "8" || ST[0] == "10" || ST[0] == "11")
+                    else if (Fields[0] == "3" || Fields[0] == "8" || Fields[0] == "10" || Fields[0] == "11")
                     {
                         Nuke_Flag = true;
                         break;
@@ -2617,8 +2615,8 @@ namespace TORVELIX
                 {
                     for (int i = StartNo + 1; i < EndNo; i++)
                     {
-                        String[] ST = compareList[i].Split(',');
-                        String Img_No = Get_Img_No(ST[0], ST[1], ST[2], ST[3], ST[4]);
+                        String[] Fields = fileLines[i].Split(',');
+                        String Img_No = Get_Img_No(Fields[0], Fields[1], Fields[2], Fields[3], Fields[4]);
                         // Shared lines fill slots from 0 in order. A slot's index is its line's
                         // position after START.
                         Command_No[i - StartNo - 1] = Img_No;
@@ -2635,15 +2633,15 @@ namespace TORVELIX
                                 Control[] ctls = this.Controls.Find("Para_Combo" + (i - StartNo - 1).ToString(), true);
                                 if (ctls.Length != 0)
                                 {
-                                    ((ComboBox)ctls[0]).SelectedIndex = Math.Max(0, Int32.Parse(ST[1]) - 7);
+                                    ((ComboBox)ctls[0]).SelectedIndex = Math.Max(0, Int32.Parse(Fields[1]) - 7);
                                 }
-                                if (Int32.Parse(ST[1]) <= 7) Create_ParaControl(i - StartNo - 1, Img_No);
+                                if (Int32.Parse(Fields[1]) <= 7) Create_ParaControl(i - StartNo - 1, Img_No);
                                 Control[] ctls1 = this.Controls.Find("Para_TrackBar" + (i - StartNo - 1).ToString(), true);
                                 Control[] ctls2 = this.Controls.Find("Para_LAbel" + (i - StartNo - 1).ToString(), true);
                                 if (ctls1.Length != 0 && ctls2.Length != 0)
                                 {
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
-                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.25) + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[2]) * 0.25) + "秒";
                                 }
                             }
                             else if (Img_No == "26")
@@ -2652,7 +2650,7 @@ namespace TORVELIX
                                 Control[] ctls = this.Controls.Find("Para_Combo" + (i - StartNo - 1).ToString(), true);
                                 if (ctls.Length != 0)
                                 {
-                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(ST[1]);
+                                    ((ComboBox)ctls[0]).SelectedIndex = Int32.Parse(Fields[1]);
                                 }
                             }
                             else
@@ -2662,23 +2660,23 @@ namespace TORVELIX
                                 Control[] ctls2 = this.Controls.Find("Para_Label" + (i - StartNo - 1).ToString(), true);
                                 if (Img_No == "19" || Img_No == "20")
                                 {
-                                    ((Label)ctls2[0]).Text = "明るさ： " + ST[2];
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "明るさ： " + Fields[2];
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                                 else if (Img_No == "25")
                                 {
-                                    ((Label)ctls2[0]).Text = "秒数： " + ST[2] + "秒";
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + Fields[2] + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                                 else if (Img_No == "23")
                                 {
-                                    ((Label)ctls2[0]).Text = "回数： " + ST[2] + "回";
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "回数： " + Fields[2] + "回";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                                 else
                                 {
-                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(ST[2]) * 0.1) + "秒";
-                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(ST[2]);
+                                    ((Label)ctls2[0]).Text = "秒数： " + (Int32.Parse(Fields[2]) * 0.1) + "秒";
+                                    ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
                                 }
                             }
                             #endregion
@@ -2729,7 +2727,6 @@ namespace TORVELIX
             {
                 if (Check_Repeat())
                 {
-                    string ArrayData = "";
                     string AiconNo = "";
                     string KomokuNo = "";
                     string Out_Data = "";
@@ -2739,14 +2736,13 @@ namespace TORVELIX
                         if (Command_No[i] != "-1")
                         {
                             Get_AiconKomoku_No(i, Command_No[i], out AiconNo, out KomokuNo);
-                            String SD = Get_Para_No(i, Command_No[i]);
-                            string Out = AiconNo + "," + KomokuNo + "," + SD;  //送信用
+                            String Para_Data = Get_Para_No(i, Command_No[i]);
 
                             if (Out_Data != "")
                             {
                                 Out_Data = Out_Data + '-';
                             }
-                            Out_Data = Out_Data + AiconNo + "," + KomokuNo + "," + SD;
+                            Out_Data = Out_Data + AiconNo + "," + KomokuNo + "," + Para_Data;
                         }
                     }
                     return Out_Data;
@@ -2770,17 +2766,17 @@ namespace TORVELIX
         {
             if (Int32.Parse(No) >= 10 && Int32.Parse(No) <= 17)  //灯
             {
-                Int32 Hidariid = 0;
+                Int32 Combo_Index = 0;
                 AiconNo = "2";
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
-                    Hidariid = ((ComboBox)ctls[0]).SelectedIndex;
-                    if (Hidariid == 0)
+                    Combo_Index = ((ComboBox)ctls[0]).SelectedIndex;
+                    if (Combo_Index == 0)
                     {
                         KomokuNo = (Int32.Parse(No) - 10).ToString();
                     }
-                    else if (Hidariid == 1)
+                    else if (Combo_Index == 1)
                     {
                         KomokuNo = "8";
                     }
@@ -2841,14 +2837,14 @@ namespace TORVELIX
             }
             else//確認音
             {
-                string Hidariid = "";
+                string Combo_Index = "";
                 AiconNo = "5";
                 Control[] ctls = this.Controls.Find("Para_Combo" + i, true);
                 if (ctls.Length != 0)
                 {
-                    Hidariid = ((ComboBox)ctls[0]).SelectedIndex.ToString();
+                    Combo_Index = ((ComboBox)ctls[0]).SelectedIndex.ToString();
                 }
-                KomokuNo = Hidariid;
+                KomokuNo = Combo_Index;
             }
         }
         #endregion
@@ -2886,48 +2882,48 @@ namespace TORVELIX
                 {
 
                     #region パラメータ部
-                    int RightTrackBar = 0;
+                    int Slider_Value = 0;
                     Control[] ct0 = this.Controls.Find("Para_TrackBar" + i, true);
                     if (ct0.Length != 0)
                     {
-                        RightTrackBar = ((TrackBar)ct0[0]).Value;
+                        Slider_Value = ((TrackBar)ct0[0]).Value;
                     }
                     #endregion
                     if (Command_No[i] == "3") //左前旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",左前旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",左前旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "0") //前進
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",前進" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",前進" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "5") //右前旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",右前旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",右前旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "7") //左スピン
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",左スピン" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",左スピン" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "2") //止まる
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",停止" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",停止" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "8") //右スピン
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",右スピン" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",右スピン" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "4") //左後旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",左後旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",左後旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "1") //後進
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",後進" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",後進" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "6") //右後旋回
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",右後旋回" + (RightTrackBar * 0.1).ToString() + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",右後旋回" + (Slider_Value * 0.1).ToString() + "秒");
                     }
                     else if (Command_No[i] == "10" || Command_No[i] == "11" || Command_No[i] == "12" || Command_No[i] == "13" || Command_No[i] == "14" || Command_No[i] == "15" || Command_No[i] == "16" || Command_No[i] == "17") //灯
                     {
@@ -2938,7 +2934,7 @@ namespace TORVELIX
                         {
                             if (((ComboBox)ctls[0]).SelectedIndex == 0)
                             {
-                                Report_Form.report_List.Add(Command_No[i] + ",フルカラーLED" + Get_Colorname(Color_No) + "点灯" + ((double)RightTrackBar * 0.25) + "秒");
+                                Report_Form.report_List.Add(Command_No[i] + ",フルカラーLED" + Get_Colorname(Color_No) + "点灯" + (Slider_Value * 0.25) + "秒");
                             }
                             else if (((ComboBox)ctls[0]).SelectedIndex == 1)
                             {
@@ -2956,11 +2952,11 @@ namespace TORVELIX
                     }
                     else if (Command_No[i] == "19") //明るくなるまで待ち
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",明るくなるまで待ち " + RightTrackBar);
+                        Report_Form.report_List.Add(Command_No[i] + ",明るくなるまで待ち " + Slider_Value);
                     }
                     else if (Command_No[i] == "20") //暗くなるまで待ち
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",暗くなるまで待ち " + RightTrackBar);
+                        Report_Form.report_List.Add(Command_No[i] + ",暗くなるまで待ち " + Slider_Value);
                     }
                     else if (Command_No[i] == "21") //左SW入力待ち
                     {
@@ -2972,7 +2968,7 @@ namespace TORVELIX
                     }
                     else if (Command_No[i] == "23") //繰り返し開始
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",繰り返し開始" + RightTrackBar + "回");
+                        Report_Form.report_List.Add(Command_No[i] + ",繰り返し開始" + Slider_Value + "回");
                     }
                     else if (Command_No[i] == "24") //繰り返し終わり
                     {
@@ -2980,7 +2976,7 @@ namespace TORVELIX
                     }
                     else if (Command_No[i] == "25") //タイマー
                     {
-                        Report_Form.report_List.Add(Command_No[i] + ",タイマー" + (RightTrackBar) + "秒");
+                        Report_Form.report_List.Add(Command_No[i] + ",タイマー" + Slider_Value + "秒");
                     }
                     else //確認音
                     {
@@ -3041,15 +3037,15 @@ namespace TORVELIX
         /// </summary>
         private int Get_Total_Byte()
         {
-            int JumyoNo = 0;
+            int Total_Byte = 0;
             for (int i = 0; i < Max_Command_No; i++)
             {
                 if (Command_No[i] != "-1")
                 {
-                    JumyoNo = JumyoNo + Get_Byte(Command_No[i],i);      //個々の計算        
+                    Total_Byte = Total_Byte + Get_Byte(Command_No[i],i);      //個々の計算        
                 }
             }
-            return JumyoNo;
+            return Total_Byte;
         }
 
         private int Get_Byte(String ComNo, int No)
