@@ -27,16 +27,16 @@ namespace TORVELIX
                 // Each line of textBox5 holds one program byte as hex text. Spaces are removed
                 // only for the start test; the stored line keeps them, and Convert.ToUInt32 later
                 // parses it as it stands.
-                List<string> a = new List<string>(textBox5.Lines);
-                List<string> c = new List<string>();
+                List<string> lines = new List<string>(textBox5.Lines);
+                List<string> hex_bytes = new List<string>();
 
                 bool start_flag = false;
                 int e_start_no = 0;
-                foreach (string str in a)
+                foreach (string str in lines)
                 {
                     string temp = str.Replace(" ", "");
                     // Capture starts at the first line reading "E6" and includes that line, so
-                    // index 0 of c is that byte. Lines before it are ignored.
+                    // index 0 of hex_bytes is that byte. Lines before it are ignored.
                     if (!start_flag && temp == "E6")
                     {
                         start_flag = true;
@@ -51,42 +51,42 @@ namespace TORVELIX
                         }
                         else
                         {
-                            c.Add(str);
+                            hex_bytes.Add(str);
                             e_start_no++;
                         }
                     }
                 }
 
-                // d holds pending "if" branches as "routine,node,offset". The offset is where the
+                // pending_ifs holds pending "if" branches as "routine,node,offset". The offset is where the
                 // second branch starts, and it is taken up once the current path ends.
-                List<string> d = new List<string>();
-                // d_1 holds the start offsets of called routines still to be laid out, in call
+                List<string> pending_ifs = new List<string>();
+                // routine_queue holds the start offsets of called routines still to be laid out, in call
                 // order. Entries are removed from the front as each routine is laid out.
-                List<string> d_1 = new List<string>();
-                // d_2 keeps every called routine's start offset in call order. Routine number k
+                List<string> routine_queue = new List<string>();
+                // routine_starts keeps every called routine's start offset in call order. Routine number k
                 // in a node's parameters is entry k-1 here.
-                List<string> d_2 = new List<string>();
+                List<string> routine_starts = new List<string>();
 
-                List<string> e_1 = new List<string>();
-                // f is the byte offset into c of the command being read. Every command ends with
-                // one operand byte that gives the offset of the next command, and f jumps there.
-                int f = 0;
-                // f_1 is the routine being filled, the first index of Com_Info. g is the previous
-                // node, as text, that the next node links back to. g_1 is the slot for the next
+                List<string> placed_nodes = new List<string>();
+                // pos is the byte offset into hex_bytes of the command being read. Every command ends with
+                // one operand byte that gives the offset of the next command, and pos jumps there.
+                int pos = 0;
+                // routine_no is the routine being filled, the first index of Com_Info. prev_node is the previous
+                // node, as text, that the next node links back to. node_no is the slot for the next
                 // new node.
-                int f_1 = 0;
-                string g = "0";
-                int g_1 = 0;
-                // h and h_c are the x and y of the next node. A new routine starts at (50,10).
+                int routine_no = 0;
+                string prev_node = "0";
+                int node_no = 0;
+                // node_x and node_y are the x and y of the next node. A new routine starts at (50,10).
                 // Each node moves y down by 80, and a second branch starts at 150 right and 80
                 // below its "if".
-                int h = 50;
-                int h_c = 10;
+                int node_x = 50;
+                int node_y = 10;
                 int assert_no = 0;
                 // This flag is true while the first branch of an "if" is followed. It decides
                 // whether a link back into an already placed node goes into Next_No or Next_No2.
                 bool c_yes_no_flag = true;
-                string i1 = ""; string i2 = ""; string i3=""; string i4=""; string i5=""; string i6="";
+                string hex_code = ""; string code = ""; string operand1=""; string operand2=""; string operand3=""; string com_name="";
                 while (true)
                 {
                     // More than 129 passes is taken as a malformed or looping program. The partly
@@ -97,45 +97,45 @@ namespace TORVELIX
                         return;
                     }
                     assert_no++;
-                    i1 = c[f];
-                    i2 = Convert.ToUInt32(i1, 16).ToString();
+                    hex_code = hex_bytes[pos];
+                    code = Convert.ToUInt32(hex_code, 16).ToString();
                     // A command byte of 250 ends the walk at once, even with branches or routines
                     // still pending.
-                    if (i2 == "250")
+                    if (code == "250")
                     {
                         break;
                     }
-                    i6 = Get_Command_Name(i2);
+                    com_name = Get_Command_Name(code);
                     bool hyouji_nogazoaru = false;
                     int hyouji_counter = 0;
-                    // This looks in e_1 for an entry whose first field is the current routine and
+                    // This looks in placed_nodes for an entry whose first field is the current routine and
                     // whose second is the current offset. hyouji_counter counts the same-routine
                     // entries passed, and that count becomes the node index linked to.
-                    for (int i = 0; i < e_1.Count; i++)
+                    for (int i = 0; i < placed_nodes.Count; i++)
                     {
-                        if (MyFunction.CutData(e_1[i], 1, ',') == f_1.ToString())
+                        if (MyFunction.CutData(placed_nodes[i], 1, ',') == routine_no.ToString())
                         {
-                            if (MyFunction.CutData(e_1[i], 2, ',') == f.ToString())
+                            if (MyFunction.CutData(placed_nodes[i], 2, ',') == pos.ToString())
                             {
                                 hyouji_nogazoaru = true;
 
                                 // On a rejoin, the previous node links to the existing node, not
                                 // to a copy. The existing node gets the previous node appended to
                                 // its comma-separated Before_No list.
-                                if (Com_Info[f_1, int.Parse(g)].Command_Name == "if" && !c_yes_no_flag)
+                                if (Com_Info[routine_no, int.Parse(prev_node)].Command_Name == "if" && !c_yes_no_flag)
                                 {
-                                    Com_Info[f_1, int.Parse(g)].Next_No2 = hyouji_counter.ToString();
+                                    Com_Info[routine_no, int.Parse(prev_node)].Next_No2 = hyouji_counter.ToString();
                                 }
                                 else
                                 {
-                                    Com_Info[f_1, int.Parse(g)].Next_No = hyouji_counter.ToString();
+                                    Com_Info[routine_no, int.Parse(prev_node)].Next_No = hyouji_counter.ToString();
                                 }
 
-                                if (Com_Info[f_1, hyouji_counter].Before_No != "")
+                                if (Com_Info[routine_no, hyouji_counter].Before_No != "")
                                 {
-                                    Com_Info[f_1, hyouji_counter].Before_No = Com_Info[f_1, hyouji_counter].Before_No + ",";
+                                    Com_Info[routine_no, hyouji_counter].Before_No = Com_Info[routine_no, hyouji_counter].Before_No + ",";
                                 }
-                                Com_Info[f_1, hyouji_counter].Before_No = Com_Info[f_1, hyouji_counter].Before_No + g;
+                                Com_Info[routine_no, hyouji_counter].Before_No = Com_Info[routine_no, hyouji_counter].Before_No + prev_node;
                                 break;
                             }
                             else
@@ -151,22 +151,22 @@ namespace TORVELIX
                         // After a rejoin the current path is finished. The walk resumes with a
                         // pending branch of this routine or else the next queued routine. If
                         // neither is left, it stops.
-                        if (d.Count == 0)
+                        if (pending_ifs.Count == 0)
                         {
-                            if (d_1.Count == 0)
+                            if (routine_queue.Count == 0)
                             {
                                 break;
                             }
                             else
                             {
-                                f = int.Parse(d_1[0]);
-                                f_1++;
-                                g_1 = 0;
-                                g = "0";
-                                h = 50;
-                                h_c = 10;
+                                pos = int.Parse(routine_queue[0]);
+                                routine_no++;
+                                node_no = 0;
+                                prev_node = "0";
+                                node_x = 50;
+                                node_y = 10;
                                 syori_sumi = true;
-                                d_1.RemoveAt(0);
+                                routine_queue.RemoveAt(0);
                             }
                         }
                         else
@@ -174,240 +174,240 @@ namespace TORVELIX
                             // Only a branch recorded for the current routine is resumed. If none
                             // matches, syori_sumi stays false and the current offset is read as a
                             // new node.
-                            for (int i = 0; i < d.Count; i++)
+                            for (int i = 0; i < pending_ifs.Count; i++)
                             {
-                                if (MyFunction.CutData(d[i], 1, ',') == f_1.ToString())
+                                if (MyFunction.CutData(pending_ifs[i], 1, ',') == routine_no.ToString())
                                 {
-                                    f = int.Parse(MyFunction.CutData(d[i], 3, ','));
-                                    g = MyFunction.CutData(d[i], 2, ',');
+                                    pos = int.Parse(MyFunction.CutData(pending_ifs[i], 3, ','));
+                                    prev_node = MyFunction.CutData(pending_ifs[i], 2, ',');
                                     c_yes_no_flag = false;
                                     syori_sumi = true;
-                                    Com_Info[f_1, int.Parse(g)].Next_No2 = g_1.ToString();
-                                    d.RemoveAt(i);
+                                    Com_Info[routine_no, int.Parse(prev_node)].Next_No2 = node_no.ToString();
+                                    pending_ifs.RemoveAt(i);
 
-                                    h = Com_Info[f_1, int.Parse(g)].x + 150;
-                                    h_c = Com_Info[f_1, int.Parse(g)].y + 80;
+                                    node_x = Com_Info[routine_no, int.Parse(prev_node)].x + 150;
+                                    node_y = Com_Info[routine_no, int.Parse(prev_node)].y + 80;
 
                                     break;
                                 }
                             }
                         }
                     }
-                    // From here a new node is created at slot g_1 for the command at offset f.
+                    // From here a new node is created at slot node_no for the command at offset pos.
                     if (!syori_sumi)
                     {
-                        e_1.Add(f_1.ToString() + "," + f.ToString());
-                        Com_Info[f_1, g_1].No = g_1;
-                        Com_Info[f_1, g_1].Command_Name = i6;
-                        if (i6 == "start")
+                        placed_nodes.Add(routine_no.ToString() + "," + pos.ToString());
+                        Com_Info[routine_no, node_no].No = node_no;
+                        Com_Info[routine_no, node_no].Command_Name = com_name;
+                        if (com_name == "start")
                         {
-                            Com_Info[f_1, g_1].Para = "0,0,0,0,0,0";
+                            Com_Info[routine_no, node_no].Para = "0,0,0,0,0,0";
                             // start has no operand. Its single following byte is the offset of the
                             // next command.
-                            f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
                         }
-                        else if (i6 == "end")
+                        else if (com_name == "end")
                         {
-                            Com_Info[f_1, g_1].Para = "0,0,0,0,0,0";
+                            Com_Info[routine_no, node_no].Para = "0,0,0,0,0,0";
                         }
-                        else if (i6 == "full_time_r")
+                        else if (com_name == "full_time_r")
                         {
-                            if (i2 == "138" || i2 == "139")
+                            if (code == "138" || code == "139")
                             {
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
                                 // Para always has six comma-separated fields. The first is the
                                 // opcode minus the family base, e.g. opcode 138 gives 138-130 = 8.
                                 // The operand bytes follow in decimal and the rest are padded with
                                 // 0.
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 130).ToString() + "," + i3 + ",0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 130).ToString() + "," + operand1 + ",0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                             }
                             else
                             {
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 130).ToString() + "," + i3 + ",0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 130).ToString() + "," + operand1 + ",0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                             }
                         }
-                        else if (i6 == "full_time_d")
+                        else if (com_name == "full_time_d")
                         {
-                            i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 140).ToString() + "," + i3 + ",0,0,0,0";
-                            f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                            Com_Info[routine_no, node_no].Para = (int.Parse(code) - 140).ToString() + "," + operand1 + ",0,0,0,0";
+                            pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                         }
-                        else if (i6 == "motor")
+                        else if (com_name == "motor")
                         {
-                            i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                            i4 = Convert.ToUInt32(c[f + 2], 16).ToString();
-                            i5 = Convert.ToUInt32(c[f + 3], 16).ToString();
-                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 150).ToString() + "," + i3 + "," + i4 + "," + i5 + ",0,0";
-                            f = int.Parse(Convert.ToUInt32(c[f + 4], 16).ToString());
+                            operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                            operand2 = Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString();
+                            operand3 = Convert.ToUInt32(hex_bytes[pos + 3], 16).ToString();
+                            Com_Info[routine_no, node_no].Para = (int.Parse(code) - 150).ToString() + "," + operand1 + "," + operand2 + "," + operand3 + ",0,0";
+                            pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 4], 16).ToString());
                         }
-                        else if (i6 == "routine")
+                        else if (com_name == "routine")
                         {
                             // A routine call stores the routine's number, not its offset. A start
-                            // offset already in d_2 reuses its number. A new one is appended, so
+                            // offset already in routine_starts reuses its number. A new one is appended, so
                             // the first new routine is 1, the next 2, and so on.
-                            string i7 = Convert.ToUInt32(c[f + 1], 16).ToString();
+                            string call_start = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
                             bool i_suzaiari = false;
-                            for (int i = 0; i < d_2.Count; i++)
+                            for (int i = 0; i < routine_starts.Count; i++)
                             {
-                                if (d_2[i] == i7)
+                                if (routine_starts[i] == call_start)
                                 {
                                     i_suzaiari = true;
-                                    Com_Info[f_1, g_1].Para = "0," + (i + 1).ToString() + ",0,0,0,0";
+                                    Com_Info[routine_no, node_no].Para = "0," + (i + 1).ToString() + ",0,0,0,0";
                                     break;
                                 }
                             }
                             if (!i_suzaiari)
                             {
-                                Com_Info[f_1, g_1].Para = "0," + (d_2.Count + 1).ToString() + ",0,0,0,0";
-                                d_1.Add(Convert.ToUInt32(c[f + 1], 16).ToString());
-                                d_2.Add(i7);
+                                Com_Info[routine_no, node_no].Para = "0," + (routine_starts.Count + 1).ToString() + ",0,0,0,0";
+                                routine_queue.Add(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
+                                routine_starts.Add(call_start);
                             }
-                            f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                            pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                         }
-                        else if (i6 == "timer")
+                        else if (com_name == "timer")
                         {
-                            if (i2 == "173" || i2 == "174")
+                            if (code == "173" || code == "174")
                             {
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                                i4 = Convert.ToUInt32(c[f + 2], 16).ToString();
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 170).ToString() + "," + i3 + "," + i4 + ",0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 3], 16).ToString());
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                                operand2 = Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString();
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 170).ToString() + "," + operand1 + "," + operand2 + ",0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 3], 16).ToString());
                             }
                             else
                             {
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 170).ToString() + "," + i3 + ",0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 170).ToString() + "," + operand1 + ",0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                             }
                         }
-                        else if (i6 == "wait")
+                        else if (com_name == "wait")
                         {
-                            if (i2 == "181" || i2 == "182")
+                            if (code == "181" || code == "182")
                             {
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 180).ToString() + "," + i3 + ",0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 180).ToString() + "," + operand1 + ",0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                             }
                             else
                             {
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 180).ToString() + ",0,0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 180).ToString() + ",0,0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
                             }
                         }
-                        else if (i6 == "sound")
+                        else if (com_name == "sound")
                         {
-                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 160).ToString() + ",0,0,0,0,0";
-                            f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            Com_Info[routine_no, node_no].Para = (int.Parse(code) - 160).ToString() + ",0,0,0,0,0";
+                            pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
                         }
-                        else if (i6 == "if")
+                        else if (com_name == "if")
                         {
-                            if (i2 == "194" || i2 == "195")
+                            if (code == "194" || code == "195")
                             {
-                                // For the two-operand forms, the byte at f+3 is the second-branch
-                                // offset and f+2 the first. For the other forms, f+2 is the second
-                                // and f+1 the first. The first branch is followed now and the
-                                // second is queued in d.
-                                d.Add(f_1.ToString() + "," + g_1.ToString() + "," + Convert.ToUInt32(c[f + 3], 16).ToString());
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 190).ToString() + "," + i3 + ",0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                                // For the two-operand forms, the byte at pos+3 is the second-branch
+                                // offset and pos+2 the first. For the other forms, pos+2 is the second
+                                // and pos+1 the first. The first branch is followed now and the
+                                // second is queued in pending_ifs.
+                                pending_ifs.Add(routine_no.ToString() + "," + node_no.ToString() + "," + Convert.ToUInt32(hex_bytes[pos + 3], 16).ToString());
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 190).ToString() + "," + operand1 + ",0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                             }
                             else
                             {
-                                d.Add(f_1.ToString() + "," + g_1.ToString() + "," + Convert.ToUInt32(c[f + 2], 16).ToString());
-                                Com_Info[f_1, g_1].Para = (int.Parse(i2) - 190).ToString() + ",0,0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                                pending_ifs.Add(routine_no.ToString() + "," + node_no.ToString() + "," + Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
+                                Com_Info[routine_no, node_no].Para = (int.Parse(code) - 190).ToString() + ",0,0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
                             }
                             c_yes_no_flag = true;
                         }
-                        else if (i6 == "loop_r" || i6 == "loop_d")
+                        else if (com_name == "loop_r" || com_name == "loop_d")
                         {
                             // Opcodes 200 and 210 carry a count byte and are stored with mode 0.
                             // The other loop opcodes have no operand and are stored as mode 1.
-                            if (i2 == "200" || i2 == "210")
+                            if (code == "200" || code == "210")
                             {
-                                i3 = Convert.ToUInt32(c[f + 1], 16).ToString();
-                                Com_Info[f_1, g_1].Para = "0," + i3 + ",0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 2], 16).ToString());
+                                operand1 = Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString();
+                                Com_Info[routine_no, node_no].Para = "0," + operand1 + ",0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 2], 16).ToString());
                             }
                             else
                             {
-                                Com_Info[f_1, g_1].Para = "1,0,0,0,0,0";
-                                f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                                Com_Info[routine_no, node_no].Para = "1,0,0,0,0,0";
+                                pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
                             }
                         }
-                        else if (i6 == "output")
+                        else if (com_name == "output")
                         {
-                            Com_Info[f_1, g_1].Para = (int.Parse(i2) - 220).ToString() + ",0,0,0,0,0";
-                            f = int.Parse(Convert.ToUInt32(c[f + 1], 16).ToString());
+                            Com_Info[routine_no, node_no].Para = (int.Parse(code) - 220).ToString() + ",0,0,0,0,0";
+                            pos = int.Parse(Convert.ToUInt32(hex_bytes[pos + 1], 16).ToString());
                         }
 
                         // start is the first node of a routine, so it gets no back link. Every
-                        // other node appends the previous node g to its comma-separated Before_No.
-                        if (i6 != "start")
+                        // other node appends the previous node prev_node to its comma-separated Before_No.
+                        if (com_name != "start")
                         {
-                            if (!string.IsNullOrEmpty(Com_Info[f_1, g_1].Before_No))
+                            if (!string.IsNullOrEmpty(Com_Info[routine_no, node_no].Before_No))
                             {
-                                Com_Info[f_1, g_1].Before_No = Com_Info[f_1, g_1].Before_No + ",";
+                                Com_Info[routine_no, node_no].Before_No = Com_Info[routine_no, node_no].Before_No + ",";
                             }
-                            Com_Info[f_1, g_1].Before_No = Com_Info[f_1, g_1].Before_No + g;
+                            Com_Info[routine_no, node_no].Before_No = Com_Info[routine_no, node_no].Before_No + prev_node;
                         }
-                        g = g_1.ToString();
+                        prev_node = node_no.ToString();
                         // Next_No is set on the assumption that the following node takes slot
-                        // g_1+1. A rejoin or branch resume overwrites it. end nodes keep it unset.
-                        if (i6 != "end")
+                        // node_no+1. A rejoin or branch resume overwrites it. end nodes keep it unset.
+                        if (com_name != "end")
                         {
-                            Com_Info[f_1, g_1].Next_No = (g_1 + 1).ToString();
+                            Com_Info[routine_no, node_no].Next_No = (node_no + 1).ToString();
                         }
 
-                        Com_Info[f_1, g_1].x = h;
-                        Com_Info[f_1, g_1].y = h_c;
-                        h_c = Com_Info[f_1, g_1].y + 80;
+                        Com_Info[routine_no, node_no].x = node_x;
+                        Com_Info[routine_no, node_no].y = node_y;
+                        node_y = Com_Info[routine_no, node_no].y + 80;
                         // An end node closes a path just as a rejoin does. Resume a pending branch
                         // of this routine, else move to the next queued routine, else stop.
-                        if (i6 == "end")
+                        if (com_name == "end")
                         {
-                            if (d.Count == 0)
+                            if (pending_ifs.Count == 0)
                             {
-                                if (d_1.Count == 0)
+                                if (routine_queue.Count == 0)
                                 {
                                     break;
                                 }
                                 else
                                 {
-                                    f = int.Parse(d_1[0]);
-                                    f_1++;
-                                    g = "0";
-                                    h = 50;
-                                    h_c = 10;
-                                    d_1.RemoveAt(0);
-                                    g_1 = 0;
+                                    pos = int.Parse(routine_queue[0]);
+                                    routine_no++;
+                                    prev_node = "0";
+                                    node_x = 50;
+                                    node_y = 10;
+                                    routine_queue.RemoveAt(0);
+                                    node_no = 0;
                                     continue;
                                 }
                             }
                             else
                             {
-                                for (int i = 0; i < d.Count; i++)
+                                for (int i = 0; i < pending_ifs.Count; i++)
                                 {
-                                    if (MyFunction.CutData(d[i], 1, ',') == f_1.ToString())
+                                    if (MyFunction.CutData(pending_ifs[i], 1, ',') == routine_no.ToString())
                                     {
-                                        f = int.Parse(MyFunction.CutData(d[i], 3, ','));
-                                        g = MyFunction.CutData(d[i], 2, ',');
-                                        d.RemoveAt(i);
-                                        Com_Info[f_1, int.Parse(g)].Next_No2 = (g_1 + 1).ToString();
+                                        pos = int.Parse(MyFunction.CutData(pending_ifs[i], 3, ','));
+                                        prev_node = MyFunction.CutData(pending_ifs[i], 2, ',');
+                                        pending_ifs.RemoveAt(i);
+                                        Com_Info[routine_no, int.Parse(prev_node)].Next_No2 = (node_no + 1).ToString();
                                         c_yes_no_flag = false;
-                                        h = Com_Info[f_1, int.Parse(g)].x + 150;
-                                        h_c = Com_Info[f_1, int.Parse(g)].y + 80;
+                                        node_x = Com_Info[routine_no, int.Parse(prev_node)].x + 150;
+                                        node_y = Com_Info[routine_no, int.Parse(prev_node)].y + 80;
                                         break;
                                     }
                                 }
                             }
                         }
-                        // The next free slot is asked for, not computed as g_1+1.
-                        g_1 = Get_Image_No(f_1);
+                        // The next free slot is asked for, not computed as node_no+1.
+                        node_no = Get_Image_No(routine_no);
                     }
                 }
                 // The undo and redo history refers to the program that was replaced, so it is
