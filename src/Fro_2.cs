@@ -312,17 +312,17 @@ namespace TORVELIX
 		private string Change_Image(int R_NO,int AC_NO)
 		{
 			string ComName;
-			string st;
+			string folder;
 			ComName = Com_Info[R_NO,AC_NO].Command_Name;
-			st = Application.StartupPath+ "/Img/Icon/Fro/"+"ZU/"+"Color/";
+			folder = Application.StartupPath+ "/Img/Icon/Fro/"+"ZU/"+"Color/";
 
 			if(ComName == "start")
 			{
-				return st+"start.gif";
+				return folder+"start.gif";
 			}
 			else if(ComName == "end")
 			{
-				return st+"end.gif";
+				return folder+"end.gif";
 			}
 			else if(ComName == "loop_r" || ComName == "loop_d")
 			{
@@ -330,18 +330,18 @@ namespace TORVELIX
 				// the loop.
 				if(MyFunction.CutData(Com_Info[R_NO,AC_NO].Para,1,',') == "0")
 				{
-					return st+"loop.gif";
+					return folder+"loop.gif";
 				}
 				else
 				{
-					return st+"endloop.gif";
+					return folder+"endloop.gif";
 				}
 			}
 			else
 			{
 				// Every other command needs a GIF named exactly like the command in the Color
 				// folder.
-				return st+ComName + ".gif";
+				return folder+ComName + ".gif";
 			}
 		}
 		#endregion
@@ -521,8 +521,8 @@ namespace TORVELIX
 		private void Drop_ImageMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			int ANo = Access_Image_No;
-			string tmpstr = "";
-			string tmpstr1 = "";
+			string record = "";
+			string records = "";
 
 			// The old positions are recorded for undo before the new coordinates are copied in, so
 			// undo restores the positions from before the drag. Fields are joined with "-", blocks
@@ -532,23 +532,23 @@ namespace TORVELIX
 				isDraggable = false;
 				foreach (string cno in Click_No)
 				{
-					tmpstr = Access_Routine.ToString()+"-"+Com_Info[Access_Routine,int.Parse(cno)].No.ToString()+"-"
+					record = Access_Routine.ToString()+"-"+Com_Info[Access_Routine,int.Parse(cno)].No.ToString()+"-"
 						+Com_Info[Access_Routine,int.Parse(cno)].Command_Name+"-"+Com_Info[Access_Routine,int.Parse(cno)].x.ToString()+"-"
 						+Com_Info[Access_Routine,int.Parse(cno)].y.ToString()+"-"
 						+Com_Info[Access_Routine,int.Parse(cno)].Before_No+"-"
 						+Com_Info[Access_Routine,int.Parse(cno)].Next_No+"-"
 						+Com_Info[Access_Routine,int.Parse(cno)].Next_No2+"-"
 						+Com_Info[Access_Routine,int.Parse(cno)].Para;
-					if(tmpstr1 == "")
+					if(records == "")
 					{
-						tmpstr1 = tmpstr;
+						records = record;
 					}
 					else
 					{
-						tmpstr1 = tmpstr1 + "/" + tmpstr;
+						records = records + "/" + record;
 					}
 				}
-				Undo_List.Add("9="+tmpstr1);
+				Undo_List.Add("9="+records);
 				UndoList_Adjust();
 
 				foreach (string cno in Click_No)
@@ -580,7 +580,7 @@ namespace TORVELIX
 				if(!isLineEnd)return;
 				isLineEnd = false;
 
-				string tmpstr2 = "";
+				string new_before = "";
 				for(int i=0;i<Max_Command_No;i++)
 				{
 					if(string.IsNullOrEmpty(Com_Info[Access_Routine,i].Command_Name))continue;
@@ -595,25 +595,25 @@ namespace TORVELIX
 						
 						foreach (string cno in Click_No)
 						{
-							tmpstr = Access_Routine.ToString()+"-"+Com_Info[Access_Routine,int.Parse(cno)].No.ToString()+"-"
+							record = Access_Routine.ToString()+"-"+Com_Info[Access_Routine,int.Parse(cno)].No.ToString()+"-"
 								+Com_Info[Access_Routine,int.Parse(cno)].Command_Name+"-"+Com_Info[Access_Routine,int.Parse(cno)].x.ToString()+"-"
 								+Com_Info[Access_Routine,int.Parse(cno)].y.ToString()+"-"
 								+Com_Info[Access_Routine,int.Parse(cno)].Before_No+"-"
 								+Com_Info[Access_Routine,int.Parse(cno)].Next_No+"-"
 								+Com_Info[Access_Routine,int.Parse(cno)].Next_No2+"-"
 								+Com_Info[Access_Routine,int.Parse(cno)].Para;
-							if(tmpstr1 == "")
+							if(records == "")
 							{
-								tmpstr1 = tmpstr;
+								records = record;
 							}
 							else
 							{
-								tmpstr1 = tmpstr1 + "/" + tmpstr;
+								records = records + "/" + record;
 							}
 						}
 						// The connection is recorded for undo under tag "4=" before any link
 						// changes.
-						Undo_List.Add("4="+tmpstr1);
+						Undo_List.Add("4="+records);
 						UndoList_Adjust();
 
 						// When an existing connection is redrawn, the source is first removed from
@@ -628,14 +628,14 @@ namespace TORVELIX
 							{
 								if(No != ANo.ToString())
 								{
-									if(!string.IsNullOrEmpty(tmpstr2))
+									if(!string.IsNullOrEmpty(new_before))
 									{
-										tmpstr2 += ",";
+										new_before += ",";
 									}
-									tmpstr2 += No;
+									new_before += No;
 								}
 							}
-							Com_Info[Access_Routine,int.Parse(Next_No_Cap)].Before_No = tmpstr2;
+							Com_Info[Access_Routine,int.Parse(Next_No_Cap)].Before_No = new_before;
 						}
 
 						Com_Info[Access_Routine,ANo].Next_No = i.ToString();
@@ -663,7 +663,7 @@ namespace TORVELIX
 				if(!isLineEnd)return;
 				isLineEnd = false;
 
-				string tmpstr2 = "";
+				string new_before = "";
 				for(int i=0;i<Max_Command_No;i++)
 				{
 					if(string.IsNullOrEmpty(Com_Info[Access_Routine,i].Command_Name))continue;
@@ -685,14 +685,14 @@ namespace TORVELIX
 							{
 								if(No != ANo.ToString())
 								{
-									if(!string.IsNullOrEmpty(tmpstr2))
+									if(!string.IsNullOrEmpty(new_before))
 									{
-										tmpstr2 += ",";
+										new_before += ",";
 									}
-									tmpstr2 += No;
+									new_before += No;
 								}
 							}
-							Com_Info[Access_Routine,int.Parse(Next_No_Cap)].Before_No = tmpstr2;
+							Com_Info[Access_Routine,int.Parse(Next_No_Cap)].Before_No = new_before;
 
 						}
 
@@ -766,15 +766,15 @@ namespace TORVELIX
 
 
 
-			string tmpcom;
+			string comname;
 			Point pt;
-			tmpcom = Get_ComName(Drag_No);
+			comname = Get_ComName(Drag_No);
 			//分岐点の条件が異なる場合ネックス2を削除
-			if(Com_Info[Access_Routine,Access_Image_No].Command_Name == "if" && tmpcom != "if")
+			if(Com_Info[Access_Routine,Access_Image_No].Command_Name == "if" && comname != "if")
 			{
 				Com_Info[Access_Routine,Access_Image_No].Next_No2 = null;
 			}
-			Com_Info[Access_Routine,Access_Image_No].Command_Name = tmpcom;
+			Com_Info[Access_Routine,Access_Image_No].Command_Name = comname;
 			pt = new Point(Com_Info[Access_Routine,Access_Image_No].x,Com_Info[Access_Routine,Access_Image_No].y);
 
 			//パラメーター設定
