@@ -767,7 +767,6 @@ namespace TORVELIX
 
 
 			string comname;
-			Point pt;
 			comname = Get_ComName(Drag_No);
 			//分岐点の条件が異なる場合ネックス2を削除
 			if(Com_Info[Access_Routine,Access_Image_No].Command_Name == "if" && comname != "if")
@@ -775,7 +774,6 @@ namespace TORVELIX
 				Com_Info[Access_Routine,Access_Image_No].Next_No2 = null;
 			}
 			Com_Info[Access_Routine,Access_Image_No].Command_Name = comname;
-			pt = new Point(Com_Info[Access_Routine,Access_Image_No].x,Com_Info[Access_Routine,Access_Image_No].y);
 
 			//パラメーター設定
 			if(Drag_No != "0" && Drag_No != "1" && Drag_No != "30" && Drag_No != "31")
@@ -784,8 +782,8 @@ namespace TORVELIX
 				Fp.Drop_Mode = int.Parse(Drag_No);
 				int sv;
 				sv = panel1.VerticalScroll.Value;
-				Fp.Left = (int)this.Left + Get_Fro_Para_x(panel1.Width,this.PointToClient(System.Windows.Forms.Cursor.Position).X,Fp.Width,sv);
-				Fp.Top = (int)this.Top + Get_Fro_Para_y(panel1.Height,this.PointToClient(System.Windows.Forms.Cursor.Position).Y,Fp.Height,sv);					
+				Fp.Left = this.Left + Get_Fro_Para_x(panel1.Width,this.PointToClient(System.Windows.Forms.Cursor.Position).X,Fp.Width,sv);
+				Fp.Top = this.Top + Get_Fro_Para_y(panel1.Height,this.PointToClient(System.Windows.Forms.Cursor.Position).Y,Fp.Height,sv);					
 				// If the dialog is cancelled, the parameters and image are left unchanged.
 				if(Fp.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 				{
