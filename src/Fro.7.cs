@@ -15,8 +15,8 @@ namespace TORVELIX
         /// <param name="e"></param>
         private void 左揃えToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string value = "";//保存文字列
-            string value_1 = "";//保存文字列
+            string record = "";//保存文字列
+            string records = "";//保存文字列
             int x_start = 0;
             int x_end = 0;
             int y_start = 0;
@@ -26,18 +26,18 @@ namespace TORVELIX
             {
                 // The state of each selected command is captured before any coordinate changes.
                 // Fields are joined with '-' and commands with '/', so undo can write them back.
-                value = Access_Routine.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].No.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Command_Name + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].x.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].y.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Before_No + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Next_No + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Next_No2 + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Para;
-                if (value_1 == "")
+                record = Access_Routine.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].No.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Command_Name + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].x.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].y.ToString() + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Before_No + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Next_No + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Next_No2 + "-" + Com_Info[Access_Routine, int.Parse(Click_No[i])].Para;
+                if (records == "")
                 {
-                    value_1 = value;
+                    records = record;
                 }
                 else
                 {
-                    value_1 = value_1 + "/" + value;
+                    records = records + "/" + record;
                 }
             }
             //元に戻す用バッファ作成
-            Undo_List.Add("6=" + value_1);
+            Undo_List.Add("6=" + records);
             UndoList_Adjust();
 
             // The command images are released here and rebuilt by Drop_Image_Create after the
@@ -76,24 +76,24 @@ namespace TORVELIX
             //左右
             if ((sender as ToolStripMenuItem).Name == "左揃えToolStripMenuItem" || (sender as ToolStripMenuItem).Name == "中央揃えToolStripMenuItem" || (sender as ToolStripMenuItem).Name == "右揃えToolStripMenuItem")
             {
-                int get1 = 0;
+                int align_pos = 0;
                 if ((sender as ToolStripMenuItem).Name == "左揃えToolStripMenuItem")
                 {
-                    get1 = x_start;
+                    align_pos = x_start;
                 }
                 else if ((sender as ToolStripMenuItem).Name == "中央揃えToolStripMenuItem")
                 {
                     // Integer division runs before the 0.5 is added, so the midpoint rounds down.
                     // For x values 10 and 25 this gives 10 + 15/2 = 10 + 7 = 17.
-                    get1 = x_start + (int)Math.Floor((x_end - x_start) / 2 + 0.5);
+                    align_pos = x_start + (int)Math.Floor((x_end - x_start) / 2 + 0.5);
                 }
                 else
                 {
-                    get1 = x_end;
+                    align_pos = x_end;
                 }
                 for (int i = 0; i < Click_No.Count; i++)
                 {
-                    Com_Info[Access_Routine, int.Parse(Click_No[i])].x = get1;
+                    Com_Info[Access_Routine, int.Parse(Click_No[i])].x = align_pos;
                 }
             }
             //左右の均等
@@ -103,7 +103,7 @@ namespace TORVELIX
                 // each position is rounded and the last lands on x_end. For 4 commands spanning
                 // x 0 to 100 it is 33.3, which places them at 0, 33, 67 and 100. With one command
                 // it is 0.
-                double get2 = Click_No.Count > 1 ? (double)(x_end - x_start) / (Click_No.Count - 1) : 0;
+                double spacing = Click_No.Count > 1 ? (double)(x_end - x_start) / (Click_No.Count - 1) : 0;
                 // With two or fewer commands the outer ones already sit at x_start and x_end, so
                 // nothing is moved.
                 if (Click_No.Count > 2)
@@ -128,7 +128,7 @@ namespace TORVELIX
                         {
                             if (hikaku1[i] == Com_Info[Access_Routine, int.Parse(Click_No[j])].x.ToString("D4"))
                             {
-                                Com_Info[Access_Routine, int.Parse(Click_No[j])].x = x_start + (int)Math.Floor(get2 * i + 0.5);
+                                Com_Info[Access_Routine, int.Parse(Click_No[j])].x = x_start + (int)Math.Floor(spacing * i + 0.5);
                                 break;
                             }
                         }
@@ -138,28 +138,28 @@ namespace TORVELIX
             //上下
             else if ((sender as ToolStripMenuItem).Name == "上揃えToolStripMenuItem" || (sender as ToolStripMenuItem).Name == "中央揃えToolStripMenuItem1" || (sender as ToolStripMenuItem).Name == "下揃えToolStripMenuItem")
             {
-                int get1 = 0;
+                int align_pos = 0;
                 if ((sender as ToolStripMenuItem).Name == "上揃えToolStripMenuItem")
                 {
-                    get1 = y_start;
+                    align_pos = y_start;
                 }
                 else if ((sender as ToolStripMenuItem).Name == "中央揃えToolStripMenuItem1")
                 {
-                    get1 = y_start + (int)Math.Floor((y_end - y_start) / 2 + 0.5);
+                    align_pos = y_start + (int)Math.Floor((y_end - y_start) / 2 + 0.5);
                 }
                 else
                 {
-                    get1 = y_end;
+                    align_pos = y_end;
                 }
                 for (int i = 0; i < Click_No.Count; i++)
                 {
-                    Com_Info[Access_Routine, int.Parse(Click_No[i])].y = get1;
+                    Com_Info[Access_Routine, int.Parse(Click_No[i])].y = align_pos;
                 }
             }
             //上下の均等
             else
             {
-                double get2 = Click_No.Count > 1 ? (double)(y_end - y_start) / (Click_No.Count - 1) : 0;
+                double spacing = Click_No.Count > 1 ? (double)(y_end - y_start) / (Click_No.Count - 1) : 0;
                 if (Click_No.Count > 2)
                 {
                     List<string> hikaku1 = new List<string>();
@@ -178,7 +178,7 @@ namespace TORVELIX
                         {
                             if (hikaku1[i] == Com_Info[Access_Routine, int.Parse(Click_No[j])].y.ToString("D4"))
                             {
-                                Com_Info[Access_Routine, int.Parse(Click_No[j])].y = y_start + (int)Math.Floor(get2 * i + 0.5);
+                                Com_Info[Access_Routine, int.Parse(Click_No[j])].y = y_start + (int)Math.Floor(spacing * i + 0.5);
                                 break;
                             }
                         }
@@ -252,8 +252,8 @@ namespace TORVELIX
                     }
                 }
                 //コピー処理
-                List<string> value_No = new List<string>();//元インデックと新インデックの比較用
-                int value = 0;
+                List<string> new_No = new List<string>();//元インデックと新インデックの比較用
+                int link_index = 0;
 
                 //最初にcopyしたコマンドを配置
                 for (int i = 0; i < Copy_List.Count; i++)
@@ -283,56 +283,56 @@ namespace TORVELIX
                     Com_Info[Access_Routine, Access_Image_No].y
                         = Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].y + 50;
                     Com_Info[Access_Routine, Access_Image_No].Para = Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Para;
-                    // value_No[i] is the new slot of Copy_List[i]. The two lists share indexes,
+                    // new_No[i] is the new slot of Copy_List[i]. The two lists share indexes,
                     // and the link remapping below depends on that.
-                    value_No.Add(Access_Image_No.ToString());
+                    new_No.Add(Access_Image_No.ToString());
                 }
-                if (value_No.Count == 0)
+                if (new_No.Count == 0)
                 {
                     return;
                 }
                 //前後ｺﾏﾝﾄﾞ、出力先コマンドの整理
-                string value2 = "";//保存文字列
-                string value3 = "";//保存文字列
-                for (int i = 0; i < value_No.Count; i++)
+                string record = "";//保存文字列
+                string records = "";//保存文字列
+                for (int i = 0; i < new_No.Count; i++)
                 {
                     //前後ｺﾏﾝﾄﾞIndex指定。
                     if (!String.IsNullOrEmpty(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No))
                     {
                         // Get_Next_No turns the source link into its position in Copy_List, and
-                        // value_No maps that position to the new slot. Links to commands outside
+                        // new_No maps that position to the new slot. Links to commands outside
                         // the copied set (-1) or not placed are not set here.
-                        value = Get_Next_No(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No);
-                        if (value != -1 && value < value_No.Count)
+                        link_index = Get_Next_No(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No);
+                        if (link_index != -1 && link_index < new_No.Count)
                         {
-                            Com_Info[Access_Routine, int.Parse(value_No[i])].Next_No = value_No[value];
+                            Com_Info[Access_Routine, int.Parse(new_No[i])].Next_No = new_No[link_index];
                             // Only the main link sets the target's Before_No. The output link
                             // (Next_No2) has no back reference.
-                            Com_Info[Access_Routine, int.Parse(value_No[value])].Before_No = value_No[i];
+                            Com_Info[Access_Routine, int.Parse(new_No[link_index])].Before_No = new_No[i];
                         }
                     }
                     //出力先コマンドIndex指定。
                     if (!String.IsNullOrEmpty(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No2))
                     {
-                        value = Get_Next_No(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No2);
-                        if (value != -1 && value < value_No.Count)
+                        link_index = Get_Next_No(Com_Info[Copy_SubRoutine_No, int.Parse(Copy_List[i])].Next_No2);
+                        if (link_index != -1 && link_index < new_No.Count)
                         {
-                            Com_Info[Access_Routine, int.Parse(value_No[i])].Next_No2 = value_No[value];
+                            Com_Info[Access_Routine, int.Parse(new_No[i])].Next_No2 = new_No[link_index];
                         }
                     }
                     //元に戻す用文字列を1文字列にする。                                                                                                                                                             
-                    value2 = Access_Routine.ToString() + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].No.ToString() + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].Command_Name + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].x.ToString() + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].y.ToString() + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].Before_No + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].Next_No + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].Next_No2 + "-" + Com_Info[Access_Routine, int.Parse(value_No[i])].Para;
-                    if (value3 == "")
+                    record = Access_Routine.ToString() + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].No.ToString() + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].Command_Name + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].x.ToString() + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].y.ToString() + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].Before_No + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].Next_No + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].Next_No2 + "-" + Com_Info[Access_Routine, int.Parse(new_No[i])].Para;
+                    if (records == "")
                     {
-                        value3 = value2;
+                        records = record;
                     }
                     else
                     {
-                        value3 = value3 + "/" + value2;
+                        records = records + "/" + record;
                     }
                 }
                 //Undo情報のみセット
-                Undo_List.Add("7=" + value3);
+                Undo_List.Add("7=" + records);
                 UndoList_Adjust();
                 Click_No.Clear();
                 Drop_Image_Dispose();
@@ -394,61 +394,61 @@ namespace TORVELIX
             string Index = split[1];
             Drop_Image_Dispose();
             Click_No.Clear();
-            string value1 = "";
-            string value2 = "";
+            string record = "";
+            string records = "";
             if (No != "10")
             {
                 // Each entry switches Access_Routine to its own routine, so the current routine is
                 // kept here and restored afterwards.
-                int value = Access_Routine;
+                int saved_routine = Access_Routine;
                 //配列を分離．0 : Subroutine番号、1 : コマンド番号(1～100)、2 : コマンド名、3 : x 座標、4 : y 座標、5 : 前のコマンド番号(1～100)、6 : 次のコマンド番号(1～100)、7 : 次のコマンド番号(1～100)、8 : パラメータ
                 string[] data = Index.Split('/');
-                foreach (string text1 in data)
+                foreach (string saved in data)
                 {
-                    string[] text2 = text1.Split('-');
-                    Access_Routine = int.Parse(text2[0]);
+                    string[] fields = saved.Split('-');
+                    Access_Routine = int.Parse(fields[0]);
                     // The current state of the slot is captured before it is overwritten, so redo
                     // can swap it back.
-                    value1 = Access_Routine.ToString() + "-"
-                    + text2[1] + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].x.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].y.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Before_No + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Next_No + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Next_No2 + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Para;
-                    if (value2 == "")
+                    record = Access_Routine.ToString() + "-"
+                    + fields[1] + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Command_Name + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].x.ToString() + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].y.ToString() + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Before_No + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Next_No + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Next_No2 + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Para;
+                    if (records == "")
                     {
-                        value2 = value1;
+                        records = record;
                     }
                     else
                     {
-                        value2 = value2 + "/" + value1;
+                        records = records + "/" + record;
                     }
                     // Codes 1 and 7 added commands, so undoing them empties the slots. Every other
                     // code writes the saved fields back.
                     if (No == "1" || No == "7")//貼り付けだったら削除
                     {
-                        Com_Info[Access_Routine, int.Parse(text2[1])].No = 0;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].x = 0;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].y = 0;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Before_No = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No2 = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Para = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].No = 0;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Command_Name = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].x = 0;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].y = 0;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Before_No = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No2 = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Para = null;
                     }
                     else//元に戻すの場合、復元配列作成
                     {
-                        Com_Info[Access_Routine, int.Parse(text2[1])].No = int.Parse(text2[1]);
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name = text2[2];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].x = int.Parse(text2[3]);
-                        Com_Info[Access_Routine, int.Parse(text2[1])].y = int.Parse(text2[4]);
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Before_No = text2[5];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No = text2[6];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No2 = text2[7];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Para = text2[8];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].No = int.Parse(fields[1]);
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Command_Name = fields[2];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].x = int.Parse(fields[3]);
+                        Com_Info[Access_Routine, int.Parse(fields[1])].y = int.Parse(fields[4]);
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Before_No = fields[5];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No = fields[6];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No2 = fields[7];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Para = fields[8];
                     }
                 }
                 //復元用保管データを作成
@@ -458,9 +458,9 @@ namespace TORVELIX
                 }
                 else
                 {
-                    Repair_List.Add(No + "=" + value2);
+                    Repair_List.Add(No + "=" + records);
                 }
-                Access_Routine = value;
+                Access_Routine = saved_routine;
                 Change_Routine(Access_Routine);//画面切り替え
             }
             else
@@ -500,57 +500,57 @@ namespace TORVELIX
             string Index = split[1];
             Drop_Image_Dispose();
             Click_No.Clear();
-            string value1 = "";
-            string value2 = "";
+            string record = "";
+            string records = "";
             if (No != "10")
             {
-                int value = Access_Routine;
+                int saved_routine = Access_Routine;
                 //配列を分離．0 : Subroutine番号、1 : コマンド番号(1～100)、2 : コマンド名、3 : x 座標、4 : y 座標、5 : 前のコマンド番号(1～100)、6 : 次のコマンド番号(1～100)、7 : 次のコマンド番号(1～100)、8 : パラメータ
                 string[] data = Index.Split('/');
-                foreach (string text1 in data)
+                foreach (string saved in data)
                 {
-                    string[] text2 = text1.Split('-');
-                    Access_Routine = int.Parse(text2[0]);
-                    value1 = Access_Routine.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].No.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].x.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].y.ToString() + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Before_No + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Next_No + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Next_No2 + "-"
-                    + Com_Info[Access_Routine, int.Parse(text2[1])].Para;
-                    if (value2 == "")
+                    string[] fields = saved.Split('-');
+                    Access_Routine = int.Parse(fields[0]);
+                    record = Access_Routine.ToString() + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].No.ToString() + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Command_Name + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].x.ToString() + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].y.ToString() + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Before_No + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Next_No + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Next_No2 + "-"
+                    + Com_Info[Access_Routine, int.Parse(fields[1])].Para;
+                    if (records == "")
                     {
-                        value2 = value1;
+                        records = record;
                     }
                     else
                     {
-                        value2 = value2 + "/" + value1;
+                        records = records + "/" + record;
                     }
                     // Redo empties the slots that were empty before undo. Every other slot gets
                     // its saved fields back, reversing what undo did.
-                    if (text2[2] == "")
+                    if (fields[2] == "")
                     {
-                        Com_Info[Access_Routine, int.Parse(text2[1])].No = 0;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].x = 0;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].y = 0;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Before_No = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No2 = null;
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Para = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].No = 0;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Command_Name = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].x = 0;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].y = 0;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Before_No = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No2 = null;
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Para = null;
                     }
                     else
                     {
-                        Com_Info[Access_Routine, int.Parse(text2[1])].No = int.Parse(text2[1]);
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Command_Name = text2[2];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].x = int.Parse(text2[3]);
-                        Com_Info[Access_Routine, int.Parse(text2[1])].y = int.Parse(text2[4]);
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Before_No = text2[5];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No = text2[6];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Next_No2 = text2[7];
-                        Com_Info[Access_Routine, int.Parse(text2[1])].Para = text2[8];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].No = int.Parse(fields[1]);
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Command_Name = fields[2];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].x = int.Parse(fields[3]);
+                        Com_Info[Access_Routine, int.Parse(fields[1])].y = int.Parse(fields[4]);
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Before_No = fields[5];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No = fields[6];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Next_No2 = fields[7];
+                        Com_Info[Access_Routine, int.Parse(fields[1])].Para = fields[8];
                     }
                 }
                 //復元時に、保管データを作成
@@ -560,9 +560,9 @@ namespace TORVELIX
                 }
                 else
                 {
-                    Undo_List.Add(No + "=" + value2);
+                    Undo_List.Add(No + "=" + records);
                 }
-                Access_Routine = value;
+                Access_Routine = saved_routine;
                 Change_Routine(Access_Routine);//画面切り替え
             }
             else
