@@ -730,7 +730,7 @@ namespace TORVELIX
             // The result is scaled from a 0 to 100 range onto 0 to 255, truncated. For example,
             // "100100" is 36, sqrt 6 * 12 gives 72, and 72 / 100 * 255 = 183.6 becomes 183.
             value = (int)Math.Floor(value / 100.0 * 255);
-            return value; ;
+            return value;
         }
         private string IntToBin(int No, int Keta)
         {
