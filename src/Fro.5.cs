@@ -626,7 +626,7 @@ namespace TORVELIX
             string Before_Data = "";
 
             //if_else 処理中に作られる命令なのでこの時点では0固定
-            int Del_Num = 0;
+            int If_Depth = 0;
             int I_DataEndifNo = 0;
 
             //プログラムチェック
@@ -694,11 +694,11 @@ namespace TORVELIX
                     // "else"/"endif" labels written later.
                     if (parts[0] == "0" || parts[0] == "1" || parts[0] == "2" || parts[0] == "3")
                     {
-                        After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",sensor," + Del_Num.ToString());
+                        After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",sensor," + If_Depth.ToString());
                     }
                     else
                     {
-                        After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",cds," + Del_Num.ToString());
+                        After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",cds," + If_Depth.ToString());
                     }
                 }
             }
@@ -713,7 +713,7 @@ namespace TORVELIX
                 After_Data_Search.Remove(w_str);
 
                 string[] parts = w_str.Split(new char[] { ',' });
-                Del_Num = int.Parse(parts[2]) + 1;
+                If_Depth = int.Parse(parts[2]) + 1;
 
                 // An empty Next_No2 means an if with no second branch, reported as "-4".
                 if (parts[0] == "")
@@ -799,11 +799,11 @@ namespace TORVELIX
                             {
                                 // Nested ifs inside the else branch are queued with the current
                                 // depth so they are handled after this branch.
-                                After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",sensor," + Del_Num.ToString());
+                                After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",sensor," + If_Depth.ToString());
                             }
                             else
                             {
-                                After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",cds," + Del_Num.ToString());
+                                After_Data_Search.Add(Com_Info[rNo, No].Next_No2 + ",cds," + If_Depth.ToString());
                             }
                         }
                         if (After_Data != "")
@@ -812,7 +812,7 @@ namespace TORVELIX
                         }
 
                         After_Data = After_Data + Com_Info[rNo, No].Command_Name + "," + rNo.ToString() + "," + Com_Info[rNo, No].No.ToString();
-                        int Del_Data = 0;
+                        int Join_No = 0;
                         int e_no = 0;
                         if (Check_All_Data(Before_Data, Com_Info[rNo, No].Next_No))
                         {
@@ -825,21 +825,21 @@ namespace TORVELIX
                                 After_Data = After_Data + "-endif,cds,";
                             }
 
-                            Del_Data = int.Parse(Com_Info[rNo, No].Next_No);
+                            Join_No = int.Parse(Com_Info[rNo, No].Next_No);
                             string[] Ch = Before_Data.Split(new char[] { '-' });
                             for (int i = 0; i < Ch.Length; i++)
                             {
                                 string[] wkarray = Ch[i].Split(new char[] { ',' });
                                 // Finds the position of the rejoin block; wkarray[2] is the block
                                 // number part of each entry.
-                                if (wkarray[2] == Del_Data.ToString())
+                                if (wkarray[2] == Join_No.ToString())
                                 {
                                     e_no = i;
                                 }
                             }
 
 
-                            string werrTxt = "";
+                            string w_endifTxt = "";
                             int w_i = 0;
                             // Looks back from the rejoin point for endif entries belonging to
                             // outer branches, so the splice goes after them.
@@ -853,12 +853,12 @@ namespace TORVELIX
                                     // difference of this branch, keeping nested endifs in order.
                                     if (int.Parse(parts[2]) - I_DataEndifNo == w_i)
                                     {
-                                        werrTxt = werrTxt + "-";
+                                        w_endifTxt = w_endifTxt + "-";
                                         break;
                                     }
                                     else
                                     {
-                                        werrTxt = "-" + w_cmd + werrTxt;
+                                        w_endifTxt = "-" + w_cmd + w_endifTxt;
                                         w_i = w_i + 1;
                                     }
                                 }
@@ -871,12 +871,12 @@ namespace TORVELIX
                                         // met, for comparison by later branches.
                                         I_DataEndifNo = int.Parse(parts[2]);
                                     }
-                                    werrTxt = werrTxt + "-";
+                                    w_endifTxt = w_endifTxt + "-";
                                     break;
                                 }
                             }
                             //最後のNo
-                            string w_str02 = werrTxt + Com_Info[rNo, Del_Data].Command_Name + "," + rNo.ToString() + "," + Com_Info[rNo, No].Next_No;
+                            string w_str02 = w_endifTxt + Com_Info[rNo, Join_No].Command_Name + "," + rNo.ToString() + "," + Com_Info[rNo, No].Next_No;
 
                             if (w_str02.StartsWith("-"))
                             {
@@ -1171,8 +1171,8 @@ namespace TORVELIX
                 }
                 // Bytes are taken from the text box rather than SendList, so the two must stay in
                 // step.
-                byte[] d = parseText();
-                if (d == null) return;
+                byte[] data = parseText();
+                if (data == null) return;
 
                 // Buttons and the timer are disabled during the send so no second transfer or poll
                 // starts.
@@ -1204,7 +1204,7 @@ namespace TORVELIX
 
                 // 送信
                 byte[] one = new byte[1];
-                for (int i = 0; i < d.Length; i++)
+                for (int i = 0; i < data.Length; i++)
                 {
                     progressBar1.PerformStep();
                     progressBar1.Update();
@@ -1212,7 +1212,7 @@ namespace TORVELIX
                     // 10 seconds.
                     System.Threading.Thread.Sleep(50);
 
-                    one[0] = d[i];
+                    one[0] = data[i];
                     device.Transfer(one);
                 }
 
@@ -1276,7 +1276,7 @@ namespace TORVELIX
         private List<string> Create_Data_List()
         {
             List<string> ReturnList = new List<string>();
-            List<string> Routine_No_List = new List<string>();
+            List<string> Sub_Data_List = new List<string>();
 
             try
             {
@@ -1348,9 +1348,9 @@ namespace TORVELIX
                             {
                                 if (!(string.IsNullOrEmpty(Com_Info[i, j].Next_No)))
                                 {
-                                    int rcnt = Get_Byte_Adrress(i, int.Parse(Com_Info[i, j].Next_No));
-                                    ReturnList.Add(rcnt.ToString());
-                                    Jikko_Address_List.Add(rcnt.ToString() + "," + Com_Info[i, j].Next_No);
+                                    int address = Get_Byte_Adrress(i, int.Parse(Com_Info[i, j].Next_No));
+                                    ReturnList.Add(address.ToString());
+                                    Jikko_Address_List.Add(address.ToString() + "," + Com_Info[i, j].Next_No);
                                 }
                                 else
                                 {
@@ -1363,9 +1363,9 @@ namespace TORVELIX
                             {
                                 if (!(string.IsNullOrEmpty(Com_Info[i, j].Next_No2)))
                                 {
-                                    int rcnt = Get_Byte_Adrress(i, int.Parse(Com_Info[i, j].Next_No2));
-                                    ReturnList.Add(rcnt.ToString());
-                                    Jikko_Address_List.Add(rcnt.ToString() + "," + Com_Info[i, j].Next_No2);
+                                    int address = Get_Byte_Adrress(i, int.Parse(Com_Info[i, j].Next_No2));
+                                    ReturnList.Add(address.ToString());
+                                    Jikko_Address_List.Add(address.ToString() + "," + Com_Info[i, j].Next_No2);
                                 }
                                 else
                                 {
@@ -1391,13 +1391,13 @@ namespace TORVELIX
                     if (!(string.IsNullOrEmpty(Com_Info[4, j].Command_Name)))
                     {
                         string val = Get_ComSendNo(Com_Info[4, j].Command_Name, Com_Info[4, j].Para);
-                        Routine_No_List.Add(val);
+                        Sub_Data_List.Add(val);
                         string[] parts = Com_Info[4, j].Para.Split(new char[] { ',' });
                         // Subroutine blocks send a parameter only for codes 140-147 and 210; the
                         // wider main-side rule does not apply here.
                         if ((int.Parse(val) >= 140 && int.Parse(val) <= 147) || val == "210")
                         {
-                            Routine_No_List.Add(parts[1]);
+                            Sub_Data_List.Add(parts[1]);
                         }
 
                         if (Com_Info[4, j].Command_Name != "end")
@@ -1406,12 +1406,12 @@ namespace TORVELIX
                             {
                                 // The +3 shifts addresses past the bytes that come before this
                                 // section; changing the markers around it changes this offset.
-                                int rcnt = Get_Byte_Adrress(4, int.Parse(Com_Info[4, j].Next_No)) + 3;
-                                Routine_No_List.Add(rcnt.ToString());
+                                int address = Get_Byte_Adrress(4, int.Parse(Com_Info[4, j].Next_No)) + 3;
+                                Sub_Data_List.Add(address.ToString());
                             }
                             else
                             {
-                                Routine_No_List.Add("0");
+                                Sub_Data_List.Add("0");
                             }
                         }
                     }
@@ -1422,9 +1422,9 @@ namespace TORVELIX
                 ReturnList.Add("251");
 
                 // サブルーチンをArduinoへ送信
-                if (Routine_No_List.Count > 0)
+                if (Sub_Data_List.Count > 0)
                 {
-                    foreach (string str in Routine_No_List)
+                    foreach (string str in Sub_Data_List)
                     {
                         ReturnList.Add(str);
                     }
@@ -1457,7 +1457,7 @@ namespace TORVELIX
             {
                 // On any failure an empty list is returned, which callers take as "do not send".
                 ReturnList.Clear();
-                Routine_No_List.Clear();
+                Sub_Data_List.Clear();
                 return ReturnList;
             }
         }
