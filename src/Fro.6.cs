@@ -100,16 +100,16 @@ namespace TORVELIX
                     }
                 }
                 string FileName = "";
-                string Num = (sender as ToolStripMenuItem).Name;
-                if (Num == "デモ１ToolStripMenuItem")
+                string Item_Name = (sender as ToolStripMenuItem).Name;
+                if (Item_Name == "デモ１ToolStripMenuItem")
                 {
                     FileName = Application.StartupPath + "\\Data\\Demo\\fro\\demo1(フロー).torvelix";
                 }
-                else if (Num == "デモ２ToolStripMenuItem")
+                else if (Item_Name == "デモ２ToolStripMenuItem")
                 {
                     FileName = Application.StartupPath + "\\Data\\Demo\\fro\\demo2(フロー).torvelix";
                 }
-                else if (Num == "デモ３ToolStripMenuItem")
+                else if (Item_Name == "デモ３ToolStripMenuItem")
                 {
                     FileName = Application.StartupPath + "\\Data\\Demo\\fro\\demo3(フロー).torvelix";
                 }
@@ -255,8 +255,8 @@ namespace TORVELIX
                         {
                             // Slot line index: with DATA at line 20 and Max_Command_No 100,
                             // routine 1 slot 3 is read from line 20 + 1*100 + 3 + 1 = 124.
-                            int q = i + j * Max_Command_No + k + 1;
-                            string[] Data3 = file_lines[q].Split(new char[] { '-' });
+                            int Line_No = i + j * Max_Command_No + k + 1;
+                            string[] Data3 = file_lines[Line_No].Split(new char[] { '-' });
                             Com_Info[j, k].No = int.Parse(Data3[0]);
                             Com_Info[j, k].Command_Name = Data3[1];
                             Com_Info[j, k].x = int.Parse(Data3[2]);
@@ -297,10 +297,10 @@ namespace TORVELIX
         /// </summary>
         private void Read_OKFile(string[] Data)
         {
-            for (int KK = 0; KK < 2; KK++)
+            for (int Pass = 0; Pass < 2; Pass++)
             {
                 int Atode_no;
-                if (KK == 0)
+                if (Pass == 0)
                 {
                     Atode_no = 0;
                 }
@@ -383,24 +383,24 @@ namespace TORVELIX
                             }
                             else
                             {
-                                string[] Data1 = Data[i].Split(new char[] { ',' });
+                                string[] Fields = Data[i].Split(new char[] { ',' });
                                 // Codes 20 (else) and 21 (endif) only mark structure and get no
                                 // slot. Skipping them keeps X equal to the numbering that x_ichi
                                 // gives below.
-                                if (Data1[0] != "20" && Data1[0] != "21")
+                                if (Fields[0] != "20" && Fields[0] != "21")
                                 {
                                     Com_Info[Atode_no, X].No = X;
-                                    Com_Info[Atode_no, X].Command_Name = Get_ComName(Data1[0]);
+                                    Com_Info[Atode_no, X].Command_Name = Get_ComName(Fields[0]);
                                     // For code 4 the third and fourth values are multiplied by 10
                                     // as the time unit changes, so a file value of 5 is stored as
                                     // 50.
-                                    if (Data1[0] == "4") //OKの時間の単位変換
+                                    if (Fields[0] == "4") //OKの時間の単位変換
                                     {
-                                        Com_Info[Atode_no, X].Para = Data1[1] + "," + Data1[2] + "," + (int.Parse(Data1[3]) * 10).ToString() + "," + (int.Parse(Data1[4]) * 10).ToString() + "," + Data1[5] + "," + Data1[6];
+                                        Com_Info[Atode_no, X].Para = Fields[1] + "," + Fields[2] + "," + (int.Parse(Fields[3]) * 10).ToString() + "," + (int.Parse(Fields[4]) * 10).ToString() + "," + Fields[5] + "," + Fields[6];
                                     }
                                     else
                                     {
-                                        Com_Info[Atode_no, X].Para = Data1[1] + "," + Data1[2] + "," + Data1[3] + "," + Data1[4] + "," + Data1[5] + "," + Data1[6];
+                                        Com_Info[Atode_no, X].Para = Fields[1] + "," + Fields[2] + "," + Fields[3] + "," + Fields[4] + "," + Fields[5] + "," + Fields[6];
                                     }
                                 }
                                 else
@@ -423,18 +423,18 @@ namespace TORVELIX
                     {
                         if (Data[i] != "")
                         {
-                            string[] Data2 = Data[i].Split(new char[] { ',' });
-                            if (Data2[0] != "")
+                            string[] Fields = Data[i].Split(new char[] { ',' });
+                            if (Fields[0] != "")
                             {
-                                if (Data2[0] == "20")
+                                if (Fields[0] == "20")
                                 {
                                     NowList.Add("else");
                                 }
-                                else if (Data2[0] == "21")
+                                else if (Fields[0] == "21")
                                 {
                                     NowList.Add("endif");
                                 }
-                                else if (Data2[0] == "8")
+                                else if (Fields[0] == "8")
                                 {
                                     NowList.Add("if," + x_ichi.ToString());
                                     x_ichi++;
@@ -467,8 +467,8 @@ namespace TORVELIX
                         {
                             if (NowList[i].IndexOf("if,") != -1)
                             {
-                                string[] Data3 = NowList[i].Split(new char[] { ',' });
-                                x_next_no = int.Parse(Data3[1]);
+                                string[] If_Parts = NowList[i].Split(new char[] { ',' });
+                                x_next_no = int.Parse(If_Parts[1]);
                             }
                             else
                             {
@@ -509,9 +509,9 @@ namespace TORVELIX
                         {
                             if (NowList[i].IndexOf("if,") != -1)
                             {
-                                string[] Data3 = NowList[i].Split(new char[] { ',' });
-                                ifList.Add(Data3[1]);
-                                x_next_no = int.Parse(Data3[1]);
+                                string[] If_Parts = NowList[i].Split(new char[] { ',' });
+                                ifList.Add(If_Parts[1]);
+                                x_next_no = int.Parse(If_Parts[1]);
                             }
                             else
                             {
@@ -533,7 +533,7 @@ namespace TORVELIX
                             break;
                         }
 
-                        int Return_Come11 = 0;
+                        int Else_Depth = 0;
                         // Else_Count counts the branches that end together at one join point, so
                         // the join command gets that many endif targets queued.
                         int Else_Count = 1;
@@ -542,11 +542,11 @@ namespace TORVELIX
                         {
                             if (NowList[i].IndexOf("if,") != -1)
                             {
-                                if (Return_Come11 == 0)
+                                if (Else_Depth == 0)
                                 {
                                     NextList.Add(NowList[i]);
-                                    string[] Data11 = NowList[i].Split(new char[] { ',' });
-                                    ifList.Add(Data11[1]);
+                                    string[] If_Parts = NowList[i].Split(new char[] { ',' });
+                                    ifList.Add(If_Parts[1]);
                                 }
                                 else
                                 {
@@ -555,7 +555,7 @@ namespace TORVELIX
                             }
                             else if (NowList[i] == "else")
                             {
-                                if (Return_Come11 == 0)
+                                if (Else_Depth == 0)
                                 {
                                     string if_no = "";
                                     //ifはifの先端の番号を入れて返したきゃん
@@ -564,8 +564,8 @@ namespace TORVELIX
                                     // branch, which becomes the if's second exit.
                                     if (NowList[i + 1].IndexOf("if,") != -1)
                                     {
-                                        string[] Data11 = NowList[i + 1].Split(new char[] { ',' });
-                                        if_no = Data11[1];
+                                        string[] If_Parts = NowList[i + 1].Split(new char[] { ',' });
+                                        if_no = If_Parts[1];
                                     }
                                     else
                                     {
@@ -584,8 +584,8 @@ namespace TORVELIX
 
                                                 if (NowList[j].IndexOf("if,") != -1)
                                                 {
-                                                    string[] Data11 = NowList[j].Split(new char[] { ',' });
-                                                    else_no = Data11[1];
+                                                    string[] If_Parts = NowList[j].Split(new char[] { ',' });
+                                                    else_no = If_Parts[1];
                                                 }
                                                 else
                                                 {
@@ -625,11 +625,11 @@ namespace TORVELIX
                                 {
                                     WorkList.Add(NowList[i]);
                                 }
-                                Return_Come11++;
+                                Else_Depth++;
                             }
                             else if (NowList[i] == "endif")
                             {
-                                if (Return_Come11 == 0)
+                                if (Else_Depth == 0)
                                 {
 
                                     string endif_moto = "";
@@ -639,8 +639,8 @@ namespace TORVELIX
                                     {
                                         if (NextList[NextList.Count - 1].IndexOf("if,") != -1)
                                         {
-                                            string[] Data11 = NextList[NextList.Count - 1].Split(new char[] { ',' });
-                                            endif_moto = Data11[1];
+                                            string[] If_Parts = NextList[NextList.Count - 1].Split(new char[] { ',' });
+                                            endif_moto = If_Parts[1];
                                         }
                                         else
                                         {
@@ -659,16 +659,16 @@ namespace TORVELIX
                                 {
 
                                     WorkList.Add(NowList[i]);
-                                    Return_Come11--;
+                                    Else_Depth--;
                                     // When a nested level closes, the entry after its endif is
                                     // where its branches meet, and that target is queued for the
                                     // outer pass to link.
-                                    if (Return_Come11 == 0)
+                                    if (Else_Depth == 0)
                                     {
                                         if (NowList[i + 1].IndexOf("if,") != -1)
                                         {
-                                            string[] Data11 = NowList[i + 1].Split(new char[] { ',' });
-                                            endifList.Add(Data11[1]);
+                                            string[] If_Parts = NowList[i + 1].Split(new char[] { ',' });
+                                            endifList.Add(If_Parts[1]);
                                         }
                                         else
                                         {
@@ -696,7 +696,7 @@ namespace TORVELIX
                             }
                             else
                             {
-                                if (Return_Come11 == 0)
+                                if (Else_Depth == 0)
                                 {
                                     NextList.Add(NowList[i]);
                                 }
@@ -714,8 +714,8 @@ namespace TORVELIX
                         {
                             if (NextList[i].IndexOf("if,") != -1)
                             {
-                                string[] Data11 = NextList[i].Split(new char[] { ',' });
-                                NextList1_no = Data11[1];
+                                string[] If_Parts = NextList[i].Split(new char[] { ',' });
+                                NextList1_no = If_Parts[1];
                             }
                             else
                             {
@@ -730,8 +730,8 @@ namespace TORVELIX
                             }
                             if (NextList[i + 1].IndexOf("if,") != -1)
                             {
-                                string[] Data11 = NextList[i + 1].Split(new char[] { ',' });
-                                NextList2_no = Data11[1];
+                                string[] If_Parts = NextList[i + 1].Split(new char[] { ',' });
+                                NextList2_no = If_Parts[1];
                             }
                             else
                             {
