@@ -603,8 +603,8 @@ namespace TORVELIX
                     }
                     if (i != 4)
                     {
-                        Bitmap a = new Bitmap(DropPanel.Width, DropPanel.Height);
-                        DropPanel.DrawToBitmap(a, new Rectangle(0, 0, DropPanel.Width, DropPanel.Height));
+                        Bitmap picture = new Bitmap(DropPanel.Width, DropPanel.Height);
+                        DropPanel.DrawToBitmap(picture, new Rectangle(0, 0, DropPanel.Width, DropPanel.Height));
 
                         // A margin of 22 is added on each side and clamped to the panel. For
                         // example, nodes at x 50 to 200 crop from 28 to 200 + graphic_width + 22.
@@ -637,16 +637,16 @@ namespace TORVELIX
                         
                         // The clone is 24-bit RGB because the file is saved as JPEG, which has no
                         // alpha channel.
-                        Bitmap full = a;
-                        a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m, y_m - m_y_m), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        Bitmap full = picture;
+                        picture = picture.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m, y_m - m_y_m), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         full.Dispose();
-                        a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                        a.Dispose();
+                        picture.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        picture.Dispose();
                     }
                     else
                     {
-                        Bitmap a = new Bitmap(DropPanel_1.Width, DropPanel_1.Height);
-                        DropPanel_1.DrawToBitmap(a, new Rectangle(0, 0, DropPanel_1.Width, DropPanel_1.Height));
+                        Bitmap picture = new Bitmap(DropPanel_1.Width, DropPanel_1.Height);
+                        DropPanel_1.DrawToBitmap(picture, new Rectangle(0, 0, DropPanel_1.Width, DropPanel_1.Height));
                         if (m_x_m >= 22)
                         {
                             m_x_m = m_x_m - 22;
@@ -667,11 +667,11 @@ namespace TORVELIX
                         }
                         // Here the width and height add graphic_width + 22 and graphic_height + 22
                         // to the maximum, which the clamps above keep inside DropPanel_1.
-                        Bitmap full = a;
-                        a = a.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m + graphic_width + 22, y_m - m_y_m + graphic_height + 22), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        Bitmap full = picture;
+                        picture = picture.Clone(new Rectangle(m_x_m, m_y_m, x_m - m_x_m + graphic_width + 22, y_m - m_y_m + graphic_height + 22), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                         full.Dispose();
-                        a.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
-                        a.Dispose();
+                        picture.Save(MyFunction.Base_Folder_Name() + "Report/Routine" + i + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                        picture.Dispose();
                     }
                 }
             }
