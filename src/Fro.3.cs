@@ -308,9 +308,9 @@ namespace TORVELIX
                     Para_TrackBar[i + 1].LargeChange = 1;
                     Para_TrackBar[i + 1].Maximum = 200;
                     Para_TrackBar[i + 1].Minimum = 0;
-                    // Max_Command_No is used as the speed midpoint. It must lie within 0 to 200,
+                    // 100 is the speed midpoint. It must lie within 0 to 200,
                     // or this assignment throws.
-                    Para_TrackBar[i + 1].Value = Max_Command_No;
+                    Para_TrackBar[i + 1].Value = 100;
                     Para_TrackBar[i + 1].TickFrequency = 1;
                     Para_TrackBar[i + 1].ValueChanged += new EventHandler(trackBar_Scroll_Motor);
                     Command_Panel.Controls.Add(Para_TrackBar[i + 1]);
@@ -337,9 +337,9 @@ namespace TORVELIX
                     // handlers can update the partner control. This tag is set before Value so the
                     // handler sees the new TextBox.
                     Para_TrackBar[i + 1].Tag = Para_Edit[i + 1];
-                    // The displayed speed is the stored raw value minus Max_Command_No, so a raw
-                    // value equal to Max_Command_No shows 0. Values below it show as negative.
-                    Para_Edit[i + 1].Text = (int.Parse(Para[i + 2]) - Max_Command_No).ToString();
+                    // The displayed speed is the stored raw value minus 100, so a raw
+                    // value of 100 shows 0. Values below it show as negative.
+                    Para_Edit[i + 1].Text = (int.Parse(Para[i + 2]) - 100).ToString();
                     // The raw value, not the displayed one, goes into the TrackBar. It must stay
                     // within 0 to 200, and setting it fires trackBar_Scroll_Motor.
                     Para_TrackBar[i + 1].Value = int.Parse(Para[i + 2]);
@@ -461,9 +461,8 @@ namespace TORVELIX
                     Para_TrackBar[1].Name = "Para_TrackBar1";
                     Para_TrackBar[1].BringToFront();
                     Para_TrackBar[1].LargeChange = 1;
-                    // Brightness is limited by Max_Command_No. The default of 50 on the next lines
-                    // requires Max_Command_No to be at least 50.
-                    Para_TrackBar[1].Maximum = Max_Command_No;
+                    // Brightness runs from 1 to 100, with a default of 50 on the next lines.
+                    Para_TrackBar[1].Maximum = 100;
                     Para_TrackBar[1].Minimum = 1;
                     Para_TrackBar[1].TickFrequency = 3;
                     Para_TrackBar[1].Value = 50;
@@ -504,7 +503,7 @@ namespace TORVELIX
                         Para_TrackBar[0].Value = int.Parse(Para[1]);
                         Para_Edit[0].Text = Para[1];
                         // Kinds 3 and 4 store brightness in Para[2]. It must lie between 1 and
-                        // Max_Command_No.
+                        // 100.
                         Para_TrackBar[1].Value = int.Parse(Para[2]);
                         Para_Edit[1].Text = Para[2];
                     }
@@ -551,7 +550,7 @@ namespace TORVELIX
                 Para_TrackBar[0].Name = "Para_TrackBar0";
                 Para_TrackBar[0].BringToFront();
                 Para_TrackBar[0].LargeChange = 1;
-                Para_TrackBar[0].Maximum = Max_Command_No;
+                Para_TrackBar[0].Maximum = 100;
                 Para_TrackBar[0].Minimum = 1;
                 Para_TrackBar[0].Value = 50;
                 Para_TrackBar[0].TickFrequency = 3;
@@ -578,7 +577,7 @@ namespace TORVELIX
                 }
                 else
                 {
-                    // Para[1] must be numeric and between 1 and Max_Command_No.
+                    // Para[1] must be numeric and between 1 and 100.
                     Para_TrackBar[0].Value = int.Parse(Para[1]);
                     Para_Edit[0].Text = Para[1];
                 }
@@ -616,7 +615,7 @@ namespace TORVELIX
                     Para_TrackBar[0].Name = "Para_TrackBar0";
                     Para_TrackBar[0].BringToFront();
                     Para_TrackBar[0].LargeChange = 1;
-                    Para_TrackBar[0].Maximum = Max_Command_No;
+                    Para_TrackBar[0].Maximum = 100;
                     Para_TrackBar[0].Minimum = 1;
                     Para_TrackBar[0].Value = 50;
                     Para_TrackBar[0].TickFrequency = 3;

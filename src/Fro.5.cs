@@ -1473,7 +1473,7 @@ namespace TORVELIX
             try
             {
                 //上部のモーターチエック
-                for (int i = 0; i < 5 * Max_Command_No; i++)
+                for (int i = 0; i < Max_Routine * Max_Command_No; i++)
                 {
                     // モーター命令があり、かつ、アクティくんからUSBを抜いたモードの場合
                     if (Com_Info[i / Max_Command_No, i % Max_Command_No].Command_Name == "motor")

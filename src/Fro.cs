@@ -330,9 +330,9 @@ namespace TORVELIX
                 else if (i == 3)
                 {
                     int akarusa = int.Parse(moji, System.Globalization.NumberStyles.HexNumber);
-                    // A brightness outside 0..Max_Command_No is ignored and the previous value
+                    // A brightness outside 0..100 is ignored and the previous value
                     // stays on screen.
-                    if (akarusa >= 0 && akarusa <= Max_Command_No)
+                    if (akarusa >= 0 && akarusa <= 100)
                     {
                         label2.Text = akarusa.ToString(); // 明るさ
                     }

@@ -142,10 +142,10 @@ namespace TORVELIX
 			}
 			else if(comname == "motor")
 			{
-				// Motor speeds are stored offset by Max_Command_No, and the shown value is the
+				// Motor speeds are stored offset by 100, and the shown value is the
 				// stored value minus that offset. The duration is in tenths of a second, so a
 				// stored 25 shows as "2.5秒".
-				return "左 " + (int.Parse(para_array[2]) - Max_Command_No).ToString() +"\u3000右 " + (int.Parse(para_array[3]) - Max_Command_No).ToString()+"\u3000\u3000\u3000\u3000"
+				return "左 " + (int.Parse(para_array[2]) - 100).ToString() +"\u3000右 " + (int.Parse(para_array[3]) - 100).ToString()+"\u3000\u3000\u3000\u3000"
 					+ ((float)(int.Parse(para_array[1])*0.1)).ToString()+ "秒";
 			}
 			else if(comname == "sound")
@@ -920,20 +920,20 @@ namespace TORVELIX
 			{
 				int tmp;
 				tmp = int.Parse((sender as TextBox).Text);
-				// Allowed speeds are -100 to Max_Command_No. The trackbar holds the value plus
-				// Max_Command_No, so it is never negative.
-				if(tmp > Max_Command_No || tmp < -100)
+				// Allowed speeds are -100 to 100. The trackbar holds the value plus
+				// 100, so it is never negative.
+				if(tmp > 100 || tmp < -100)
 				{
-					(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value - Max_Command_No).ToString();
+					(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value - 100).ToString();
 				}
 				else
 				{
-					((TrackBar)(((TextBox)sender).Tag)).Value = tmp + Max_Command_No;
+					((TrackBar)(((TextBox)sender).Tag)).Value = tmp + 100;
 				}
 			}
 			catch
 			{
-				(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value - Max_Command_No).ToString();
+				(sender as TextBox).Text = (((TrackBar)(((TextBox)sender).Tag)).Value - 100).ToString();
 			}
 		}
 
@@ -1007,12 +1007,12 @@ namespace TORVELIX
 		}
 
 		/// <summary>
-		/// Shows the stored value minus Max_Command_No, the reverse of ParaEdit_Leave_Motor.
+		/// Shows the stored value minus 100, the reverse of ParaEdit_Leave_Motor.
 		/// </summary>
 		private void trackBar_Scroll_Motor(object sender, System.EventArgs e)
 		{
 
-			((TextBox)(((TrackBar)sender).Tag)).Text = ((sender as TrackBar).Value-Max_Command_No).ToString();
+			((TextBox)(((TrackBar)sender).Tag)).Text = ((sender as TrackBar).Value-100).ToString();
 		}
 
 		private void trackBar_Scroll_ETC(object sender, System.EventArgs e)
