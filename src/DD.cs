@@ -2100,15 +2100,15 @@ namespace TORVELIX
                         progressBar1.Step = 1;
 
                         // 転送
-                        byte[] Data1 = new byte[1];
+                        byte[] one = new byte[1];
                         // Sends one byte per Transfer call, 50 ms apart.
                         for (int i = 0; i < data.Length; i++)
                         {
                             progressBar1.PerformStep();
                             progressBar1.Update();
                             System.Threading.Thread.Sleep(50);
-                            Data1[0] = data[i];
-                            device.Transfer(Data1);
+                            one[0] = data[i];
+                            device.Transfer(one);
                         }
                     }
                     catch
