@@ -1454,7 +1454,7 @@ namespace TORVELIX
         private void AdjustTrackBar_ValueChanged(object sender, EventArgs e)
         {
             // The slider runs 0..20 with 10 as the centre, so the value shown is -10..10.
-            AdjustTextBox.Text = (AdjustTrackBar.Value - 10).ToString();
+            AdjustLabel.Text = (AdjustTrackBar.Value - 10).ToString();
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace TORVELIX
             this.label13 = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.label11 = new System.Windows.Forms.Label();
-            this.AdjustTextBox = new System.Windows.Forms.Label();
+            this.AdjustLabel = new System.Windows.Forms.Label();
             this.AdjustTrackBar = new System.Windows.Forms.TrackBar();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -961,7 +961,7 @@ namespace TORVELIX
             this.panel7.Controls.Add(this.textBox2);
             this.panel7.Controls.Add(this.label11);
             this.panel7.Controls.Add(this.textBox1);
-            this.panel7.Controls.Add(this.AdjustTextBox);
+            this.panel7.Controls.Add(this.AdjustLabel);
             this.panel7.Controls.Add(this.AdjustTrackBar);
             this.panel7.Controls.Add(this.textBox3);
             this.panel7.Controls.Add(this.textBox4);
@@ -1013,15 +1013,15 @@ namespace TORVELIX
             this.label11.TabIndex = 15;
             this.label11.Text = "調整値";
             // 
-            // AdjustTextBox
+            // AdjustLabel
             // 
-            this.AdjustTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.AdjustTextBox.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.AdjustTextBox.Location = new System.Drawing.Point(143, 291);
-            this.AdjustTextBox.Name = "AdjustTextBox";
-            this.AdjustTextBox.Size = new System.Drawing.Size(46, 22);
-            this.AdjustTextBox.TabIndex = 14;
-            this.AdjustTextBox.Text = "0";
+            this.AdjustLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.AdjustLabel.Font = new System.Drawing.Font("MS UI Gothic", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.AdjustLabel.Location = new System.Drawing.Point(143, 291);
+            this.AdjustLabel.Name = "AdjustLabel";
+            this.AdjustLabel.Size = new System.Drawing.Size(46, 22);
+            this.AdjustLabel.TabIndex = 14;
+            this.AdjustLabel.Text = "0";
             // 
             // AdjustTrackBar
             // 
@@ -1032,7 +1032,7 @@ namespace TORVELIX
             this.AdjustTrackBar.Name = "AdjustTrackBar";
             this.AdjustTrackBar.Size = new System.Drawing.Size(195, 45);
             this.AdjustTrackBar.TabIndex = 0;
-            this.AdjustTrackBar.Tag = "AdjustTextBox";
+            this.AdjustTrackBar.Tag = "AdjustLabel";
             this.AdjustTrackBar.Value = 10;
             this.AdjustTrackBar.ValueChanged += new System.EventHandler(this.AdjustTrackBar_ValueChanged);
             // 

@@ -180,7 +180,7 @@ namespace TORVELIX
         private PictureBox DragImage30;
         private TrackBar AdjustTrackBar;
         private Label label11;
-        private Label AdjustTextBox;
+        private Label AdjustLabel;
         private PictureBox pictureBox1;
         private Label label15;
         private Label label13;

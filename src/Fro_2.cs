@@ -1039,7 +1039,7 @@ namespace TORVELIX
 		private void AdjustTrackBar_ValueChanged(object sender, System.EventArgs e)
 		{
 			// The trackbar is centred on 10, so a value of 0 shows -10.
-			AdjustTextBox.Text =  (AdjustTrackBar.Value -10).ToString();
+			AdjustLabel.Text =  (AdjustTrackBar.Value -10).ToString();
 
 		}
 		#region "再描画処理"

@@ -357,7 +357,7 @@ namespace TORVELIX.Tests
                 Assert.True((bool)Priv.Call(fro, "Check_SaveFile", Priv.Call(fro, "Create_Save_List")));
 
                 Priv.Get<TrackBar>(fro, "AdjustTrackBar").Value = 13;
-                Assert.Equal("3", Priv.Get<Label>(fro, "AdjustTextBox").Text);
+                Assert.Equal("3", Priv.Get<Label>(fro, "AdjustLabel").Text);
                 Assert.False((bool)Priv.Call(fro, "Check_SaveFile", Priv.Call(fro, "Create_Save_List")));
                 Priv.Raise(fro, "SendBtn_Click", null);
                 Assert.Equal(new byte[] { 230, 2, 231, 250, 13, 251 }, Board.Memory);

@@ -313,7 +313,7 @@ namespace TORVELIX.Tests
                 Assert.True((bool)Priv.Call(dd, "Check_SaveFile", Save_List(dd)));
 
                 Priv.Get<TrackBar>(dd, "AdjustTrackBar").Value = 13;
-                Assert.Equal("3", Priv.Get<Label>(dd, "AdjustTextBox").Text);
+                Assert.Equal("3", Priv.Get<Label>(dd, "AdjustLabel").Text);
                 Assert.False((bool)Priv.Call(dd, "Check_SaveFile", Save_List(dd)));
 
                 Priv.Raise(dd, "SendBtn_Click", null);
