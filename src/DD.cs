@@ -2504,7 +2504,7 @@ namespace TORVELIX
                                     {
                                         Create_ParaControl(j, Fields[0]);
                                         Control[] ctls1 = this.Controls.Find("Para_TrackBar" + j, true);
-                                        Control[] ctls2 = this.Controls.Find("Para_LAbel" + j, true);
+                                        Control[] ctls2 = this.Controls.Find("Para_Label" + j, true);
                                         if (ctls1.Length != 0 && ctls2.Length != 0)
                                         {
                                             ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
@@ -2525,7 +2525,7 @@ namespace TORVELIX
                                 {
                                     Create_ParaControl(j, Fields[0]);
                                     Control[] ctls1 = this.Controls.Find("Para_TrackBar" + j, true);
-                                    Control[] ctls2 = this.Controls.Find("Para_LAbel" + j, true);
+                                    Control[] ctls2 = this.Controls.Find("Para_Label" + j, true);
 
                                     if (ctls1.Length != 0 && ctls2.Length != 0)
                                     {
@@ -2637,7 +2637,7 @@ namespace TORVELIX
                                 }
                                 if (Int32.Parse(Fields[1]) <= 7) Create_ParaControl(i - StartNo - 1, Img_No);
                                 Control[] ctls1 = this.Controls.Find("Para_TrackBar" + (i - StartNo - 1).ToString(), true);
-                                Control[] ctls2 = this.Controls.Find("Para_LAbel" + (i - StartNo - 1).ToString(), true);
+                                Control[] ctls2 = this.Controls.Find("Para_Label" + (i - StartNo - 1).ToString(), true);
                                 if (ctls1.Length != 0 && ctls2.Length != 0)
                                 {
                                     ((TrackBar)ctls1[0]).Value = Int32.Parse(Fields[2]);
