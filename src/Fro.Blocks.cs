@@ -768,12 +768,7 @@ namespace TORVELIX
 
 			string comname;
 			comname = Get_ComName(Drag_No);
-			//分岐点の条件が異なる場合ネックス2を削除
-			if(Com_Info[Access_Routine,Access_Image_No].Command_Name == "if" && comname != "if")
-			{
-				Com_Info[Access_Routine,Access_Image_No].Next_No2 = null;
-			}
-			Com_Info[Access_Routine,Access_Image_No].Command_Name = comname;
+			string para = "0,0,0,0,0,0";
 
 			//パラメーター設定
 			if(Drag_No != "0" && Drag_No != "1" && Drag_No != "30" && Drag_No != "31")
@@ -784,19 +779,23 @@ namespace TORVELIX
 				sv = panel1.VerticalScroll.Value;
 				Fp.Left = this.Left + Get_Fro_Para_x(panel1.Width,this.PointToClient(System.Windows.Forms.Cursor.Position).X,Fp.Width,sv);
 				Fp.Top = this.Top + Get_Fro_Para_y(panel1.Height,this.PointToClient(System.Windows.Forms.Cursor.Position).Y,Fp.Height,sv);					
-				// If the dialog is cancelled, the parameters and image are left unchanged.
-				if(Fp.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+				// If the dialog is cancelled, the block is left unchanged.
+				if(Fp.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
 				{
-					Com_Info[Access_Routine,Access_Image_No].Para = Fp.Para_Result;
-					Zukei_Output(Access_Image_No);
+					Fp.Dispose();
+					return;
 				}
+				para = Fp.Para_Result;
 				Fp.Dispose();
 			}
-			else
+			//分岐点の条件が異なる場合ネックス2を削除
+			if(Com_Info[Access_Routine,Access_Image_No].Command_Name == "if" && comname != "if")
 			{
-				Com_Info[Access_Routine,Access_Image_No].Para = "0,0,0,0,0,0";
-				Zukei_Output(Access_Image_No);
+				Com_Info[Access_Routine,Access_Image_No].Next_No2 = null;
 			}
+			Com_Info[Access_Routine,Access_Image_No].Command_Name = comname;
+			Com_Info[Access_Routine,Access_Image_No].Para = para;
+			Zukei_Output(Access_Image_No);
 			(sender as PictureBox).BackColor = Color.White;
 			//カラーセレクト画像の判定
 			if(Drag_No == "2")

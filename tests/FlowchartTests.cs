@@ -30,6 +30,13 @@ namespace TORVELIX.Tests
                 Flow.Drop(fro, 5, 0, 0, on: led);
                 Assert.Equal("sound", Flow.Info(fro, 0, 2, "Command_Name"));
                 Assert.Equal(Color.White.ToArgb(), led.BackColor.ToArgb());
+                // An LED block dropped on it whose dialog is closed without OK leaves it as it was,
+                // and a click opens its own editor.
+                object sound = Flow.Info(fro, 0, 2, "Para");
+                Flow.Drop(fro, 2, 0, 0, d => d.Close(), on: led);
+                Assert.Equal(new[] { "sound", sound }, new[] { Flow.Info(fro, 0, 2, "Command_Name"), Flow.Info(fro, 0, 2, "Para") });
+                Assert.Equal(Color.White.ToArgb(), led.BackColor.ToArgb());
+                Flow.Pick(fro, 2);
 
                 // An LED block whose dialog is closed without OK is not placed, and the next drop takes its slot.
                 Assert.Empty(Priv.Messages(() => Flow.Drop(fro, 2, 200, 200, d => d.Close())));
