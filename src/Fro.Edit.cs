@@ -115,23 +115,16 @@ namespace TORVELIX
                         // D4 zero-pads the coordinate so that string sorting matches numeric order
                         // for 0 to 9999. For example "0090" sorts before "0100", while unpadded
                         // "90" would sort after "100".
-                        hikaku1.Add(Com_Info[Access_Routine, int.Parse(Click_No[i])].x.ToString("D4"));
+                        hikaku1.Add(Com_Info[Access_Routine, int.Parse(Click_No[i])].x.ToString("D4") + "-" + Click_No[i]);
                     }
                     hikaku1.Sort();//並び替え
                     //代入
                     for (int i = 0; i < hikaku1.Count; i++)
                     {
-                        // Each sorted value is given to the first selected command whose current x
-                        // text matches it. That command then takes the i-th slot, x_start +
-                        // spacing * i.
-                        for (int j = 0; j < Click_No.Count; j++)
-                        {
-                            if (hikaku1[i] == Com_Info[Access_Routine, int.Parse(Click_No[j])].x.ToString("D4"))
-                            {
-                                Com_Info[Access_Routine, int.Parse(Click_No[j])].x = x_start + (int)Math.Floor(spacing * i + 0.5);
-                                break;
-                            }
-                        }
+                        // Each sorted value carries its command's number after the "-". That
+                        // command then takes the i-th slot, x_start + spacing * i, so the
+                        // commands keep their order.
+                        Com_Info[Access_Routine, int.Parse(hikaku1[i].Split('-')[1])].x = x_start + (int)Math.Floor(spacing * i + 0.5);
                     }
                 }
             }
@@ -168,20 +161,13 @@ namespace TORVELIX
                     {
                         // This uses the same zero-padding as the horizontal case so the string
                         // sort follows numeric y order.
-                        hikaku1.Add(Com_Info[Access_Routine, int.Parse(Click_No[i])].y.ToString("D4"));
+                        hikaku1.Add(Com_Info[Access_Routine, int.Parse(Click_No[i])].y.ToString("D4") + "-" + Click_No[i]);
                     }
                     hikaku1.Sort();//並び替え
                     //代入
                     for (int i = 0; i < hikaku1.Count; i++)
                     {
-                        for (int j = 0; j < Click_No.Count; j++)
-                        {
-                            if (hikaku1[i] == Com_Info[Access_Routine, int.Parse(Click_No[j])].y.ToString("D4"))
-                            {
-                                Com_Info[Access_Routine, int.Parse(Click_No[j])].y = y_start + (int)Math.Floor(spacing * i + 0.5);
-                                break;
-                            }
-                        }
+                        Com_Info[Access_Routine, int.Parse(hikaku1[i].Split('-')[1])].y = y_start + (int)Math.Floor(spacing * i + 0.5);
                     }
                 }
             }

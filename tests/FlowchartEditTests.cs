@@ -142,6 +142,14 @@ namespace TORVELIX.Tests
                 Band(fro, 450, 400);
                 Menu(fro, "左揃えToolStripMenuItem_Click", "均等揃えToolStripMenuItem");   // 垂直方向
                 Assert.Equal(new object[] { 10, 155, 300 }, Infos(fro, 0, "y", 1, 2, 3));
+
+                // Spread evenly left to right, the blocks keep their order: 100 goes to 140 and 140 to 240.
+                Priv.Call(fro, "Delete_Program");
+                int[] xs = { 100, 140, 40, 340 };
+                for (int i = 0; i < 4; i++) Flow.Drop(fro, 5, xs[i], 10 + 90 * i);
+                Band(fro, 450, 400);
+                Menu(fro, "左揃えToolStripMenuItem_Click", "均等揃えToolStripMenuItem1");
+                Assert.Equal(new object[] { 140, 240, 40, 340 }, Infos(fro, 0, "x", 1, 2, 3, 4));
             }
             finally
             {
