@@ -465,9 +465,16 @@ namespace TORVELIX
                 return;
             }
 
-            Read_File(fileNames[0]);
-            // The window title shows the full path of the file just read.
-            this.Text = Form_Title + fileNames[0];
+            try
+            {
+                Read_File(fileNames[0]);
+                // The window title shows the full path of the file just read.
+                this.Text = Form_Title + fileNames[0];
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("ファイルの読み込みに失敗しました。", "エラー");
+            }
         }
 
         private void レポート作成ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -634,6 +641,17 @@ namespace TORVELIX
                         {
                             y_m = DropPanel.Height;
                         }
+                        // Commands that all lie past the right or bottom edge are cropped from
+                        // the panel's last graphic_width + 22 or graphic_height + 22 pixels, so the
+                        // crop stays inside the picture.
+                        if (m_x_m >= x_m)
+                        {
+                            m_x_m = x_m - graphic_width - 22;
+                        }
+                        if (m_y_m >= y_m)
+                        {
+                            m_y_m = y_m - graphic_height - 22;
+                        }
                         
                         // The clone is 24-bit RGB because the file is saved as JPEG, which has no
                         // alpha channel.
@@ -664,6 +682,16 @@ namespace TORVELIX
                         if (y_m + graphic_height + 22 >= DropPanel_1.Height)
                         {
                             y_m = DropPanel_1.Height - graphic_height - 22;
+                        }
+                        // The start is clamped as the maximum is, so that commands past the
+                        // right or bottom edge still give a crop inside the picture.
+                        if (m_x_m > x_m)
+                        {
+                            m_x_m = x_m;
+                        }
+                        if (m_y_m > y_m)
+                        {
+                            m_y_m = y_m;
                         }
                         // Here the width and height add graphic_width + 22 and graphic_height + 22
                         // to the maximum, which the clamps above keep inside DropPanel_1.

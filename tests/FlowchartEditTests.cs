@@ -246,6 +246,10 @@ namespace TORVELIX.Tests
                     Assert.Equal("0", Priv.Call(fro, "Get_Error_St"));
                     Assert.Contains(kinds[i], Enumerable.Range(0, 100).Select(n => Flow.Info(fro, 0, n, "Command_Name")));
                 }
+
+                // An empty file dropped on the window is refused as the menu refuses it.
+                File.WriteAllText(file, "");
+                Assert.Equal(new[] { "ファイルの読み込みに失敗しました。" }, Priv.Messages(() => Priv.Call(fro, "Fro_DragDrop", fro, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy))));
             }
             finally
             {
@@ -324,12 +328,19 @@ namespace TORVELIX.Tests
             try
             {
                 Flow.Drop(fro, 0, 50, 10);
+                // Subroutine 1's only block is dragged past the canvas's right edge, out of sight.
+                Priv.Get<ComboBox>(fro, "Routine_Combo").SelectedIndex = 1;
+                Flow.Drop(fro, 0, 50, 10);
+                PictureBox hidden = Priv.Get<PictureBox[]>(fro, "Drop_Image")[0];
+                Flow.Mouse(fro, "Drop_ImageMouseDown", hidden, 10, 10);
+                Flow.Mouse(fro, "Drop_ImageMouseMove", hidden, 700, 10);
+                Flow.Mouse(fro, "Drop_ImageMouseUp", hidden, 700, 10);
                 Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex = 1;
                 Priv.Raise(fro, "Program_tab_Click", null);
                 Flow.Drop(fro, 30, Priv.Get<PictureBox>(fro, "DropPanel_1").Width - 60, 10, canvas: "DropPanel_1");
                 Menu(fro, "レポート作成ToolStripMenuItem_Click");
                 report = Priv.Open<Report>();
-                Assert.Equal(2, new[] { "Routine0", "Routine4" }.Count(n => report.Controls.Find(n, true).Length == 1));
+                Assert.Equal(3, new[] { "Routine0", "Routine1", "Routine4" }.Count(n => report.Controls.Find(n, true).Length == 1));
                 Assert.Equal(0, Priv.Get<TabControl>(fro, "Program_tab").SelectedIndex);
                 Assert.True(Priv.Get<Panel>(fro, "Comm_panel").Visible);
 
